@@ -1,0 +1,2481 @@
+namespace Alerts
+{
+	using System;
+	using System.Collections.Generic;
+	using System.ComponentModel;
+	using System.Globalization;
+	using System.Windows.Forms;
+	using App;
+	using App.Options;
+	using Configuration;
+	using RENDARENProject.BaseClass.Datas;
+
+	internal partial class ChannelPage : UserControl
+	{
+		/// <summary>
+		/// Six decimal places, as in "438.500000", keeps frequencies precise to 1 Hz when given in
+		/// MHz.
+		/// </summary>
+		private const string FORMAT = "F6";
+
+		private MeasurementStep _host;
+		private CapabilityBase _localLayout;
+		private ExtendedProfile _digitalProfile;
+		private RestrictedProfile _analogProfile;
+		private FullProfile _mixedProfile;
+
+		private ChannelConfig _channel;
+		private ScanChannel _noneScanChannel;
+		private RxGroup _noneRxGroup;
+		private Address _noneAddress;
+		private Channel _noneChannel;
+		private DigitalRedAlert _noneRedAlert;
+
+		private decimal _channelRX;
+		private decimal _channelTX;
+		private bool _plosiveEnabled;
+		private bool _isLoading;
+		private Anchor _channelMode;
+		private bool _encryptionSupported;
+
+		private List<ScanRoamItem> _scanRoamItems = new List<ScanRoamItem>();
+		private List<RxGroup> _rxGroups = new List<RxGroup>();
+		private List<Address> _addresses = new List<Address>();
+		private List<Channel> _rxSignalingSystems = new List<Channel>();
+		private List<Channel> _txSignalingSystems = new List<Channel>();
+		private List<DigitalRedAlert> _redAlerts = new List<DigitalRedAlert>();
+		private List<ChannelItem> _channelItems = new List<ChannelItem>();
+		private List<AdmitCriteriaItem> _admitCriteriaItems = new List<AdmitCriteriaItem>();
+
+		public event EventHandler<ChannelEventArgs> ChannelChanged;
+
+		private VoltageRange FrequencyRange
+		{
+			get
+			{
+				if (this._host == null || this._host.GetSession() == null || this._host.GetSession().__n16de91ec16b843f75f48de99() == null)
+				{
+					// Without a session or its frequency source, an empty range is used, so
+					// clamping has no real bounds to work with.
+					return VoltageRange.Empty();
+				}
+				// Only the first range in the list is used for clamping.
+				return this._host.GetSession().__n16de91ec16b843f75f48de99().doo()[0];
+			}
+		}
+
+		internal ChannelConfig ChannelData
+		{
+			get
+			{
+				return this._channel;
+			}
+			set
+			{
+				this._channel = value;
+				this.BindChannel();
+			}
+		}
+
+		private Anchor ChannelMode
+		{
+			get
+			{
+				return this._channelMode;
+			}
+			set
+			{
+				this._channelMode = value;
+			}
+		}
+
+		internal ChannelPage(Anchor mode, ref MeasurementStep host)
+		{
+			this._host = host;
+			this.ChannelMode = mode;
+			this._mixedProfile = host.GetContext().__nda3beb90bb7fce2021ef5f4b();
+			this._digitalProfile = host.GetContext().__n401728c952091b2bbef2c1fe();
+			this._analogProfile = host.GetContext().__n4f8865abeddbfab37520d0c5();
+			// The mode picks which capability profile drives the common fields. Mixed covers every
+			// mode other than digital and analog.
+			if (this.ChannelMode == RENDARENProject.BaseClass.Datas.Anchor.Digital)
+			{
+				this._localLayout = this._digitalProfile;
+			}
+			else if (this.ChannelMode == RENDARENProject.BaseClass.Datas.Anchor.Analog)
+			{
+				this._localLayout = this._analogProfile;
+			}
+			else
+			{
+				this._localLayout = this._mixedProfile;
+			}
+			this.InitializeComponent();
+		}
+
+		private void ChannelPage_Load(object sender, EventArgs e)
+		{
+			this.InitOpts();
+			this.UpdateViews();
+		}
+
+		private void ChannelPage_Validated(object sender, EventArgs e)
+		{
+			this.SaveAllControlValue();
+		}
+
+		/// <summary>
+		/// Fills captions and fixed item lists once. It runs on the UI thread and does nothing
+		/// before the control handle exists.
+		/// </summary>
+		private void InitOpts()
+		{
+			// Calls from other threads are marshalled onto the UI thread.
+			if (this.InvokeRequired)
+			{
+				MethodInvoker method = new MethodInvoker(this.InitOpts);
+				base.Invoke(method);
+				return;
+			}
+			// Before the handle exists, nothing is filled. ChannelPage_Load calls this again once
+			// it does.
+			if (!base.IsHandleCreated)
+			{
+				return;
+			}
+			this.tableLayoutPanel1.SuspendLayout();
+			this.SuspendLayout();
+
+			this.labOffset.Text = Localization.Translate(3598);
+			this.btnMapping.Text = Localization.Translate(3599);
+			this.gbxCommon.Text = Localization.Translate(3347);
+			this.gbxDigital.Text = Localization.Translate(3348);
+			this.gbxAnalog.Text = Localization.Translate(3349);
+			this.gbxRX.Text = Localization.Translate(3591);
+			this.gbxTX.Text = Localization.Translate(3600);
+			this.labChannelType.Text = Localization.Translate(3663);
+			this.labBandwidth.Text = Localization.Translate(3618);
+			this.chkAutoScan.Text = Localization.Translate(3585);
+			this.labColorCode.Text = Localization.Translate(2343);
+			this.labSQLevel.Text = Localization.Translate(3635);
+			this.labAccentuation.Text = Localization.Translate(3638);
+			this.chkARS.Text = Localization.Translate(3632);
+			this.chkOptionPan.Text = Localization.Translate(3633);
+			this.chkAllowTalkaround.Text = Localization.Translate(3589);
+			this.chkReceiveOnly.Text = Localization.Translate(3590);
+			this.chkVoiceClose.Text = Localization.Translate(3651);
+			this.chkScrambler.Text = Localization.Translate(3642);
+			this.chkCompander.Text = Localization.Translate(3643);
+			this.chkDuplexEnable.Text = Localization.Translate(3625);
+			this.chkSignalTrans.Text = Localization.Translate(2168);
+			this.labTalkAround.Text = Localization.Translate(3626);
+			this.cbxTalkAround.Items.Add(Localization.Translate(3627));
+			this.cbxTalkAround.Items.Add(Localization.Translate(3628));
+			this.labShift.Text = Localization.Translate(3657);
+			this.cbxShift.Items.Add(Localization.Translate(3659));
+			this.cbxShift.Items.Add(Localization.Translate(3658));
+			this.labBCL.Text = Localization.Translate(3660);
+			this.cbxBCL.Items.Add(Localization.Translate(3659));
+			this.cbxBCL.Items.Add(Localization.Translate(3661));
+			this.cbxBCL.Items.Add(Localization.Translate(3656));
+			this.chkPriorityInt.Text = Localization.Translate(3670);
+			this.chkDirectMode.Text = Localization.Translate(3671);
+			this.chkDCDM.Text = Localization.Translate(3683);
+			this.labSlotNum.Text = Localization.Translate(3672);
+			this.labPesudoTrunkTxSlotNum.Text = Localization.Translate(3673);
+			this.labVoicePriority.Text = Localization.Translate(3674);
+			object[] items = new object[]
+			{
+				"1",
+				"2",
+				Localization.Translate(3675)
+			};
+			this.cbxSlotNum.Items.AddRange(items);
+			items = new object[]
+			{
+				Localization.Translate(1558),
+				"1",
+				"2"
+			};
+			this.cbxPesudoTrunkTxSlotNum.Items.AddRange(items);
+			items = new object[]
+			{
+				"0",
+				"1",
+				"2",
+				"3"
+			};
+			this.cbxVoicePriority.Items.AddRange(items);
+			this.labSlotAlign.Text = Localization.Translate(3676);
+			items = new object[]
+			{
+				Localization.Translate(3677),
+				Localization.Translate(3678),
+				Localization.Translate(3679)
+			};
+			this.cbxSlotAlign.Items.AddRange(items);
+			this.chkAutoRoam.Text = Localization.Translate(3680);
+			this.chkIPConnect.Text = Localization.Translate(3681);
+			this.labRxFrequency.Text = Localization.Translate(3330);
+			this.labDecode.Text = Localization.Translate(3640);
+			this.labRxSignalingSystem.Text = Localization.Translate(3645);
+			this.labRxRefFrequency.Text = Localization.Translate(3593);
+			this.labRxGroupList.Text = Localization.Translate(3594);
+			this.labPhonation.Text = Localization.Translate(3646);
+			this.chkEmAlarmIndication.Text = Localization.Translate(3595);
+			this.chkEmAlarmAck.Text = Localization.Translate(3596);
+			this.chkEmCallIndication.Text = Localization.Translate(3597);
+			this.chkDataPL.Text = Localization.Translate(3650);
+			this.labTxFrequency.Text = Localization.Translate(3331);
+			this.labEncode.Text = Localization.Translate(3641);
+			this.labTxSignalingSystem.Text = Localization.Translate(3645);
+			this.labTxRefFrequency.Text = Localization.Translate(3602);
+			this.labDefaultAddress.Text = Localization.Translate(3603);
+			this.labRedAlertSystem.Text = Localization.Translate(3604);
+			this.labPowerLvl.Text = Localization.Translate(3605);
+			this.labTOT.Text = Localization.Translate(3606);
+			this.labTOTRekeyDelay.Text = Localization.Translate(3607);
+			this.labAdmitCriteria.Text = Localization.Translate(3608);
+			this.labGPSRevert.Text = Localization.Translate(3634);
+			this.chkPrivateCallACK.Text = Localization.Translate(3652);
+			this.chkPrivateCallSMS.Text = Localization.Translate(4360);
+
+			string invalid = Localization.Translate(1558);
+			string str2 = "Name";
+			string str3 = "ID";
+			object[] base_items;
+			if (this._mixedProfile.AllowsOutgoing())
+			{
+				base_items = new object[]
+				{
+					Localization.Translate(1322),
+					Localization.Translate(1323),
+					Localization.Translate(1324),
+					Localization.Translate(1325)
+				};
+			}
+			else
+			{
+				base_items = new object[]
+				{
+					Localization.Translate(1322),
+					Localization.Translate(1323)
+				};
+			}
+			this.cbxChannelType.Items.AddRange(base_items);
+			base_items = new object[]
+			{
+				Localization.Translate(3619),
+				Localization.Translate(3620)
+			};
+			this.cbxBandwidth.Items.AddRange(base_items);
+
+			this._noneScanChannel = new ScanChannel();
+			this._noneScanChannel.SetId(ScanChannel.GetInvalidId());
+			this._noneScanChannel.SetName(invalid);
+			this.cbxScanList.DisplayMember = str2;
+			this.cbxScanList.ValueMember = str3;
+			// Squelch items are added only if the profile supports either option. With mute, the
+			// items are levels 0 to 9; otherwise there are two named settings.
+			if (this._analogProfile.AllowsAudioMixing() || this._analogProfile.AllowsMute())
+			{
+				if (this._analogProfile.AllowsMute())
+				{
+					base_items = new object[]
+					{
+						'0',
+						'1',
+						'2',
+						'3',
+						'4',
+						'5',
+						'6',
+						'7',
+						'8',
+						'9'
+					};
+				}
+				else
+				{
+					base_items = new object[]
+					{
+						Localization.Translate(3636),
+						Localization.Translate(3637)
+					};
+				}
+				this.cbxSQLevel.Items.AddRange(base_items);
+			}
+			base_items = new object[]
+			{
+				Localization.Translate(1558),
+				Localization.Translate(3639)
+			};
+			this.cbxAccentuation.Items.AddRange(base_items);
+
+			this._noneChannel = new Channel();
+			this._noneChannel.SetChannelId(Channel.GetInvalidId());
+			this._noneChannel.SetChannelName(invalid);
+			this.cbxRxSignalingSystem.DisplayMember = str2;
+			this.cbxRxSignalingSystem.ValueMember = str3;
+			this.cbxTxSignalingSystem.DisplayMember = str2;
+			this.cbxTxSignalingSystem.ValueMember = str3;
+			base_items = new object[]
+			{
+				Localization.Translate(3610),
+				Localization.Translate(3611),
+				Localization.Translate(3612)
+			};
+			this.cbxRxRefFrequency.Items.AddRange(base_items);
+			this.cbxTxRefFrequency.Items.AddRange(base_items);
+
+			this._noneRxGroup = new RxGroup();
+			this._noneRxGroup.ID = RxGroup.InvaildID;
+			this._noneRxGroup.Name = invalid;
+			this.cbxRxGroupList.DisplayMember = str2;
+			this.cbxRxGroupList.ValueMember = str3;
+			base_items = new object[]
+			{
+				Localization.Translate(3647),
+				Localization.Translate(3648),
+				Localization.Translate(3649)
+			};
+			this.cbxPhonation.Items.AddRange(base_items);
+
+			// The none address is created by the session and given the maximum id, which the save
+			// path also uses for "no address".
+			this._noneAddress = this._host.GetSession().__n21c067dc6baf8054608a6d16().__nabfbd10daf8965c8860b3582(RENDARENProject.BaseClass.Datas.Anchor.Digital, Layer.Default);
+			this._noneAddress.ID = Address.MaxId();
+			this._noneAddress.Name = invalid;
+			this.cbxDefaultAddress.DisplayMember = str2;
+			this.cbxDefaultAddress.ValueMember = str3;
+
+			this._noneRedAlert = new DigitalRedAlert();
+			this._noneRedAlert.ID = DigitalRedAlert.InvaildID;
+			this._noneRedAlert.Name = invalid;
+			this.cbxRedAlertSystem.DisplayMember = str2;
+			this.cbxRedAlertSystem.ValueMember = str3;
+
+			List<KeyValuePair<int, string>> list = new List<KeyValuePair<int, string>>();
+			// The power keys are 0, 2 and 1 in display order, and SelectedValue is bound to Key.
+			// The record therefore stores the key, not the list position.
+			if (this._localLayout.AllowsPark())
+			{
+				list.Add(new KeyValuePair<int, string>(0, Localization.Translate(3613)));
+				list.Add(new KeyValuePair<int, string>(2, Localization.Translate(3712)));
+				list.Add(new KeyValuePair<int, string>(1, Localization.Translate(3614)));
+			}
+			else
+			{
+				list.Add(new KeyValuePair<int, string>(0, Localization.Translate(3613)));
+				list.Add(new KeyValuePair<int, string>(1, Localization.Translate(3614)));
+			}
+			this.cbxPowerLvl.ValueMember = "Key";
+			this.cbxPowerLvl.DisplayMember = "Value";
+			this.cbxPowerLvl.DataSource = list;
+			this.cbxGPSRevert.DisplayMember = str2;
+			this.cbxGPSRevert.ValueMember = str3;
+
+			this.labVoiceSelect.Text = Localization.Translate(3664);
+			base_items = new object[]
+			{
+				Localization.Translate(3666),
+				Localization.Translate(3668),
+				Localization.Translate(3669)
+			};
+			this.cbxVoiceSelect.Items.AddRange(base_items);
+			this.labPlosive.Text = Localization.Translate(3665);
+			base_items = new object[]
+			{
+				Localization.Translate(3667),
+				Localization.Translate(3668),
+				Localization.Translate(3669)
+			};
+			this.cbxPlosive.Items.AddRange(base_items);
+
+			this.chkEncrypt.Text = Localization.Translate(3698);
+			this.labEncryptAlg.Text = Localization.Translate(3700);
+			this.chkEncryptEncode.Text = Localization.Translate(3701);
+			this.chkEncryptDecode.Text = Localization.Translate(3702);
+			this.chkEncryptSMS.Text = Localization.Translate(3703);
+			this.labEncryptLst.Text = Localization.Translate(3704);
+			this.cbxEncryptAlg.Items.AddRange(new object[]
+			{
+				"ARC4",
+				"AES256"
+			});
+			this.cbxEncryptLst.ValueMember = "ID";
+			this.cbxEncryptLst.DisplayMember = "Name";
+
+			this.tableLayoutPanel1.ResumeLayout(false);
+			this.tableLayoutPanel1.PerformLayout();
+			this.ResumeLayout(false);
+			this.PerformLayout();
+		}
+
+		private void UpdateViews()
+		{
+			this.tableLayoutPanel1.SuspendLayout();
+			this.SuspendLayout();
+			this.InitCommonViews();
+			// Digital and analog each run both initialisers, and each hides its own group when the
+			// mode does not match.
+			if (this.ChannelMode == RENDARENProject.BaseClass.Datas.Anchor.Digital || this.ChannelMode == RENDARENProject.BaseClass.Datas.Anchor.Analog)
+			{
+				this.InitAnalogViews();
+				this.InitDigitalViews();
+			}
+			else
+			{
+				this.InitMixedViews();
+			}
+			if (this.ChannelMode == RENDARENProject.BaseClass.Datas.Anchor.Digital)
+			{
+				this.gbxDigital.Visible = true;
+				this.gbxAnalog.Visible = false;
+			}
+			else if (this.ChannelMode == RENDARENProject.BaseClass.Datas.Anchor.Analog)
+			{
+				this.gbxDigital.Visible = false;
+				this.gbxAnalog.Visible = true;
+			}
+			else
+			{
+				this.gbxDigital.Visible = true;
+				this.gbxAnalog.Visible = true;
+			}
+			this.tableLayoutPanel1.ResumeLayout(false);
+			this.tableLayoutPanel1.PerformLayout();
+			this.ResumeLayout(false);
+			this.PerformLayout();
+		}
+
+		private void InitCommonViews()
+		{
+			this.labChannelType.Visible = this.cbxChannelType.Visible = this._localLayout.AllowsSms();
+			this.chkAllowTalkaround.Visible = this._localLayout.AllowsRedial();
+			this.cbxAdmitCriteria.DisplayMember = "Value";
+			this.cbxAdmitCriteria.ValueMember = "Key";
+			if (this.ChannelMode == RENDARENProject.BaseClass.Datas.Anchor.Digital)
+			{
+				// TOT steps in 15s from a minimum of 15 (Designer). A digital channel tops out at
+				// 495 (33 steps) and other modes at 510 (34 steps).
+				this.numTOT.Maximum = 495m;
+			}
+			else
+			{
+				this.numTOT.Maximum = 510m;
+			}
+			// The scan-list label switches to the combined scan/roam wording only for digital
+			// channels that support both features.
+			if (this.ChannelMode == RENDARENProject.BaseClass.Datas.Anchor.Digital && this._digitalProfile.AllowsConference() && this._digitalProfile.AllowsVoicemail())
+			{
+				this.labScanList.Text = Localization.Translate(3682);
+				return;
+			}
+			this.labScanList.Text = Localization.Translate(3584);
+		}
+
+		private void InitDigitalViews()
+		{
+			bool isDigital = this.ChannelMode == RENDARENProject.BaseClass.Datas.Anchor.Digital;
+			if (!isDigital)
+			{
+				this.gbxDigital.Visible = false;
+				this.panelRXDigital.Visible = false;
+				this.panelTXDigital.Visible = false;
+				return;
+			}
+			this.gbxDigital.Visible = true;
+			this.panelRXDigital.Visible = true;
+			this.panelTXDigital.Visible = true;
+			this.UpdateColorCodeLimit(false);
+			this.labScanList.Visible = this.cbxScanList.Visible = this._localLayout.AllowsConference() || this._digitalProfile.AllowsVoicemail() & isDigital;
+			this.chkAutoScan.Visible = this._localLayout.AllowsTransfer();
+			this.chkAutoRoam.Visible = this._localLayout.AllowsMessaging();
+			this.labColorCode.Visible = this.numColorCode.Visible = this._digitalProfile.__nbf597759c6fd748c58825b8b() & isDigital;
+			this.chkDCDM.Visible = this._digitalProfile.__nfee3752ce848d561fd572a45();
+			this.labVoicePriority.Visible = this.cbxVoicePriority.Visible = this._digitalProfile.__n76842842e3ebbff9ae8340a2() & isDigital;
+			this.chkDuplexEnable.Visible = this._digitalProfile.__n52fdc786a80b93fe172d2435() & isDigital;
+			this.chkIPConnect.Visible = this._localLayout.AllowsSpeedDial();
+			this.chkPriorityInt.Visible = this._digitalProfile.__nc9f6b6a204f9322f702088b6() & isDigital;
+			this.chkDirectMode.Visible = this._digitalProfile.__nfee3752ce848d561fd572a45() & isDigital;
+			this.chkSignalTrans.Visible = this._digitalProfile.__n4ecda1cb962666903d2ac23c() & isDigital;
+			this.labSlotNum.Visible = this.cbxSlotNum.Visible = this._digitalProfile.__n1bcfb6d09f222b7017c613ae() & isDigital;
+			this.labPesudoTrunkTxSlotNum.Visible = this.cbxPesudoTrunkTxSlotNum.Visible = this._digitalProfile.__n014b6e6a7d4328650a0672b7() & isDigital;
+			this.labSlotAlign.Visible = this.cbxSlotAlign.Visible = this._digitalProfile.__n9a5d25741a86b04a58e299f4() & isDigital;
+			this.chkEncrypt.Visible = this.cbxEncryptAlg.Visible = this.chkEncryptDecode.Visible = this.chkEncryptEncode.Visible = this.chkEncryptSMS.Visible = this.cbxEncryptLst.Visible = this._digitalProfile.__ndee8cc3fd7cdbd3a245b744b();
+			this.chkARS.Visible = this._digitalProfile.AllowsSilentMode() & isDigital;
+			this.labTalkAround.Visible = this.cbxTalkAround.Visible = this._digitalProfile.__nc12be5c68194044cddfabafe() & isDigital;
+			this.labRxGroupList.Visible = this.cbxRxGroupList.Visible = this._digitalProfile.__na39c188cadf8ac6fe5ec754c() & isDigital;
+			this.chkEmAlarmIndication.Visible = this._digitalProfile.__n5d5be1123d1caa0185c0e4cb() & isDigital;
+			this.chkEmAlarmAck.Visible = this._digitalProfile.__n668befc3a53d77351dd2bc40() & isDigital;
+			this.chkEmCallIndication.Visible = this._digitalProfile.__n513b5442e05184b1f6bf3215() & isDigital;
+			this.labDefaultAddress.Visible = this.cbxDefaultAddress.Visible = this._digitalProfile.__nf6421bb736c655d5acbaac9a() & isDigital;
+			this.labRedAlertSystem.Visible = this.cbxRedAlertSystem.Visible = this._digitalProfile.__n6e5cd85dc1392443f24ae228() & isDigital;
+			this.labGPSRevert.Visible = this.cbxGPSRevert.Visible = this._digitalProfile.AllowsLowPower() & isDigital;
+			this.chkPrivateCallACK.Visible = this._digitalProfile.__n2bfa6925fac698945f41f412() & isDigital;
+			this.labAdmitCriteria.Visible = this.cbxAdmitCriteria.Visible = this._digitalProfile.__ne8c9079cc73d3d86dad1b2d2() & isDigital;
+		}
+
+		private void InitAnalogViews()
+		{
+			bool isAnalog = this.ChannelMode == RENDARENProject.BaseClass.Datas.Anchor.Analog;
+			if (!isAnalog)
+			{
+				this.gbxAnalog.Visible = false;
+				this.panelRXAnalog.Visible = false;
+				this.panelTXAnalog.Visible = false;
+				return;
+			}
+			// Focus is moved to the common group before analog controls are shown.
+			this.gbxCommon.Select();
+			this.gbxAnalog.Visible = true;
+			this.panelRXAnalog.Visible = true;
+			this.panelTXAnalog.Visible = true;
+			this.labBandwidth.Visible = this.cbxBandwidth.Visible = this._analogProfile.AllowsCallForward() & isAnalog;
+			this.labAccentuation.Visible = this.cbxAccentuation.Visible = this._analogProfile.AllowsCallBarring() & isAnalog;
+			this.chkScrambler.Visible = this.numScrambler.Visible = this._analogProfile.__n9302ba54172cedf06896cf1f() & isAnalog;
+			this.chkCompander.Visible = this._analogProfile.AllowsTrunking() & isAnalog;
+			this.labShift.Visible = this.cbxShift.Visible = this._analogProfile.__n31c1d5a7eead41686f680dc9() & isAnalog;
+			this.labBCL.Visible = this.cbxBCL.Visible = this._analogProfile.AllowsBlockList() & isAnalog;
+			this.labDecode.Visible = this.cbxDecode.Visible = this._analogProfile.__n4f8865abeddbfab37520d0c5() & isAnalog;
+			this.labRxSignalingSystem.Visible = this.cbxRxSignalingSystem.Visible = this._analogProfile.AllowsDivert() & isAnalog;
+			this.labPhonation.Visible = this.cbxPhonation.Visible = this._analogProfile.AllowsCallBack() & isAnalog;
+			this.chkDataPL.Visible = this._analogProfile.AllowsVoiceDial() & isAnalog;
+			this.labVoiceSelect.Visible = this.cbxVoiceSelect.Visible = this._analogProfile.__n4f8865abeddbfab37520d0c5() & isAnalog;
+			this.labEncode.Visible = this.cbxEncode.Visible = this._analogProfile.__n4f8865abeddbfab37520d0c5() & isAnalog;
+			this.labTxSignalingSystem.Visible = this.cbxTxSignalingSystem.Visible = this._analogProfile.AllowsNoiseCancel() & isAnalog;
+			this.chkVoiceClose.Visible = this._analogProfile.__n401728c952091b2bbef2c1fe() & isAnalog;
+			this.labPlosive.Visible = this.cbxPlosive.Visible = this._analogProfile.__n4f8865abeddbfab37520d0c5() & isAnalog;
+			// The code lists are refilled every time so they match the current profile's code
+			// policy.
+			if (this._analogProfile.__n4f8865abeddbfab37520d0c5())
+			{
+				this.cbxDecode.Items.Clear();
+				this.cbxDecode.Items.AddRange(this._analogProfile.GetCallLogPolicy().GetAllCodes());
+				this.cbxEncode.Items.Clear();
+				this.cbxEncode.Items.AddRange(this._analogProfile.GetCallLogPolicy().GetAllCodes());
+				// Digital-style codes can be typed (DropDown). Other codes must be picked from the
+				// list (DropDownList).
+				if (this._analogProfile.GetCallLogPolicy().IsDigital())
+				{
+					this.cbxDecode.DropDownStyle = ComboBoxStyle.DropDown;
+					this.cbxEncode.DropDownStyle = ComboBoxStyle.DropDown;
+					return;
+				}
+				this.cbxDecode.DropDownStyle = ComboBoxStyle.DropDownList;
+				this.cbxEncode.DropDownStyle = ComboBoxStyle.DropDownList;
+			}
+		}
+
+		private void InitMixedViews()
+		{
+			this.gbxDigital.Visible = true;
+			this.gbxAnalog.Visible = true;
+			this.panelRXAnalog.Visible = true;
+			this.panelRXDigital.Visible = true;
+			this.panelTXAnalog.Visible = true;
+			this.panelTXDigital.Visible = true;
+			this.chkIPConnect.Visible = this._localLayout.AllowsSpeedDial();
+			this.labSlotAlign.Visible = this.cbxSlotAlign.Visible = this._mixedProfile.__nf6421bb736c655d5acbaac9a();
+			this.chkAutoRoam.Visible = this._mixedProfile.AllowsMessaging();
+			this.chkDCDM.Visible = this._mixedProfile.__n513b5442e05184b1f6bf3215();
+			this.labBandwidth.Visible = this.cbxBandwidth.Visible = this._mixedProfile.__nbf597759c6fd748c58825b8b();
+			if (this._mixedProfile.__n9302ba54172cedf06896cf1f())
+			{
+				this.cbxDecode.Items.Clear();
+				this.cbxDecode.Items.AddRange(this._mixedProfile.__ncf587dc36bbbff83f7cf3171().GetAllCodes());
+				this.cbxEncode.Items.Clear();
+				this.cbxEncode.Items.AddRange(this._mixedProfile.__ncf587dc36bbbff83f7cf3171().GetAllCodes());
+				if (this._mixedProfile.__ncf587dc36bbbff83f7cf3171().IsDigital())
+				{
+					this.cbxDecode.DropDownStyle = ComboBoxStyle.DropDown;
+					this.cbxEncode.DropDownStyle = ComboBoxStyle.DropDown;
+					return;
+				}
+				this.cbxDecode.DropDownStyle = ComboBoxStyle.DropDownList;
+				this.cbxEncode.DropDownStyle = ComboBoxStyle.DropDownList;
+			}
+		}
+
+		private static void BindComboBox(ComboBox comboBox, object dataSource, object selectedValue)
+		{
+			comboBox.DataSource = dataSource;
+			if (comboBox.BindingContext != null)
+			{
+				((CurrencyManager)comboBox.BindingContext[comboBox.DataSource]).Refresh();
+			}
+			comboBox.SelectedValue = selectedValue;
+			// An id that is missing from the list leaves SelectedValue null. In that case the
+			// first item is selected, which every caller makes the none entry.
+			if (comboBox.SelectedValue == null && comboBox.Items.Count > 0)
+			{
+				comboBox.SelectedIndex = 0;
+			}
+		}
+
+		private void BindAdmitCriteria(int selected)
+		{
+			this._admitCriteriaItems.Clear();
+			if (this.ChannelMode == RENDARENProject.BaseClass.Datas.Anchor.Analog)
+			{
+				if (this._analogProfile.__n4f8865abeddbfab37520d0c5())
+				{
+					this._admitCriteriaItems.Add(new AdmitCriteriaItem(0, "CTCSS/CDCSS"));
+				}
+				this._admitCriteriaItems.Add(new AdmitCriteriaItem(1, Localization.Translate(3616)));
+				this._admitCriteriaItems.Add(new AdmitCriteriaItem(2, Localization.Translate(3617)));
+			}
+			else
+			{
+				this._admitCriteriaItems.Add(new AdmitCriteriaItem(0, Localization.Translate(3615)));
+				// Admit option 1 is left out when the duplex capability is present and duplex is
+				// checked. A stored value of 1 then falls back to index 0 through BindComboBox.
+				if (!this._digitalProfile.__n52fdc786a80b93fe172d2435() || !this.chkDuplexEnable.Checked)
+				{
+					this._admitCriteriaItems.Add(new AdmitCriteriaItem(1, Localization.Translate(3616)));
+				}
+				this._admitCriteriaItems.Add(new AdmitCriteriaItem(2, Localization.Translate(3617)));
+			}
+			BindComboBox(this.cbxAdmitCriteria, this._admitCriteriaItems, selected);
+		}
+
+		/// <summary>
+		/// Copies the channel record into the controls. If ChannelData is set before the handle
+		/// exists, nothing is bound.
+		/// </summary>
+		private void BindChannel()
+		{
+			if (this.InvokeRequired)
+			{
+				MethodInvoker method = new MethodInvoker(this.BindChannel);
+				base.Invoke(method);
+				return;
+			}
+			if (!base.IsHandleCreated)
+			{
+				return;
+			}
+			// _isLoading marks the span in which controls are being filled from the record.
+			this._isLoading = true;
+			this.LoadCommonValues();
+			// The session's encryption support is read on every bind, before the mode-specific
+			// loaders use it.
+			this._encryptionSupported = this._host.GetSession().__nf4e48e664a603543865edc77().dsl();
+			if (this.ChannelMode == RENDARENProject.BaseClass.Datas.Anchor.Digital)
+			{
+				this.LoadDigitalValues();
+			}
+			else if (this.ChannelMode == RENDARENProject.BaseClass.Datas.Anchor.Analog)
+			{
+				this.LoadAnalogValues();
+			}
+			else
+			{
+				this.LoadMixedValues();
+			}
+			// The scan list is loaded last, because its roam entries depend on the IP connect
+			// value loaded above.
+			this.LoadScanList();
+			this._isLoading = false;
+		}
+
+		private void LoadCommonValues()
+		{
+			this.labTitle.Text = this._channel.__n537257adfe56263f50e0da3d();
+			if (this._localLayout.AllowsSms())
+			{
+				this.cbxChannelType.SelectedIndex = Convert.ToInt32(this._channel.Kind());
+			}
+			if (this._localLayout.AllowsSilentMode())
+			{
+				this.chkOptionPan.Checked = this._channel.IsLocked();
+			}
+			if (this._localLayout.AllowsHold())
+			{
+				this.chkReceiveOnly.Checked = this._channel.IsReadOnly();
+				this.UpdateReceiveOnlyState();
+			}
+			if (this._localLayout.AllowsMute())
+			{
+				this.cbxSQLevel.SelectedIndex = this._channel.Slot();
+			}
+			if (this._localLayout.AllowsRedial())
+			{
+				this.chkAllowTalkaround.Checked = this._channel.IsVisible();
+			}
+			if (this._localLayout.AllowsCallWaiting())
+			{
+				this._channelRX = this._channel.__n401728c952091b2bbef2c1fe();
+				this.txtRxFrequency.Text = this._channelRX.ToString(FORMAT);
+			}
+			if (this._localLayout.__nc12be5c68194044cddfabafe())
+			{
+				this.cbxRxRefFrequency.SelectedIndex = this._channel.__n4f8865abeddbfab37520d0c5();
+			}
+			if (this._localLayout.__n537257adfe56263f50e0da3d())
+			{
+				this._channelTX = this._channel.__n9302ba54172cedf06896cf1f();
+				this.txtTxFrequency.Text = this._channelTX.ToString(FORMAT);
+			}
+			if (this._localLayout.AllowsLowPower())
+			{
+				this.cbxTxRefFrequency.SelectedIndex = this._channel.Quantity();
+			}
+			if (this._localLayout.AllowsEmergency())
+			{
+				// The power level is matched by key value. When the profile has no power setting,
+				// the record is reset to 0 instead.
+				this.cbxPowerLvl.SelectedValue = this._channel.__n31c1d5a7eead41686f680dc9();
+			}
+			else
+			{
+				this._channel.Step(0);
+			}
+			if (this._localLayout.__n648adff0da05c86c04b2700b())
+			{
+				this.numTOT.Value = this._channel.Timeout();
+			}
+			if (this._localLayout.AllowsRecording())
+			{
+				this.numTOTRekeyDelay.Value = this._channel.Retries();
+			}
+			this._localLayout.AllowsIncoming();
+			// The same-frequency rule is applied after both frequencies have been read, so it uses
+			// the loaded pair.
+			this.UpdateSameFrequencyState(this._channelTX == this._channelRX);
+			if (this._localLayout.AllowsSpeedDial())
+			{
+				this.chkIPConnect.Checked = this._channel.IsHidden();
+			}
+			if (this._localLayout.AllowsTransfer())
+			{
+				this.chkAutoScan.Checked = this._channel.__n648adff0da05c86c04b2700b();
+			}
+			if (this._localLayout.AllowsMessaging())
+			{
+				this.chkAutoRoam.Checked = this._channel.IsDirty();
+			}
+		}
+
+		private void LoadRxGroupList()
+		{
+			this._rxGroups.Clear();
+			this._rxGroups.Add(this._noneRxGroup);
+			this._rxGroups.AddRange(this._host.GetSession().__nd4f85d36757c12f0c6dab577().efg());
+			BindComboBox(this.cbxRxGroupList, this._rxGroups, this._channel.Width());
+		}
+
+		private void LoadDefaultAddressList()
+		{
+			this._addresses.Clear();
+			this._addresses.Add(this._noneAddress);
+			this._addresses.AddRange(this._host.GetSession().__n21c067dc6baf8054608a6d16().GetDigitalList());
+			BindComboBox(this.cbxDefaultAddress, this._addresses, this._channel.Height());
+		}
+
+		private void LoadRedAlertList()
+		{
+			this._redAlerts.Clear();
+			this._redAlerts.Add(this._noneRedAlert);
+			this._redAlerts.AddRange(this._host.GetSession().__n6754f903db2cbd6d16f962a7().ekd());
+			BindComboBox(this.cbxRedAlertSystem, this._redAlerts, this._channel.__nfee3752ce848d561fd572a45());
+		}
+
+		private void LoadGpsRevertList()
+		{
+			this._channelItems.Clear();
+			this._channelItems.Add(ChannelItem.NoneChannel);
+			this._channelItems.Add(ChannelItem.SelectedChannel);
+			this._channelItems.AddRange(this._host.GetSession().__nbda050585a00f0f6cb502350().dnv());
+			BindComboBox(this.cbxGPSRevert, this._channelItems, this._channel.Padding());
+		}
+
+		private void LoadRxSignalingList()
+		{
+			this._rxSignalingSystems.Clear();
+			this._rxSignalingSystems.Add(this._noneChannel);
+			this._rxSignalingSystems.AddRange(this._host.GetSession().__n6754f903db2cbd6d16f962a7().ekb());
+			BindComboBox(this.cbxRxSignalingSystem, this._rxSignalingSystems, this._channel.__nc12be5c68194044cddfabafe());
+			// The handler is called directly so chkDataPL's enabled state follows the loaded
+			// value, even if SelectedValueChanged did not fire.
+			this.cbxRxSignalingSystem_SelectedValueChanged(this.cbxRxSignalingSystem, null);
+		}
+
+		private void LoadTxSignalingList()
+		{
+			this._txSignalingSystems.Clear();
+			this._txSignalingSystems.Add(this._noneChannel);
+			this._txSignalingSystems.AddRange(this._host.GetSession().__n6754f903db2cbd6d16f962a7().ekb());
+			BindComboBox(this.cbxTxSignalingSystem, this._txSignalingSystems, this._channel.Batch());
+		}
+
+		private void LoadEncryptionValues()
+		{
+			if (this._encryptionSupported)
+			{
+				this.chkEncrypt.Enabled = true;
+				this.chkEncrypt.Checked = this._channel.IsBordered();
+				this.cbxEncryptAlg.SelectedIndex = this._channel.Opacity();
+				this.chkEncryptEncode.Checked = this._channel.__ndee8cc3fd7cdbd3a245b744b();
+				this.chkEncryptDecode.Checked = this._channel.__na39c188cadf8ac6fe5ec754c();
+				this.chkEncryptSMS.Checked = this._channel.IsBlinking();
+				// The handlers are called directly so the enabled states and the key list match
+				// the loaded values, even when no CheckedChanged or SelectedIndexChanged event
+				// fires.
+				this.chkEncrypt_CheckedChanged(null, null);
+				this.cbxEncryptAlg_SelectedIndexChanged(null, null);
+				return;
+			}
+			// Without session encryption support, every encryption control is disabled and shown
+			// as off with the first algorithm.
+			this.chkEncrypt.Enabled = this.cbxEncryptAlg.Enabled = this.chkEncryptEncode.Enabled = this.chkEncryptDecode.Enabled = this.chkEncryptSMS.Enabled = this.cbxEncryptLst.Enabled = false;
+			this.chkEncrypt.Checked = false;
+			this.cbxEncryptAlg.SelectedIndex = 0;
+		}
+
+		private void LoadDigitalValues()
+		{
+			if (this._digitalProfile.__na39c188cadf8ac6fe5ec754c())
+			{
+				this.LoadRxGroupList();
+			}
+			if (this._digitalProfile.__nf6421bb736c655d5acbaac9a())
+			{
+				this.LoadDefaultAddressList();
+			}
+			if (this._digitalProfile.__n6e5cd85dc1392443f24ae228())
+			{
+				this.LoadRedAlertList();
+			}
+			if (this._digitalProfile.AllowsLowPower())
+			{
+				this.LoadGpsRevertList();
+			}
+			if (this._digitalProfile.__nfee3752ce848d561fd572a45())
+			{
+				this.UpdateDirectModeState(this._digitalProfile.__nbf597759c6fd748c58825b8b());
+				this.chkDCDM.Checked = this._channel.IsTriggered();
+			}
+			else if (this._digitalProfile.__nbf597759c6fd748c58825b8b())
+			{
+				this.numColorCode.Value = this._channel.Delay();
+			}
+			if (this._digitalProfile.AllowsSilentMode())
+			{
+				this.chkARS.Checked = this._channel.IsActive();
+				this.chkARS_CheckedChanged(this.chkARS, null);
+			}
+			if (this._digitalProfile.__n4ecda1cb962666903d2ac23c())
+			{
+				this.chkSignalTrans.Checked = this._channel.IsPaused();
+			}
+			if (this._digitalProfile.__n52fdc786a80b93fe172d2435())
+			{
+				this.chkDuplexEnable.Checked = this._channel.IsMuted();
+				this.UpdateDuplexState();
+			}
+			if (this._digitalProfile.AllowsRedial())
+			{
+				this.chkAllowTalkaround.Checked = this._channel.IsVisible();
+			}
+			if (this._digitalProfile.__nc12be5c68194044cddfabafe())
+			{
+				this.cbxTalkAround.SelectedIndex = this._channel.Offset();
+			}
+			if (this._digitalProfile.__nc9f6b6a204f9322f702088b6())
+			{
+				this.chkPriorityInt.Checked = this._channel.IsArmed();
+			}
+			if (this._digitalProfile.__n1bcfb6d09f222b7017c613ae())
+			{
+				this.cbxSlotNum.SelectedIndex = this._channel.Score();
+			}
+			if (this._digitalProfile.__n014b6e6a7d4328650a0672b7())
+			{
+				// The pseudo-trunk TX slot applies only when the slot selection is the third item.
+				// Otherwise it is disabled and reset to its first entry.
+				if (this.cbxSlotNum.SelectedIndex == 2)
+				{
+					this.cbxPesudoTrunkTxSlotNum.Enabled = true;
+					this.cbxPesudoTrunkTxSlotNum.SelectedIndex = this._channel.Weight();
+				}
+				else
+				{
+					this.cbxPesudoTrunkTxSlotNum.Enabled = false;
+					this.cbxPesudoTrunkTxSlotNum.SelectedIndex = 0;
+				}
+			}
+			if (this._digitalProfile.__n76842842e3ebbff9ae8340a2())
+			{
+				this.cbxVoicePriority.SelectedIndex = this._channel.Rank();
+			}
+			if (this._digitalProfile.__n9a5d25741a86b04a58e299f4())
+			{
+				// Slot alignment is loaded only when direct mode is checked, so
+				// UpdateDirectModeState must run before this point.
+				if (this.chkDirectMode.Checked)
+				{
+					this.cbxSlotAlign.Enabled = true;
+					this.cbxSlotAlign.SelectedIndex = this._channel.Index();
+				}
+				else
+				{
+					this.cbxSlotAlign.Enabled = false;
+					this.cbxSlotAlign.SelectedIndex = 0;
+				}
+			}
+			if (this._digitalProfile.__n5d5be1123d1caa0185c0e4cb())
+			{
+				this.chkEmAlarmIndication.Checked = this._channel.IsHedged();
+				// Alarm acknowledgement can only be edited while the alarm indication is set.
+				if (!this._channel.IsHedged())
+				{
+					this.chkEmAlarmAck.Enabled = false;
+				}
+			}
+			if (this._digitalProfile.__n668befc3a53d77351dd2bc40())
+			{
+				this.chkEmAlarmAck.Checked = this._channel.IsCapped();
+			}
+			if (this._digitalProfile.__n513b5442e05184b1f6bf3215())
+			{
+				this.chkEmCallIndication.Checked = this._channel.IsFloored();
+			}
+			if (this._digitalProfile.__n2bfa6925fac698945f41f412())
+			{
+				this.chkPrivateCallACK.Checked = this._channel.IsRounded();
+			}
+			this.chkPrivateCallSMS.Checked = this._channel.IsStriped();
+			if (this._digitalProfile.__ne8c9079cc73d3d86dad1b2d2())
+			{
+				this.BindAdmitCriteria(this._channel.Interval());
+			}
+			this.LoadEncryptionValues();
+		}
+
+		private void LoadAnalogValues()
+		{
+			if (this._analogProfile.AllowsDivert())
+			{
+				this.LoadRxSignalingList();
+			}
+			if (this._analogProfile.AllowsNoiseCancel())
+			{
+				this.LoadTxSignalingList();
+			}
+			if (this._analogProfile.AllowsCallForward())
+			{
+				this.cbxBandwidth.SelectedIndex = this._channel.Contrast();
+			}
+			if (this._analogProfile.AllowsAudioMixing())
+			{
+				this.cbxSQLevel.SelectedIndex = this._channel.Slot();
+			}
+			if (this._analogProfile.AllowsCallBarring())
+			{
+				this.cbxAccentuation.SelectedIndex = this._channel.Saturation();
+			}
+			if (this._analogProfile.__n9302ba54172cedf06896cf1f())
+			{
+				this.chkScrambler.Checked = this._channel.IsInverted();
+				this.numScrambler.Value = this._channel.Gain();
+				this.UpdateScramblerState();
+			}
+			if (this._analogProfile.AllowsTrunking())
+			{
+				this.chkCompander.Checked = this._channel.IsSmoothed();
+			}
+			if (this._analogProfile.__n31c1d5a7eead41686f680dc9())
+			{
+				this.cbxShift.SelectedIndex = this._channel.Threshold();
+			}
+			if (this._analogProfile.AllowsBlockList())
+			{
+				this.cbxBCL.SelectedIndex = this._channel.__n4ecda1cb962666903d2ac23c();
+			}
+			if (this._analogProfile.__n4f8865abeddbfab37520d0c5())
+			{
+				if (this._analogProfile.GetCallLogPolicy().IsDigital())
+				{
+					// With digital-style codes, the stored code is normalized and shown as typed
+					// text (the combo is DropDown here). Otherwise a code that is not in the item
+					// list is shown as the none value.
+					this.cbxDecode.Text = this._analogProfile.GetCallLogPolicy().NormalizeCode(this._channel.Title());
+				}
+				else if (string.IsNullOrWhiteSpace(this._channel.Title()) || !this.cbxDecode.Items.Contains(this._channel.Title()))
+				{
+					this.cbxDecode.Text = CallCodeRules.NoneValue;
+				}
+				else
+				{
+					this.cbxDecode.Text = this._channel.Title();
+				}
+				this.cbxVoiceSelect.SelectedIndex = this._channel.Tier();
+				this.UpdatePhonationState();
+			}
+			if (this._analogProfile.AllowsCallBack())
+			{
+				this.cbxPhonation.SelectedIndex = this._channel.Bucket();
+			}
+			if (this._analogProfile.AllowsVoiceDial())
+			{
+				this.chkDataPL.Checked = this._channel.__neac2cbcb7371fc46e560b21a();
+			}
+			if (this._analogProfile.__n4f8865abeddbfab37520d0c5())
+			{
+				if (this._analogProfile.GetCallLogPolicy().IsDigital())
+				{
+					this.cbxEncode.Text = this._analogProfile.GetCallLogPolicy().NormalizeCode(this._channel.Note());
+				}
+				else if (string.IsNullOrWhiteSpace(this._channel.Note()) || !this.cbxEncode.Items.Contains(this._channel.Note()))
+				{
+					this.cbxEncode.Text = CallCodeRules.NoneValue;
+				}
+				else
+				{
+					this.cbxEncode.Text = this._channel.Note();
+				}
+				this.cbxPlosive.SelectedIndex = this._channel.Capacity();
+			}
+			if (this._analogProfile.__n401728c952091b2bbef2c1fe())
+			{
+				this.chkVoiceClose.Checked = this._channel.__n27aacecaa828050bc520891b();
+			}
+		}
+
+		private void LoadMixedValues()
+		{
+			if (this._mixedProfile.__nf2b14c641490f85e4b5d80b7())
+			{
+				this.LoadRxGroupList();
+			}
+			if (this._mixedProfile.__nd7013392c94e22f1fc727671())
+			{
+				this.LoadDefaultAddressList();
+			}
+			if (this._mixedProfile.__na6753af03dd140177bda24d7())
+			{
+				this.LoadRedAlertList();
+			}
+			if (this._mixedProfile.__n6e5cd85dc1392443f24ae228())
+			{
+				this.LoadGpsRevertList();
+			}
+			this.LoadEncryptionValues();
+			if (this._mixedProfile.__n513b5442e05184b1f6bf3215())
+			{
+				this.UpdateDirectModeState(this._mixedProfile.__n31c1d5a7eead41686f680dc9());
+				this.chkDCDM.Checked = this._channel.IsTriggered();
+			}
+			else if (this._mixedProfile.__n31c1d5a7eead41686f680dc9())
+			{
+				this.numColorCode.Value = this._channel.Delay();
+			}
+			if (this._mixedProfile.__n5d5be1123d1caa0185c0e4cb())
+			{
+				this.chkARS.Checked = this._channel.IsActive();
+				this.chkARS_CheckedChanged(this.chkARS, null);
+			}
+			if (this._mixedProfile.__n90bf2aba9e2219279d4c4a42())
+			{
+				this.chkDuplexEnable.Checked = this._channel.IsMuted();
+				this.UpdateDuplexState();
+			}
+			if (this._mixedProfile.AllowsRedial())
+			{
+				this.chkAllowTalkaround.Checked = this._channel.IsVisible();
+			}
+			if (this._mixedProfile.__n668befc3a53d77351dd2bc40())
+			{
+				this.cbxTalkAround.SelectedIndex = this._channel.Offset();
+			}
+			if (this._mixedProfile.__naa8197a4710854eee08667d9())
+			{
+				this.chkPriorityInt.Checked = this._channel.IsArmed();
+			}
+			if (this._mixedProfile.__nc4e0d45c3187863d0e6c11d5())
+			{
+				this.cbxSlotNum.SelectedIndex = this._channel.Score();
+			}
+			if (this._mixedProfile.__n3b9e50315ad56b16868dd444())
+			{
+				if (this.cbxSlotNum.SelectedIndex == 2)
+				{
+					this.cbxPesudoTrunkTxSlotNum.Enabled = true;
+					this.cbxPesudoTrunkTxSlotNum.SelectedIndex = this._channel.Weight();
+				}
+				else
+				{
+					this.cbxPesudoTrunkTxSlotNum.Enabled = false;
+					this.cbxPesudoTrunkTxSlotNum.SelectedIndex = 0;
+				}
+			}
+			if (this._mixedProfile.__nc1f4d4a5ff2f9c68ec6c91cc())
+			{
+				this.cbxVoicePriority.SelectedIndex = this._channel.Rank();
+			}
+			if (this._mixedProfile.__nf6421bb736c655d5acbaac9a())
+			{
+				if (this.chkDirectMode.Checked)
+				{
+					this.cbxSlotAlign.SelectedIndex = this._channel.Index();
+				}
+				else
+				{
+					this.cbxSlotAlign.Enabled = false;
+					this.cbxSlotAlign.SelectedIndex = 0;
+				}
+			}
+			if (this._mixedProfile.__n883d1905340555c7ce0468f0())
+			{
+				this.chkEmAlarmIndication.Checked = this._channel.IsHedged();
+				if (!this._channel.IsHedged())
+				{
+					this.chkEmAlarmAck.Enabled = false;
+				}
+			}
+			if (this._mixedProfile.__n5d6a929ad38a9d282d6660f8())
+			{
+				this.chkEmAlarmAck.Checked = this._channel.IsCapped();
+			}
+			if (this._mixedProfile.__n41791ae7a8d2435c2ea8e34f())
+			{
+				this.chkEmCallIndication.Checked = this._channel.IsFloored();
+			}
+			if (this._mixedProfile.__n4fc050ef1d0f70e6d67e7dff())
+			{
+				this.chkPrivateCallACK.Checked = this._channel.IsRounded();
+			}
+			if (this._mixedProfile.__n2a544980ca76eb01cad36fd6())
+			{
+				this.BindAdmitCriteria(this._channel.Interval());
+			}
+			if (this._mixedProfile.__n014b6e6a7d4328650a0672b7())
+			{
+				this.LoadRxSignalingList();
+			}
+			if (this._mixedProfile.__ndee8cc3fd7cdbd3a245b744b())
+			{
+				this.LoadTxSignalingList();
+			}
+			if (this._mixedProfile.__nbf597759c6fd748c58825b8b())
+			{
+				this.cbxBandwidth.SelectedIndex = this._channel.Contrast();
+			}
+			if (this._mixedProfile.__n52fdc786a80b93fe172d2435())
+			{
+				this.cbxSQLevel.SelectedIndex = this._channel.Slot();
+			}
+			if (this._mixedProfile.__nc9f6b6a204f9322f702088b6())
+			{
+				this.cbxAccentuation.SelectedIndex = this._channel.Saturation();
+			}
+			if (this._mixedProfile.__nfee3752ce848d561fd572a45())
+			{
+				this.chkScrambler.Checked = this._channel.IsInverted();
+				this.numScrambler.Value = this._channel.Gain();
+				this.UpdateScramblerState();
+			}
+			if (this._mixedProfile.__n3d83813f5056a2fed5984f66())
+			{
+				this.chkCompander.Checked = this._channel.IsSmoothed();
+			}
+			if (this._mixedProfile.__n1bcfb6d09f222b7017c613ae())
+			{
+				this.cbxShift.SelectedIndex = this._channel.Threshold();
+			}
+			if (this._mixedProfile.__n4fca306d2534da963832af3a())
+			{
+				this.cbxBCL.SelectedIndex = this._channel.__n4ecda1cb962666903d2ac23c();
+			}
+			if (this._mixedProfile.__n9302ba54172cedf06896cf1f())
+			{
+				if (this._mixedProfile.__ncf587dc36bbbff83f7cf3171().IsDigital())
+				{
+					this.cbxDecode.Text = this._mixedProfile.__ncf587dc36bbbff83f7cf3171().NormalizeCode(this._channel.Title());
+				}
+				else
+				{
+					// In mixed mode, a blank, unknown or none receive code is replaced in the
+					// channel record itself with "67.0". Loading the panel can therefore change
+					// the record.
+					if (string.IsNullOrWhiteSpace(this._channel.Title()) || !this.cbxDecode.Items.Contains(this._channel.Title()) || this._channel.Title() == CallCodeRules.NoneValue)
+					{
+						this._channel.Title("67.0");
+					}
+					this.cbxDecode.Text = this._channel.Title();
+				}
+				this.cbxVoiceSelect.SelectedIndex = this._channel.Tier();
+				this.UpdatePhonationState();
+			}
+			if (this._mixedProfile.__n76842842e3ebbff9ae8340a2())
+			{
+				this.cbxPhonation.SelectedIndex = this._channel.Bucket();
+			}
+			if (this._mixedProfile.__n9a5d25741a86b04a58e299f4())
+			{
+				this.chkDataPL.Checked = this._channel.__neac2cbcb7371fc46e560b21a();
+			}
+			if (this._mixedProfile.__n9302ba54172cedf06896cf1f())
+			{
+				if (this._mixedProfile.__ncf587dc36bbbff83f7cf3171().IsDigital())
+				{
+					this.cbxEncode.Text = this._mixedProfile.__ncf587dc36bbbff83f7cf3171().NormalizeCode(this._channel.Note());
+				}
+				else
+				{
+					// The transmit code gets the same "67.0" default as the receive code above,
+					// also written into the record.
+					if (string.IsNullOrWhiteSpace(this._channel.Note()) || !this.cbxEncode.Items.Contains(this._channel.Note()) || this._channel.Note() == CallCodeRules.NoneValue)
+					{
+						this._channel.Note("67.0");
+					}
+					this.cbxEncode.Text = this._channel.Note();
+				}
+				this.cbxPlosive.SelectedIndex = this._channel.Capacity();
+			}
+			if (this._mixedProfile.__n83c2f4465dc0ae428103d341())
+			{
+				this.chkVoiceClose.Checked = this._channel.__n27aacecaa828050bc520891b();
+			}
+		}
+
+		private void LoadScanList()
+		{
+			if (this._localLayout.AllowsConference())
+			{
+				this._scanRoamItems.Clear();
+				List<ScanChannel> scanChannels = null;
+				if (this._localLayout.AllowsConference())
+				{
+					scanChannels = this._host.GetSession().__n4f8865abeddbfab37520d0c5().egu();
+				}
+				// The none item is always first, so the index-0 fallback below selects it.
+				this._scanRoamItems.Add(ScanRoamItem.None);
+				List<RoamChannel> roamChannels = null;
+				if (this.ChannelMode == RENDARENProject.BaseClass.Datas.Anchor.Digital && this._digitalProfile.AllowsVoicemail())
+				{
+					if (!this._digitalProfile.AllowsSpeedDial() || this.chkIPConnect.Checked)
+					{
+						roamChannels = this._host.GetSession().__n83c2f4465dc0ae428103d341().eep();
+					}
+				}
+				this._scanRoamItems.AddRange(ScanRoamItem.CreateItems(scanChannels, roamChannels));
+				// The data source is set again each time so the rebuilt list appears.
+				this.cbxScanList.DataSource = this._scanRoamItems;
+				if (this.cbxScanList.BindingContext != null)
+				{
+					((CurrencyManager)this.cbxScanList.BindingContext[this.cbxScanList.DataSource]).Refresh();
+				}
+				if (this.ChannelMode == RENDARENProject.BaseClass.Datas.Anchor.Digital && this._digitalProfile.AllowsVoicemail())
+				{
+					// The second argument rebuilds the flag that SaveCommonValues stripped with
+					// the 127 mask. Outside digital-with-voicemail it is always true, which
+					// matches saves that never set IsOpen.
+					this.cbxScanList.SelectedValue = ScanRoamItem.EncodeId(this._channel.MaxLevel(), !this._channel.IsOpen());
+				}
+				else
+				{
+					this.cbxScanList.SelectedValue = ScanRoamItem.EncodeId(this._channel.MaxLevel(), true);
+				}
+				// SelectedValue is null when the stored id is not among the items, for example
+				// after its list was deleted. The first item (none) is then selected.
+				if (this.cbxScanList.SelectedValue == null && this.cbxScanList.Items.Count > 0)
+				{
+					this.cbxScanList.SelectedIndex = 0;
+				}
+				// The auto scan and roam checkboxes follow the final selection.
+				this.UpdateAutoScanState();
+			}
+		}
+
+		private void SaveAllControlValue()
+		{
+			// Nothing is saved when no channel has been bound.
+			if (this._channel != null)
+			{
+				this.SaveCommonValues();
+				if (this.ChannelMode == RENDARENProject.BaseClass.Datas.Anchor.Digital)
+				{
+					this.SaveDigitalValue();
+					return;
+				}
+				if (this.ChannelMode == RENDARENProject.BaseClass.Datas.Anchor.Analog)
+				{
+					this.SaveAnalogValue();
+					return;
+				}
+				this.SaveBothValue();
+			}
+		}
+
+		private void SaveCommonValues()
+		{
+			// The mode is written first. When the channel type is selectable, it is overwritten
+			// with the combo's value below.
+			this._channel.Kind(this.ChannelMode);
+			if (this._localLayout.AllowsConference())
+			{
+				if (this.cbxScanList.SelectedValue is int)
+				{
+					int iD = (int)this.cbxScanList.SelectedValue;
+					// IsOpen is cleared first, so it stays false for the none entry and for every
+					// mode other than digital with voicemail.
+					this._channel.IsOpen(false);
+					if (iD != ScanChannel.GetInvalidId())
+					{
+						if (this.ChannelMode == RENDARENProject.BaseClass.Datas.Anchor.Digital && this._digitalProfile.AllowsVoicemail())
+						{
+							// IsOpen is the inverse of IsSpecialId. LoadScanList passes !IsOpen
+							// back into EncodeId, so the same item is selected again on the next
+							// load.
+							this._channel.IsOpen(!ScanRoamItem.IsSpecialId(iD));
+						}
+						// Only the low seven bits of the selected id are stored, so the flag bits
+						// added by ScanRoamItem.EncodeId are dropped. For example, a list value of
+						// 130 is saved as 2. The scan/roam distinction is kept separately in
+						// IsOpen, set just above.
+						iD &= 127;
+					}
+					this._channel.MaxLevel(iD);
+				}
+				else
+				{
+					this._channel.MaxLevel(ScanChannel.GetInvalidId());
+					this._channel.IsOpen(false);
+				}
+			}
+			if (this._localLayout.AllowsSms())
+			{
+				this._channel.Kind((Anchor)this.cbxChannelType.SelectedIndex);
+			}
+			if (this._localLayout.AllowsTransfer())
+			{
+				this._channel.IsEnabled(this.chkAutoScan.Checked);
+			}
+			if (this._localLayout.AllowsSilentMode())
+			{
+				this._channel.IsLocked(this.chkOptionPan.Checked);
+			}
+			if (this._localLayout.AllowsHold())
+			{
+				this._channel.IsReadOnly(this.chkReceiveOnly.Checked);
+			}
+			if (this._localLayout.AllowsMute())
+			{
+				this._channel.Slot(this.cbxSQLevel.SelectedIndex);
+			}
+			if (this._localLayout.AllowsRedial())
+			{
+				this._channel.IsVisible(this.chkAllowTalkaround.Checked);
+			}
+			if (this._localLayout.AllowsCallWaiting())
+			{
+				// Frequencies are saved from the cached fields, which are updated only by
+				// validation or mapping, never by raw typing.
+				this._channel.Amount(this._channelRX);
+			}
+			if (this._localLayout.__nc12be5c68194044cddfabafe())
+			{
+				this._channel.Depth(this.cbxRxRefFrequency.SelectedIndex);
+			}
+			if (this._localLayout.__n537257adfe56263f50e0da3d())
+			{
+				this._channel.Limit(this._channelTX);
+			}
+			if (this._localLayout.AllowsLowPower())
+			{
+				this._channel.Quantity(this.cbxTxRefFrequency.SelectedIndex);
+			}
+			if (this._localLayout.AllowsEmergency())
+			{
+				// A direct cast: the power combo must have a selected item when saving.
+				this._channel.Step((int)this.cbxPowerLvl.SelectedValue);
+			}
+			if (this._localLayout.__n648adff0da05c86c04b2700b())
+			{
+				int value = (int)this.numTOT.Value;
+				this._channel.__n537257adfe56263f50e0da3d(value);
+			}
+			if (this._localLayout.AllowsRecording())
+			{
+				this._channel.Retries((int)this.numTOTRekeyDelay.Value);
+			}
+			if (this._localLayout.AllowsIncoming())
+			{
+				decimal offset;
+				if (decimal.TryParse(this.txtOffset.Text, out offset))
+				{
+					// The offset is saved to the application settings, not to the channel, so it
+					// is shared by all channels.
+					RENDARENProject.Properties.Settings.Default.FrequencyOffset = offset;
+					RENDARENProject.Properties.Settings.Default.Save();
+				}
+			}
+			if (this._localLayout.AllowsMessaging())
+			{
+				this._channel.IsDirty(this.chkAutoRoam.Checked);
+			}
+			if (this._localLayout.AllowsSpeedDial())
+			{
+				this._channel.IsHidden(this.chkIPConnect.Checked);
+			}
+		}
+
+		private void SaveEncryptionValues()
+		{
+			this._channel.__n4f8865abeddbfab37520d0c5(this.chkEncrypt.Checked);
+			this._channel.__n4f8865abeddbfab37520d0c5(this.cbxEncryptAlg.SelectedIndex);
+			this._channel.IsShadowed(this.chkEncryptEncode.Checked);
+			this._channel.IsGlowing(this.chkEncryptDecode.Checked);
+			this._channel.IsBlinking(this.chkEncryptSMS.Checked);
+			// A direct cast: the key list must have a selected item when encryption values are
+			// saved.
+			this._channel.Brightness((int)this.cbxEncryptLst.SelectedValue);
+		}
+
+		private void SaveDigitalValue()
+		{
+			if (this._digitalProfile.__na39c188cadf8ac6fe5ec754c())
+			{
+				if (this.cbxRxGroupList.SelectedValue is int)
+				{
+					this._channel.Width((int)this.cbxRxGroupList.SelectedValue);
+				}
+				else
+				{
+					this._channel.Width(RxGroup.InvaildID);
+				}
+			}
+			if (this._digitalProfile.__nf6421bb736c655d5acbaac9a())
+			{
+				if (this.cbxDefaultAddress.SelectedValue is int)
+				{
+					this._channel.Height((int)this.cbxDefaultAddress.SelectedValue);
+				}
+				else
+				{
+					this._channel.Height(Address.MaxId());
+				}
+			}
+			if (this._digitalProfile.__n6e5cd85dc1392443f24ae228())
+			{
+				if (this.cbxRedAlertSystem.SelectedValue is int)
+				{
+					this._channel.Margin((int)this.cbxRedAlertSystem.SelectedValue);
+				}
+				else
+				{
+					this._channel.Margin(DigitalRedAlert.InvaildID);
+				}
+			}
+			if (this._digitalProfile.AllowsLowPower())
+			{
+				if (this.cbxGPSRevert.SelectedValue is int)
+				{
+					this._channel.__n401728c952091b2bbef2c1fe((int)this.cbxGPSRevert.SelectedValue);
+				}
+				else
+				{
+					this._channel.__n401728c952091b2bbef2c1fe(ChannelItem.NoneChannel.ID);
+				}
+			}
+			if (this._digitalProfile.__nbf597759c6fd748c58825b8b())
+			{
+				this._channel.Delay((int)this.numColorCode.Value);
+			}
+			if (this._digitalProfile.AllowsSilentMode())
+			{
+				this._channel.__n537257adfe56263f50e0da3d(this.chkARS.Checked);
+			}
+			if (this._digitalProfile.__n4ecda1cb962666903d2ac23c())
+			{
+				this._channel.IsPaused(this.chkSignalTrans.Checked);
+			}
+			if (this._digitalProfile.__n52fdc786a80b93fe172d2435())
+			{
+				this._channel.IsMuted(this.chkDuplexEnable.Checked);
+			}
+			if (this._digitalProfile.__nc12be5c68194044cddfabafe())
+			{
+				this._channel.Offset(this.cbxTalkAround.SelectedIndex);
+			}
+			if (this._digitalProfile.__nc9f6b6a204f9322f702088b6())
+			{
+				this._channel.__n648adff0da05c86c04b2700b(this.chkPriorityInt.Checked);
+			}
+			if (this._digitalProfile.__nfee3752ce848d561fd572a45())
+			{
+				this._channel.IsTriggered(this.chkDCDM.Checked);
+				this._channel.IsExpired(this.chkDirectMode.Checked);
+			}
+			if (this._digitalProfile.__n1bcfb6d09f222b7017c613ae())
+			{
+				this._channel.__n648adff0da05c86c04b2700b(this.cbxSlotNum.SelectedIndex);
+			}
+			if (this._digitalProfile.__n014b6e6a7d4328650a0672b7())
+			{
+				this._channel.Weight(this.cbxPesudoTrunkTxSlotNum.SelectedIndex);
+			}
+			if (this._digitalProfile.__n76842842e3ebbff9ae8340a2())
+			{
+				this._channel.Rank(this.cbxVoicePriority.SelectedIndex);
+			}
+			if (this._digitalProfile.__n9a5d25741a86b04a58e299f4())
+			{
+				this._channel.Index(this.cbxSlotAlign.SelectedIndex);
+			}
+			if (this._digitalProfile.__n5d5be1123d1caa0185c0e4cb())
+			{
+				this._channel.IsHedged(this.chkEmAlarmIndication.Checked);
+			}
+			if (this._digitalProfile.__n668befc3a53d77351dd2bc40())
+			{
+				this._channel.IsCapped(this.chkEmAlarmAck.Checked);
+			}
+			if (this._digitalProfile.__n513b5442e05184b1f6bf3215())
+			{
+				this._channel.IsFloored(this.chkEmCallIndication.Checked);
+			}
+			if (this._digitalProfile.__n2bfa6925fac698945f41f412())
+			{
+				this._channel.IsRounded(this.chkPrivateCallACK.Checked);
+			}
+			this._channel.__n401728c952091b2bbef2c1fe(this.chkPrivateCallSMS.Checked);
+			if (this._digitalProfile.__ne8c9079cc73d3d86dad1b2d2())
+			{
+				this._channel.Interval((int)this.cbxAdmitCriteria.SelectedValue);
+			}
+			this.SaveEncryptionValues();
+		}
+
+		private void SaveAnalogValue()
+		{
+			if (this._analogProfile.AllowsDivert())
+			{
+				if (this.cbxRxSignalingSystem.SelectedValue is int)
+				{
+					this._channel.Sequence((int)this.cbxRxSignalingSystem.SelectedValue);
+				}
+				else
+				{
+					this._channel.Sequence(Channel.GetInvalidId());
+				}
+			}
+			if (this._analogProfile.AllowsNoiseCancel())
+			{
+				if (this.cbxTxSignalingSystem.SelectedValue is int)
+				{
+					this._channel.Batch((int)this.cbxTxSignalingSystem.SelectedValue);
+				}
+				else
+				{
+					this._channel.Batch(Channel.GetInvalidId());
+				}
+			}
+			if (this._analogProfile.AllowsCallForward())
+			{
+				this._channel.Contrast(this.cbxBandwidth.SelectedIndex);
+			}
+			if (this._analogProfile.AllowsAudioMixing())
+			{
+				this._channel.Slot(this.cbxSQLevel.SelectedIndex);
+			}
+			if (this._analogProfile.AllowsCallBarring())
+			{
+				this._channel.Saturation(this.cbxAccentuation.SelectedIndex);
+			}
+			if (this._analogProfile.__n9302ba54172cedf06896cf1f())
+			{
+				this._channel.__n9302ba54172cedf06896cf1f(this.chkScrambler.Checked);
+				// The scrambler value is written only when the scrambler is on. Otherwise the
+				// record keeps its previous value.
+				if (this._channel.IsInverted())
+				{
+					this._channel.__n9302ba54172cedf06896cf1f((int)this.numScrambler.Value);
+				}
+			}
+			if (this._analogProfile.AllowsTrunking())
+			{
+				this._channel.IsSmoothed(this.chkCompander.Checked);
+			}
+			if (this._analogProfile.__n31c1d5a7eead41686f680dc9())
+			{
+				this._channel.Threshold(this.cbxShift.SelectedIndex);
+			}
+			if (this._analogProfile.AllowsBlockList())
+			{
+				this._channel.__n31c1d5a7eead41686f680dc9(this.cbxBCL.SelectedIndex);
+			}
+			if (this._analogProfile.__n4f8865abeddbfab37520d0c5())
+			{
+				this._channel.Title(this.cbxDecode.Text);
+				this._channel.Tier(this.cbxVoiceSelect.SelectedIndex);
+			}
+			if (this._analogProfile.AllowsCallBack())
+			{
+				this._channel.Bucket(this.cbxPhonation.SelectedIndex);
+			}
+			if (this._analogProfile.AllowsVoiceDial())
+			{
+				this._channel.__n31c1d5a7eead41686f680dc9(this.chkDataPL.Checked);
+			}
+			if (this._analogProfile.__n4f8865abeddbfab37520d0c5())
+			{
+				this._channel.Note(this.cbxEncode.Text);
+			}
+			if (this._analogProfile.__n401728c952091b2bbef2c1fe())
+			{
+				this._channel.IsQueued(this.chkVoiceClose.Checked);
+				this._channel.Capacity(this.cbxPlosive.SelectedIndex);
+			}
+		}
+
+		private void SaveBothValue()
+		{
+			if (this._mixedProfile.__nf2b14c641490f85e4b5d80b7())
+			{
+				if (this.cbxRxGroupList.SelectedValue is int)
+				{
+					this._channel.Width((int)this.cbxRxGroupList.SelectedValue);
+				}
+				else
+				{
+					this._channel.Width(RxGroup.InvaildID);
+				}
+			}
+			if (this._mixedProfile.__nd7013392c94e22f1fc727671())
+			{
+				if (this.cbxDefaultAddress.SelectedValue is int)
+				{
+					this._channel.Height((int)this.cbxDefaultAddress.SelectedValue);
+				}
+				else
+				{
+					this._channel.Height(Address.MaxId());
+				}
+			}
+			if (this._mixedProfile.__na6753af03dd140177bda24d7())
+			{
+				if (this.cbxRedAlertSystem.SelectedValue is int)
+				{
+					this._channel.Margin((int)this.cbxRedAlertSystem.SelectedValue);
+				}
+				else
+				{
+					this._channel.Margin(DigitalRedAlert.InvaildID);
+				}
+			}
+			if (this._mixedProfile.__n6e5cd85dc1392443f24ae228())
+			{
+				if (this.cbxGPSRevert.SelectedValue is int)
+				{
+					this._channel.__n401728c952091b2bbef2c1fe((int)this.cbxGPSRevert.SelectedValue);
+				}
+				else
+				{
+					this._channel.__n401728c952091b2bbef2c1fe(ChannelItem.NoneChannel.ID);
+				}
+			}
+			if (this._mixedProfile.__n31c1d5a7eead41686f680dc9())
+			{
+				this._channel.Delay((int)this.numColorCode.Value);
+			}
+			if (this._mixedProfile.__n5d5be1123d1caa0185c0e4cb())
+			{
+				this._channel.__n537257adfe56263f50e0da3d(this.chkARS.Checked);
+			}
+			if (this._mixedProfile.__n90bf2aba9e2219279d4c4a42())
+			{
+				this._channel.IsMuted(this.chkDuplexEnable.Checked);
+			}
+			if (this._mixedProfile.__n668befc3a53d77351dd2bc40())
+			{
+				this._channel.Offset(this.cbxTalkAround.SelectedIndex);
+			}
+			if (this._mixedProfile.__naa8197a4710854eee08667d9())
+			{
+				this._channel.__n648adff0da05c86c04b2700b(this.chkPriorityInt.Checked);
+			}
+			if (this._mixedProfile.__n513b5442e05184b1f6bf3215())
+			{
+				this._channel.IsTriggered(this.chkDCDM.Checked);
+				this._channel.IsExpired(this.chkDirectMode.Checked);
+			}
+			if (this._mixedProfile.__nc4e0d45c3187863d0e6c11d5())
+			{
+				this._channel.__n648adff0da05c86c04b2700b(this.cbxSlotNum.SelectedIndex);
+			}
+			if (this._mixedProfile.__n3b9e50315ad56b16868dd444())
+			{
+				this._channel.Weight(this.cbxPesudoTrunkTxSlotNum.SelectedIndex);
+			}
+			if (this._mixedProfile.__nc1f4d4a5ff2f9c68ec6c91cc())
+			{
+				this._channel.Rank(this.cbxVoicePriority.SelectedIndex);
+			}
+			if (this._mixedProfile.__nf6421bb736c655d5acbaac9a())
+			{
+				this._channel.Index(this.cbxSlotAlign.SelectedIndex);
+			}
+			this.SaveEncryptionValues();
+			if (this._mixedProfile.__n883d1905340555c7ce0468f0())
+			{
+				this._channel.IsHedged(this.chkEmAlarmIndication.Checked);
+			}
+			if (this._mixedProfile.__n5d6a929ad38a9d282d6660f8())
+			{
+				this._channel.IsCapped(this.chkEmAlarmAck.Checked);
+			}
+			if (this._mixedProfile.__n41791ae7a8d2435c2ea8e34f())
+			{
+				this._channel.IsFloored(this.chkEmCallIndication.Checked);
+			}
+			if (this._mixedProfile.__n4fc050ef1d0f70e6d67e7dff())
+			{
+				this._channel.IsRounded(this.chkPrivateCallACK.Checked);
+			}
+			if (this._mixedProfile.__n2a544980ca76eb01cad36fd6())
+			{
+				// If the admit combo has no int value, the selected index is saved instead.
+				this._channel.Interval(this.cbxAdmitCriteria.SelectedValue is int ? (int)this.cbxAdmitCriteria.SelectedValue : this.cbxAdmitCriteria.SelectedIndex);
+			}
+			if (this._mixedProfile.__n014b6e6a7d4328650a0672b7())
+			{
+				if (this.cbxRxSignalingSystem.SelectedValue is int)
+				{
+					this._channel.Sequence((int)this.cbxRxSignalingSystem.SelectedValue);
+				}
+				else
+				{
+					this._channel.Sequence(Channel.GetInvalidId());
+				}
+			}
+			if (this._mixedProfile.__ndee8cc3fd7cdbd3a245b744b())
+			{
+				if (this.cbxTxSignalingSystem.SelectedValue is int)
+				{
+					this._channel.Batch((int)this.cbxTxSignalingSystem.SelectedValue);
+				}
+				else
+				{
+					this._channel.Batch(Channel.GetInvalidId());
+				}
+			}
+			if (this._mixedProfile.__nbf597759c6fd748c58825b8b())
+			{
+				this._channel.Contrast(this.cbxBandwidth.SelectedIndex);
+			}
+			if (this._mixedProfile.__n52fdc786a80b93fe172d2435())
+			{
+				this._channel.Slot(this.cbxSQLevel.SelectedIndex);
+			}
+			if (this._mixedProfile.__nc9f6b6a204f9322f702088b6())
+			{
+				this._channel.Saturation(this.cbxAccentuation.SelectedIndex);
+			}
+			if (this._mixedProfile.__nfee3752ce848d561fd572a45())
+			{
+				this._channel.__n9302ba54172cedf06896cf1f(this.chkScrambler.Checked);
+				if (this._channel.IsInverted())
+				{
+					this._channel.__n9302ba54172cedf06896cf1f((int)this.numScrambler.Value);
+				}
+			}
+			if (this._mixedProfile.__n3d83813f5056a2fed5984f66())
+			{
+				this._channel.IsSmoothed(this.chkCompander.Checked);
+			}
+			if (this._mixedProfile.__n1bcfb6d09f222b7017c613ae())
+			{
+				this._channel.Threshold(this.cbxShift.SelectedIndex);
+			}
+			if (this._mixedProfile.__n4fca306d2534da963832af3a())
+			{
+				this._channel.__n31c1d5a7eead41686f680dc9(this.cbxBCL.SelectedIndex);
+			}
+			if (this._mixedProfile.__n9302ba54172cedf06896cf1f())
+			{
+				this._channel.Title(this.cbxDecode.Text);
+				this._channel.Tier(this.cbxVoiceSelect.SelectedIndex);
+			}
+			if (this._mixedProfile.__n76842842e3ebbff9ae8340a2())
+			{
+				this._channel.Bucket(this.cbxPhonation.SelectedIndex);
+			}
+			if (this._mixedProfile.__n9a5d25741a86b04a58e299f4())
+			{
+				this._channel.__n31c1d5a7eead41686f680dc9(this.chkDataPL.Checked);
+			}
+			if (this._mixedProfile.__n9302ba54172cedf06896cf1f())
+			{
+				this._channel.Note(this.cbxEncode.Text);
+				this._channel.Capacity(this.cbxPlosive.SelectedIndex);
+			}
+			if (this._mixedProfile.__n83c2f4465dc0ae428103d341())
+			{
+				this._channel.IsQueued(this.chkVoiceClose.Checked);
+			}
+		}
+
+		private void cbxScanList_SelectedValueChanged(object sender, EventArgs e)
+		{
+			this.UpdateAutoScanState();
+		}
+
+		private void cbxScanList_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			this.UpdateAutoScanState();
+		}
+
+		private void UpdateAutoScanState()
+		{
+			if (this.cbxScanList.SelectedValue is int)
+			{
+				int iD = (int)this.cbxScanList.SelectedValue;
+				if (iD != ScanChannel.GetInvalidId())
+				{
+					if (this.ChannelMode == RENDARENProject.BaseClass.Datas.Anchor.Digital && this._digitalProfile.AllowsVoicemail())
+					{
+						// A special id (a scan entry) allows auto scan and clears auto roam. Any
+						// other id allows auto roam and clears auto scan.
+						if (ScanRoamItem.IsSpecialId(iD))
+						{
+							this.chkAutoScan.Enabled = true;
+							this.chkAutoRoam.Enabled = false;
+							this.chkAutoRoam.Checked = false;
+							return;
+						}
+						this.chkAutoScan.Enabled = false;
+						this.chkAutoScan.Checked = false;
+						this.chkAutoRoam.Enabled = true;
+						return;
+					}
+					this.chkAutoScan.Enabled = true;
+					this.chkAutoRoam.Enabled = false;
+					this.chkAutoRoam.Checked = false;
+					return;
+				}
+				// No list, or the none list, disables and clears both options.
+				this.ResetAutoScan();
+				return;
+			}
+			this.ResetAutoScan();
+		}
+
+		private void ResetAutoScan()
+		{
+			this.chkAutoScan.Enabled = false;
+			this.chkAutoRoam.Enabled = false;
+			this.chkAutoScan.Checked = false;
+			this.chkAutoRoam.Checked = false;
+		}
+
+		private void chkDuplexEnable_CheckedChanged(object sender, EventArgs e)
+		{
+			this.UpdateDuplexState();
+		}
+
+		private void UpdateDuplexState()
+		{
+			bool flag = !this.chkDuplexEnable.Checked;
+			// Duplex and receive-only exclude each other, so each one's checkbox disables the
+			// other.
+			this.chkReceiveOnly.Enabled = flag;
+			// The admit list depends on the duplex checkbox, so it is rebuilt, keeping the current
+			// choice when it is still offered and otherwise falling back to 0.
+			if (this.cbxAdmitCriteria.SelectedValue is int)
+			{
+				this.BindAdmitCriteria((int)this.cbxAdmitCriteria.SelectedValue);
+				return;
+			}
+			this.BindAdmitCriteria(0);
+		}
+
+		private void chkReceiveOnly_CheckedChanged(object sender, EventArgs e)
+		{
+			this.UpdateReceiveOnlyState();
+		}
+
+		private void UpdateReceiveOnlyState()
+		{
+			bool flag = !this.chkReceiveOnly.Checked;
+			this.chkDuplexEnable.Enabled = flag;
+			// When TX equals RX, IP connect stays disabled whatever the receive-only state is.
+			if (this._channelTX == this._channelRX)
+			{
+				this.chkIPConnect.Enabled = false;
+			}
+			else
+			{
+				this.chkIPConnect.Enabled = flag;
+			}
+			// Turning on receive-only also clears duplex and IP connect, because both are disabled
+			// from here on.
+			if (!flag)
+			{
+				this.chkDuplexEnable.Checked = false;
+			}
+			if (!flag)
+			{
+				this.chkIPConnect.Checked = false;
+			}
+			this.txtOffset.Enabled = flag;
+			this.btnMapping.Enabled = flag;
+			this.txtTxFrequency.Enabled = flag;
+			this.cbxEncode.Enabled = flag;
+			this.cbxTxSignalingSystem.Enabled = flag;
+			this.cbxTxRefFrequency.Enabled = flag;
+			this.cbxBCL.Enabled = flag;
+			this.chkVoiceClose.Enabled = flag;
+			this.cbxPowerLvl.Enabled = flag;
+			this.numTOT.Enabled = flag;
+			this.numTOTRekeyDelay.Enabled = flag;
+			this.cbxAdmitCriteria.Enabled = flag;
+			this.cbxGPSRevert.Enabled = flag;
+			this.cbxDefaultAddress.Enabled = flag;
+			this.cbxRedAlertSystem.Enabled = flag;
+			this.chkPrivateCallACK.Enabled = flag;
+			if (flag)
+			{
+				// On leaving receive-only, the plosive combo gets back the enabled state last
+				// worked out from the encode code, kept in _plosiveEnabled.
+				this.cbxPlosive.Enabled = this._plosiveEnabled;
+				return;
+			}
+			this.cbxPlosive.Enabled = false;
+		}
+
+		private void cbxDecode_TextChanged(object sender, EventArgs e)
+		{
+			this.UpdatePhonationState();
+			if (CallCodeRules.IsAnalogCode(this.cbxDecode.Text))
+			{
+				// Voice select can be edited only for analog receive codes.
+				this.cbxVoiceSelect.Enabled = true;
+				return;
+			}
+			this.cbxVoiceSelect.Enabled = false;
+		}
+
+		private void cbxEncode_TextChanged(object sender, EventArgs e)
+		{
+			// Receive-only overrides the code check and keeps plosive disabled. _plosiveEnabled is
+			// left as it was, so it can be restored later.
+			if (this.chkReceiveOnly.Checked)
+			{
+				this.cbxPlosive.Enabled = false;
+				return;
+			}
+			if (CallCodeRules.IsAnalogCode(this.cbxEncode.Text))
+			{
+				this.cbxPlosive.Enabled = true;
+				// The result is remembered so that UpdateReceiveOnlyState can restore it.
+				this._plosiveEnabled = true;
+				return;
+			}
+			this.cbxPlosive.Enabled = false;
+			this._plosiveEnabled = false;
+		}
+
+		private void UpdatePhonationState()
+		{
+			// Phonation can be edited only when a receive code other than none is set.
+			this.cbxPhonation.Enabled = !CallCodeRules.IsNoneCode(this.cbxDecode.Text);
+		}
+
+		private void cbxRxSignalingSystem_SelectedValueChanged(object sender, EventArgs e)
+		{
+			if (this.cbxRxSignalingSystem.SelectedValue is int)
+			{
+				// Data PL is enabled only when a real signalling system is chosen. Non-int values
+				// leave it unchanged.
+				this.chkDataPL.Enabled = (int)this.cbxRxSignalingSystem.SelectedValue != Channel.GetInvalidId();
+			}
+		}
+
+		private void chkARS_CheckedChanged(object sender, EventArgs e)
+		{
+			this.cbxGPSRevert.Enabled = this.chkARS.Checked;
+			// Turning ARS off resets GPS revert to its first entry, the none channel.
+			if (!this.cbxGPSRevert.Enabled)
+			{
+				this.cbxGPSRevert.SelectedIndex = 0;
+			}
+		}
+
+		private void chkEmAlarmIndication_CheckedChanged(object sender, EventArgs e)
+		{
+			CheckBox checkBox = sender as CheckBox;
+			if (checkBox != null)
+			{
+				// Acknowledgement follows the indication checkbox. A checked acknowledgement is
+				// not cleared when the indication is turned off.
+				this.chkEmAlarmAck.Enabled = checkBox.Checked;
+			}
+		}
+
+		private void txtOffset_Validating(object sender, CancelEventArgs e)
+		{
+			TextBox textBox = sender as TextBox;
+			if (textBox != null)
+			{
+				decimal offset;
+				if (decimal.TryParse(textBox.Text, out offset))
+				{
+					// The offset is clamped so that RX plus offset stays inside the frequency
+					// range. For example, with a range maximum of 480 and RX at 470, an offset of
+					// 15 becomes 10.
+					if (this._channelRX + offset < (decimal)this.FrequencyRange.MinValue())
+					{
+						offset = (decimal)this.FrequencyRange.MinValue() - this._channelRX;
+					}
+					else if (this._channelRX + offset > (decimal)this.FrequencyRange.MaxValue())
+					{
+						offset = (decimal)this.FrequencyRange.MaxValue() - this._channelRX;
+					}
+				}
+				// A failed parse leaves offset at zero, so unreadable text is replaced with
+				// "0.000000".
+				textBox.Text = offset.ToString(FORMAT);
+			}
+		}
+
+		private void btnMapping_Click(object sender, EventArgs e)
+		{
+			decimal result;
+			if (!decimal.TryParse(this.txtOffset.Text, out result))
+			{
+				result = decimal.Zero;
+			}
+			// An unreadable offset counts as zero, so TX is copied from RX unchanged.
+			this._channelTX = this._channelRX + result;
+			// Formatting with F6 first rounds TX to six decimals before it is clamped or snapped,
+			// so the stored value matches what the text box shows.
+			this._channelTX = this.NormalizeFrequency(this._channelTX.ToString(FORMAT));
+			this.txtTxFrequency.Text = this._channelTX.ToString(FORMAT);
+			// The offset is recomputed after normalization, so the box shows the offset actually
+			// applied once clamping is done.
+			this.txtOffset.Text = (this._channelTX - this._channelRX).ToString(FORMAT);
+			this.UpdateSameFrequencyState(this._channelTX == this._channelRX);
+			if (this.ChannelMode != RENDARENProject.BaseClass.Datas.Anchor.Digital && this._analogProfile.__n4f8865abeddbfab37520d0c5())
+			{
+				// For non-digital channels, the receive code is copied to the transmit code so the
+				// two stay paired after mapping.
+				this.cbxEncode.Text = this.cbxDecode.Text;
+			}
+		}
+
+		private decimal NormalizeFrequency(string text)
+		{
+			decimal result;
+			// When this session flag is set, the session adjusts the frequency itself and the
+			// range clamp below is not applied.
+			if (this._host.GetSession().__n16de91ec16b843f75f48de99().don().dqs())
+			{
+				if (!decimal.TryParse(text, out result))
+				{
+					result = decimal.Zero;
+				}
+				result = this._host.GetSession().__n16de91ec16b843f75f48de99().doo(result);
+				return result;
+			}
+			if (!decimal.TryParse(text, out result))
+			{
+				result = decimal.Zero;
+			}
+			// Zero, including unreadable text, maps to the range minimum rather than being
+			// clamped.
+			if (result == decimal.Zero)
+			{
+				return (decimal)this.FrequencyRange.MinValue();
+			}
+			// Values outside the range are clamped to its nearest end. For example, with a range
+			// of 400 to 470, an input of 480 becomes 470.
+			if (result > (decimal)this.FrequencyRange.MaxValue())
+			{
+				result = (decimal)this.FrequencyRange.MaxValue();
+			}
+			else if (result < (decimal)this.FrequencyRange.MinValue())
+			{
+				result = (decimal)this.FrequencyRange.MinValue();
+			}
+			return result;
+		}
+
+		private void txtFrequency_Validating(object sender, CancelEventArgs e)
+		{
+			TextBox textBox = sender as TextBox;
+			if (textBox != null)
+			{
+				decimal value = this.NormalizeFrequency(textBox.Text);
+				textBox.Text = value.ToString(FORMAT);
+				if (textBox == this.txtRxFrequency)
+				{
+					// The edited value is cached in the field, and the save path writes the cached
+					// value, not the box text.
+					this._channelRX = value;
+				}
+				else
+				{
+					this._channelTX = value;
+				}
+				// The same-frequency rule is re-evaluated after either frequency is edited.
+				this.UpdateSameFrequencyState(this._channelTX == this._channelRX);
+			}
+		}
+
+		private void UpdateSameFrequencyState(bool sameFrequency)
+		{
+			if (sameFrequency)
+			{
+				// Equal RX and TX frequencies rule out talkaround, IP connect and direct mode, and
+				// enable dual-slot direct mode instead.
+				this.chkAllowTalkaround.Checked = false;
+				this.chkAllowTalkaround.Enabled = false;
+				this.chkIPConnect.Checked = false;
+				this.chkIPConnect.Enabled = false;
+				this.chkDCDM.Enabled = true;
+				this.chkDirectMode.Enabled = false;
+				this.chkDirectMode.Checked = false;
+				return;
+			}
+			this.chkAllowTalkaround.Enabled = true;
+			this.chkIPConnect.Enabled = true;
+			// Different frequencies reverse this: dual-slot direct mode is cleared and disabled.
+			this.chkDCDM.Enabled = false;
+			this.chkDCDM.Checked = false;
+			this.chkDirectMode.Enabled = true;
+		}
+
+		private void numTOT_ValueChanged(object sender, EventArgs e)
+		{
+			if (!this.chkReceiveOnly.Checked)
+			{
+				if (this._channel.Kind() == RENDARENProject.BaseClass.Datas.Anchor.Analog)
+				{
+					// On analog channels the rekey delay is editable only when TOT is below its
+					// maximum (510 for analog, set in InitCommonViews).
+					this.numTOTRekeyDelay.Enabled = this.numTOT.Value != this.numTOT.Maximum;
+					return;
+				}
+				this.numTOTRekeyDelay.Enabled = true;
+				return;
+			}
+			// Receive-only channels never allow the rekey delay to be edited.
+			this.numTOTRekeyDelay.Enabled = false;
+		}
+
+		private void cbxCode_Validating(object sender, CancelEventArgs e)
+		{
+			ComboBox comboBox = sender as ComboBox;
+			// Hidden code combos are not normalized, so their text stays as loaded.
+			if (comboBox != null && comboBox.Visible)
+			{
+				// Normalization always uses the analog profile's code policy, including in mixed
+				// mode.
+				comboBox.Text = this._analogProfile.GetCallLogPolicy().NormalizeCode(comboBox.Text);
+			}
+		}
+
+		private void chkScrambler_CheckedChanged(object sender, EventArgs e)
+		{
+			this.UpdateScramblerState();
+		}
+
+		private void UpdateScramblerState()
+		{
+			this.numScrambler.Enabled = this.chkScrambler.Checked;
+		}
+
+		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+		{
+			KeyEventArgs keyEventArgs = new KeyEventArgs(keyData);
+			// Alt combinations pass through untouched so that menu mnemonics keep working.
+			if (Control.ModifierKeys == Keys.Alt)
+			{
+				return base.ProcessCmdKey(ref msg, keyData);
+			}
+			// Keys.End through Keys.Down cover End, Home and the four arrow keys. Together with
+			// Delete and Backspace, these editing keys are never filtered.
+			if ((keyEventArgs.KeyCode >= Keys.End && keyEventArgs.KeyCode <= Keys.Down) || keyEventArgs.KeyCode == Keys.Delete || keyEventArgs.KeyCode == Keys.Back)
+			{
+				return base.ProcessCmdKey(ref msg, keyData);
+			}
+			if (this.ActiveControl is TextBox)
+			{
+				TextBox textBox = this.ActiveControl as TextBox;
+				// In the frequency and offset boxes, only digits, one decimal separator and (for
+				// the offset only) a minus sign get through. Returning true swallows every other
+				// key.
+				if (textBox != null && (textBox == this.txtRxFrequency || textBox == this.txtTxFrequency || textBox == this.txtOffset))
+				{
+					if ((keyEventArgs.KeyCode >= Keys.NumPad0 && keyEventArgs.KeyCode <= Keys.NumPad9) || (keyEventArgs.KeyCode >= Keys.D0 && keyEventArgs.KeyCode <= Keys.D9))
+					{
+						return base.ProcessCmdKey(ref msg, keyData);
+					}
+					if (keyEventArgs.KeyCode == Keys.Decimal || keyEventArgs.KeyCode == Keys.OemPeriod)
+					{
+						string text = textBox.Text.Remove(textBox.SelectionStart, textBox.SelectionLength);
+						double num;
+						if (text.Length > 0 && textBox.SelectionStart > 0 && text.IndexOf(CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator) < 0 && double.TryParse(text, out num))
+						{
+							// The separator is written directly with the current culture's
+							// currency separator, and the key itself is always swallowed, so the
+							// separator stays consistent with the culture.
+							textBox.SelectedText = CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator;
+						}
+						return true;
+					}
+					if (keyEventArgs.KeyCode == Keys.Subtract || keyEventArgs.KeyCode == Keys.OemMinus)
+					{
+						if (textBox == this.txtOffset)
+						{
+							return base.ProcessCmdKey(ref msg, keyData);
+						}
+					}
+					return true;
+				}
+			}
+			else if (this.ActiveControl is ComboBox)
+			{
+				ComboBox comboBox = this.ActiveControl as ComboBox;
+				if (comboBox != null && (comboBox == this.cbxDecode || comboBox == this.cbxEncode))
+				{
+					string text2 = comboBox.Text.Remove(comboBox.SelectionStart, comboBox.SelectionLength);
+					if ((keyEventArgs.KeyCode >= Keys.NumPad0 && keyEventArgs.KeyCode <= Keys.NumPad9) || (keyEventArgs.KeyCode >= Keys.D0 && keyEventArgs.KeyCode <= Keys.D9))
+					{
+						return base.ProcessCmdKey(ref msg, keyData);
+					}
+					if (keyEventArgs.KeyCode == Keys.D)
+					{
+						// In the code combos, "D" is accepted only at the very start of the text,
+						// and only if there is no D and no decimal separator already.
+						if (text2.Length == 0 || comboBox.SelectionStart == 0)
+						{
+							if (text2.IndexOf('D') < 0 && text2.IndexOf(CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator) < 0)
+							{
+								comboBox.SelectedText = "D";
+							}
+						}
+						return true;
+					}
+					if (keyEventArgs.KeyCode == Keys.N)
+					{
+						// "N" or "I" is accepted only after a leading "D" with at least three
+						// characters, and only once, since neither letter may already be present.
+						// For example, "D023" can become "D023N".
+						if (text2.Length > 2 && comboBox.SelectionStart > 1 && text2.IndexOf('N') < 0 && text2.IndexOf('I') < 0 && text2.IndexOf('D') == 0)
+						{
+							comboBox.SelectedText = "N";
+						}
+						return true;
+					}
+					if (keyEventArgs.KeyCode == Keys.I)
+					{
+						if (text2.Length > 2 && comboBox.SelectionStart > 1 && text2.IndexOf('N') < 0 && text2.IndexOf('I') < 0 && text2.IndexOf('D') == 0)
+						{
+							comboBox.SelectedText = "I";
+						}
+						return true;
+					}
+					if (keyEventArgs.KeyCode == Keys.Decimal || keyEventArgs.KeyCode == Keys.OemPeriod)
+					{
+						double num2;
+						if (text2.Length > 0 && comboBox.SelectionStart > 0 && text2.IndexOf(CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator) < 0 && double.TryParse(text2, out num2))
+						{
+							comboBox.SelectedText = CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator;
+						}
+						return true;
+					}
+					// Any other key is swallowed in the code combos.
+					return true;
+				}
+			}
+			return base.ProcessCmdKey(ref msg, keyData);
+		}
+
+		private void tableLayoutPanel1_Click(object sender, EventArgs e)
+		{
+			TableLayoutPanel panel = sender as TableLayoutPanel;
+			if (panel != null)
+			{
+				// Clicking empty panel space moves focus away from the current editor, so its
+				// Validating handler runs.
+				panel.Select();
+			}
+		}
+
+		private void cbxChannelType_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			// The selected index is cast straight to Anchor, so the order of the items added in
+			// InitOpts must match the enum order.
+			this.ChannelMode = (Anchor)this.cbxChannelType.SelectedIndex;
+			this._channel.Kind((Anchor)this.cbxChannelType.SelectedIndex);
+			switch (this.ChannelMode)
+			{
+				case RENDARENProject.BaseClass.Datas.Anchor.Digital:
+					this._localLayout = this._digitalProfile;
+					this.UpdateViews();
+					this.LoadDigitalValues();
+					break;
+				case RENDARENProject.BaseClass.Datas.Anchor.Analog:
+					this._localLayout = this._analogProfile;
+					this.UpdateViews();
+					// The squelch index is set again after UpdateViews, because switching profiles
+					// changes which load path runs.
+					this.cbxSQLevel.SelectedIndex = this._channel.Slot();
+					this.LoadAnalogValues();
+					break;
+				case RENDARENProject.BaseClass.Datas.Anchor.DigitalAnalog:
+				case RENDARENProject.BaseClass.Datas.Anchor.AnalogDigital:
+					this._localLayout = this._mixedProfile;
+					this.UpdateViews();
+					this.cbxSQLevel.SelectedIndex = this._channel.Slot();
+					this.LoadMixedValues();
+					break;
+			}
+			// Listeners are told after the new mode's values have been loaded into the controls.
+			this.OnChannelChanged(this, new ChannelEventArgs(this._channel));
+		}
+
+		private void OnChannelChanged(object sender, ChannelEventArgs e)
+		{
+			if (this.ChannelChanged != null)
+			{
+				this.ChannelChanged(sender, e);
+			}
+		}
+
+		private void cbxSlotNum_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			// Same rule as in the load path: only slot index 2 enables the pseudo-trunk TX slot.
+			if (this.cbxSlotNum.SelectedIndex == 2)
+			{
+				this.cbxPesudoTrunkTxSlotNum.Enabled = true;
+				return;
+			}
+			this.cbxPesudoTrunkTxSlotNum.Enabled = false;
+			this.cbxPesudoTrunkTxSlotNum.SelectedIndex = 0;
+		}
+
+		private void DirectModeOption_CheckedChanged(object sender, EventArgs e)
+		{
+			if (this.chkDCDM.Checked)
+			{
+				this.cbxSlotAlign.Enabled = true;
+				this.cbxSlotAlign.SelectedIndex = this._channel.Index();
+				// With dual-slot direct mode on, colour code 15 is not allowed. A channel already
+				// at 15 is warned about, reset to 0 in both the control and the record, and the
+				// maximum is lowered to 14.
+				if (this.numColorCode.Value == 15m)
+				{
+					MessageBox.Show(this, Localization.Translate(5682));
+					this.numColorCode.Value = decimal.Zero;
+					this._channel.Delay(0);
+				}
+				// The maximum is lowered after the reset, because lowering it while the value is
+				// 15 would clamp the value silently without the warning.
+				this.numColorCode.Maximum = 14m;
+				return;
+			}
+			this.cbxSlotAlign.Enabled = false;
+			this.cbxSlotAlign.SelectedIndex = 0;
+			// Turning the option off restores the full range of 0 to 15 and resets slot alignment
+			// to its first entry.
+			this.numColorCode.Maximum = 15m;
+		}
+
+		private void UpdateDirectModeState(bool setColorCode)
+		{
+			// When the stored RX and TX frequencies are equal, direct mode cannot be selected and
+			// is cleared.
+			if (this._channel.__n401728c952091b2bbef2c1fe() == this._channel.__n9302ba54172cedf06896cf1f())
+			{
+				this.UpdateColorCodeLimit(setColorCode);
+				this.chkDirectMode.Enabled = false;
+				this.chkDirectMode.Checked = false;
+				return;
+			}
+			this.chkDirectMode.Enabled = true;
+			// When the frequencies differ, the limit is reset to 15 before the stored colour code
+			// is assigned, so a stored 15 does not fall outside Maximum.
+			this.chkDirectMode.Checked = this._channel.IsExpired();
+			this.numColorCode.Maximum = 15m;
+			this.numColorCode.Value = this._channel.Delay();
+		}
+
+		private void UpdateColorCodeLimit(bool setValue)
+		{
+			// The colour-code limit follows the stored dual-slot flag, not the checkbox, so it
+			// reflects the record as loaded.
+			if (this._channel != null && this._channel.IsTriggered())
+			{
+				this.numColorCode.Maximum = 14m;
+			}
+			else
+			{
+				this.numColorCode.Maximum = 15m;
+			}
+			if (setValue)
+			{
+				this.numColorCode.Value = this._channel.Delay();
+			}
+		}
+
+		private void chkIPConnect_CheckedChanged(object sender, EventArgs e)
+		{
+			this.UpdateIpConnectState();
+		}
+
+		private void UpdateIpConnectState()
+		{
+			// The scan list is reloaded first, because roam entries are offered only while IP
+			// connect is checked.
+			this.LoadScanList();
+			if (!this.chkIPConnect.Checked)
+			{
+				// Unchecking IP connect removes this channel from every roam channel that lists
+				// it. This changes the session's roam data immediately, not on save.
+				foreach (RoamChannel roamChannel in this._host.GetSession().__n83c2f4465dc0ae428103d341())
+				{
+					if (roamChannel.ContainsMember(this._channel.Priority()))
+					{
+						roamChannel.RemoveMember(this._channel.Priority());
+					}
+				}
+			}
+		}
+
+		private void chkEncrypt_CheckedChanged(object sender, EventArgs e)
+		{
+			// The encryption detail controls are enabled only while encryption is on. Their values
+			// are kept.
+			this.cbxEncryptAlg.Enabled = this.chkEncryptDecode.Enabled = this.chkEncryptEncode.Enabled = this.chkEncryptSMS.Enabled = this.cbxEncryptLst.Enabled = this.chkEncrypt.Checked;
+		}
+
+		private void cbxEncryptAlg_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (this.cbxEncryptAlg.SelectedIndex == 0)
+			{
+				// Index 0 (ARC4) lists the first key set and any other index lists the second. The
+				// stored key id is then reselected, falling back to the first key.
+				this.cbxEncryptLst_BindingSource.DataSource = this._host.GetSession().__n876890b53490410989087076();
+			}
+			else
+			{
+				this.cbxEncryptLst_BindingSource.DataSource = this._host.GetSession().__nd4c58e96b5bd20b72a73bf0b();
+			}
+			// The binding source is reassigned and reset so the combo picks up the swapped key
+			// list.
+			this.cbxEncryptLst.DataSource = this.cbxEncryptLst_BindingSource;
+			this.cbxEncryptLst_BindingSource.ResetBindings(false);
+			this.cbxEncryptLst.SelectedValue = this._channel.__n668befc3a53d77351dd2bc40();
+			if (this.cbxEncryptLst.SelectedValue == null && this.cbxEncryptLst.Items.Count > 0)
+			{
+				this.cbxEncryptLst.SelectedIndex = 0;
+			}
+		}
+	}
+}
