@@ -231,8 +231,8 @@ namespace Alerts
         internal ButtonSettingsPage(ref MeasurementStep step)
         {
             this.step = step;
-            minimalRules = step.GetContext().GetMinimalRules();
-            operationRules = step.GetContext().GetOperationRules();
+            minimalRules = step.GetContext().GetSweepConfig();
+            operationRules = step.GetContext().GetSweepResult();
             InitializeComponent();
             keyLabels = new List<Label>{ labBtn1, labBtn2, labBtn3, labBtn4};
             shortPressBoxes = new List<ComboBox>{ cbxBtnSP1, cbxBtnSP2, cbxBtnSP3, cbxBtnSP4};
@@ -250,7 +250,7 @@ namespace Alerts
             RefreshPage();
             // Registers RefreshPage so session changes, such as a new radio model or a new zone
             // table, reload this page.
-            step.GetSession().RegisterRefresh(new MethodInvoker(RefreshPage));
+            step.GetSession().AddFinished(new MethodInvoker(RefreshPage));
         }
 
         private void ButtonSettingsPage_Validated(object sender, EventArgs e)
@@ -264,12 +264,12 @@ namespace Alerts
         {
             // The model and extended flags decide which button operations are offered below, so
             // they must be read before LoadKeyFunctions runs.
-            modelFlags = step.GetSession().GetRadioInfo().GetModelFlags();
-            extendedFlags = step.GetSession().GetRadioInfo().GetExtendedFlags();
+            modelFlags = step.GetSession().GetProfile().StatusFlags;
+            extendedFlags = step.GetSession().GetProfile().ModeFlags;
             hasFlag2 = ModelRegistry.HasFlag2(modelFlags);
             hasFlag8 = ModelRegistry.HasFlag8(modelFlags);
             hasExtFlag1 = ModelRegistry.HasFlag1(extendedFlags);
-            if (step.GetSession().GetRadioInfo().GetModel().UsesFeatureFlags())
+            if (step.GetSession().GetProfile().Model.HasOptions)
             {
                 hasFlag4 = ModelRegistry.HasFlag4(modelFlags);
             }
@@ -508,7 +508,7 @@ namespace Alerts
         {
             // Settings and addresses are fetched before the thread check, so a call from another
             // thread loads them before marshalling to the UI thread.
-            settings = step.GetSession().GetZoneTable();
+            settings = step.GetSession().GetSensor();
             addresses = step.GetSession().GetAddresses();
             if (InvokeRequired)
             {
@@ -530,13 +530,13 @@ namespace Alerts
                 {
                     // Settings must hold at least four primary and six secondary channel entries,
                     // one per side key and one per main-screen key.
-                    shortPressBoxes[i].SelectedValue = settings.GetPrimaryChannels()[i].GetShortPress();
-                    longPressBoxes[i].SelectedValue = settings.GetPrimaryChannels()[i].GetLongPress();
+                    shortPressBoxes[i].SelectedValue = settings.GetPrimaryChannels()[i].GetRangeStart();
+                    longPressBoxes[i].SelectedValue = settings.GetPrimaryChannels()[i].GetRangeEnd();
                 }
                 for (int j = 0; j < 6; j++)
                 {
-                    uiShortPressBoxes[j].SelectedValue = settings.GetSecondaryChannels()[j].GetShortPress();
-                    uiLongPressBoxes[j].SelectedValue = settings.GetSecondaryChannels()[j].GetLongPress();
+                    uiShortPressBoxes[j].SelectedValue = settings.GetSecondaryChannels()[j].GetRangeStart();
+                    uiLongPressBoxes[j].SelectedValue = settings.GetSecondaryChannels()[j].GetRangeEnd();
                 }
                 if (minimalRules.AllowsTransfer())
                 {
@@ -551,16 +551,16 @@ namespace Alerts
                 // Setting DataSource fires SelectedIndexChanged. The handler returns early when
                 // the selected item is not a ZoneItem, so the order of the member assignments does
                 // not break it.
-                cbxZone1.DataSource = GetZoneItems(step.GetSession().GetZones(), 0, true);
+                cbxZone1.DataSource = GetZoneItems(step.GetSession().GetBuffer(), 0, true);
                 cbxZone1.DisplayMember = "Name";
                 cbxZone1.ValueMember = "ID";
-                cbxZone2.DataSource = GetZoneItems(step.GetSession().GetZones(), 0, true);
+                cbxZone2.DataSource = GetZoneItems(step.GetSession().GetBuffer(), 0, true);
                 cbxZone2.DisplayMember = "Name";
                 cbxZone2.ValueMember = "ID";
-                cbxZone3.DataSource = GetZoneItems(step.GetSession().GetZones(), 0, true);
+                cbxZone3.DataSource = GetZoneItems(step.GetSession().GetBuffer(), 0, true);
                 cbxZone3.DisplayMember = "Name";
                 cbxZone3.ValueMember = "ID";
-                cbxZone4.DataSource = GetZoneItems(step.GetSession().GetZones(), 0, true);
+                cbxZone4.DataSource = GetZoneItems(step.GetSession().GetBuffer(), 0, true);
                 cbxZone4.DisplayMember = "Name";
                 cbxZone4.ValueMember = "ID";
                 // Each zone is selected before its channel. Selecting the zone fires
@@ -580,7 +580,7 @@ namespace Alerts
         private void LoadOneTouchGrid()
         {
             activeGrid = dgvOneTouchCall;
-            shortMessages = step.GetSession().GetMessageStore().GetMessages();
+            shortMessages = step.GetSession().GetTable().GetNonEmptyMessages();
             bool flag = shortMessages.Count > 0;
             if (targetAddresses == null)
             {
@@ -602,8 +602,8 @@ namespace Alerts
             // The grid has six rows, so the settings must hold at least six primary entries.
             for (int i = 0; i < dgvOneTouchCall.RowCount; i++)
             {
-                ((DataGridViewComboBoxCell)dgvOneTouchCall.Rows[i].Cells[0]).Value = settings.GetPrimaryEntries()[i].GetMode();
-                Severity mode = settings.GetPrimaryEntries()[i].GetMode();
+                ((DataGridViewComboBoxCell)dgvOneTouchCall.Rows[i].Cells[0]).Value = settings.GetPrimaryEntries()[i].GetChannelMode();
+                Severity mode = settings.GetPrimaryEntries()[i].GetChannelMode();
                 switch (mode)
                 {
                 case Severity.QuickCall:
@@ -621,7 +621,7 @@ namespace Alerts
 
         private void LoadKeyboardGrid()
         {
-            shortMessages = step.GetSession().GetMessageStore().GetMessages();
+            shortMessages = step.GetSession().GetTable().GetNonEmptyMessages();
             bool flag = shortMessages.Count > 0;
             privateOperations = operationRules.OneTouchOperations(Layer.Private, flag);
             groupOperations = operationRules.OneTouchOperations(Layer.Group, flag);
@@ -637,9 +637,9 @@ namespace Alerts
                 DataGridViewComboBoxCell dataGridViewComboBoxCell2 = (DataGridViewComboBoxCell)dgvKeyOneTouchCall.Rows[i].Cells[columnOffset + 1];
                 DataGridViewComboBoxCell dataGridViewComboBoxCell3 = (DataGridViewComboBoxCell)dgvKeyOneTouchCall.Rows[i].Cells[columnOffset + 2];
                 DataGridViewComboBoxCell dataGridViewComboBoxCell4 = (DataGridViewComboBoxCell)dgvKeyOneTouchCall.Rows[i].Cells[columnOffset + 3];
-                dataGridViewComboBoxCell.Value = settings.GetSecondaryEntries()[i].GetMode();
+                dataGridViewComboBoxCell.Value = settings.GetSecondaryEntries()[i].GetChannelMode();
                 // A None row disables target, type and message, then skips the rest of the row.
-                if (settings.GetSecondaryEntries()[i].GetMode() == Severity.None)
+                if (settings.GetSecondaryEntries()[i].GetChannelMode() == Severity.None)
                 {
                     dataGridViewComboBoxCell2.ReadOnly = true;
                     dataGridViewComboBoxCell2.DataSource = null;
@@ -668,12 +668,12 @@ namespace Alerts
                 // A Call row whose stored target is not among the current targets is reset to
                 // MaxId in the settings right away, during loading. Other modes keep their stored
                 // target even when it is missing.
-                if (settings.GetSecondaryEntries()[i].GetMode() == Severity.Call && settings.GetSecondaryEntries()[i].GetTarget() != Address.MaxId())
+                if (settings.GetSecondaryEntries()[i].GetChannelMode() == Severity.Call && settings.GetSecondaryEntries()[i].GetChannelIndex() != Address.MaxId())
                 {
                     bool flag2 = false;
                     foreach (Address item in targetAddresses)
                     {
-                        if (item.ID == settings.GetSecondaryEntries()[i].GetTarget())
+                        if (item.ID == settings.GetSecondaryEntries()[i].GetChannelIndex())
                         {
                             flag2 = true;
                             dataGridViewComboBoxCell2.Value = item.ID;
@@ -683,14 +683,14 @@ namespace Alerts
                     }
                     if (!flag2)
                     {
-                        settings.GetSecondaryEntries()[i].SetTarget(Address.MaxId());
+                        settings.GetSecondaryEntries()[i].SetChannelIndex(Address.MaxId());
                     }
                 }
-                else if (settings.GetSecondaryEntries()[i].GetTarget() != Address.MaxId())
+                else if (settings.GetSecondaryEntries()[i].GetChannelIndex() != Address.MaxId())
                 {
                     foreach (Address item2 in targetAddresses)
                     {
-                        if (item2.ID == settings.GetSecondaryEntries()[i].GetTarget())
+                        if (item2.ID == settings.GetSecondaryEntries()[i].GetChannelIndex())
                         {
                             dataGridViewComboBoxCell2.Value = item2.ID;
                             callType = item2.GetCallType();
@@ -723,11 +723,11 @@ namespace Alerts
                     // only if the list contains it.
                     dataGridViewComboBoxCell3.Value = list[0].Type;
                     operation = list[0].Type;
-                    if (settings.GetSecondaryEntries()[i].GetOperation() != operation)
+                    if (settings.GetSecondaryEntries()[i].GetChannelType() != operation)
                     {
                         foreach (OneTouchCallOpreation item3 in list)
                         {
-                            if (item3.Type == settings.GetSecondaryEntries()[i].GetOperation())
+                            if (item3.Type == settings.GetSecondaryEntries()[i].GetChannelType())
                             {
                                 dataGridViewComboBoxCell3.Value = item3.Type;
                                 operation = item3.Type;
@@ -754,11 +754,11 @@ namespace Alerts
                     // The first short message is the default whenever the operation is Message.
                     // The stored message ID replaces it only if it is still in the store.
                     dataGridViewComboBoxCell4.Value = shortMessages[0].ID;
-                    if (settings.GetSecondaryEntries()[i].GetMessageId() != shortMessages[0].ID)
+                    if (settings.GetSecondaryEntries()[i].GetChannelPower() != shortMessages[0].ID)
                     {
                         foreach (ShortMessage item4 in shortMessages)
                         {
-                            if (item4.ID == settings.GetSecondaryEntries()[i].GetMessageId())
+                            if (item4.ID == settings.GetSecondaryEntries()[i].GetChannelPower())
                             {
                                 dataGridViewComboBoxCell4.Value = item4.ID;
                                 break;
@@ -792,11 +792,11 @@ namespace Alerts
             // MaxAnalogNumber is the "no target" value for one-touch rows. It stays selected
             // unless the stored target is found in targetAddresses.
             dataGridViewComboBoxCell.Value = Address.MaxAnalogNumber();
-            if (settings.GetPrimaryEntries()[row].GetTarget() != Address.MaxAnalogNumber())
+            if (settings.GetPrimaryEntries()[row].GetChannelIndex() != Address.MaxAnalogNumber())
             {
                 foreach (Address item in targetAddresses)
                 {
-                    if (item.ID == settings.GetPrimaryEntries()[row].GetTarget())
+                    if (item.ID == settings.GetPrimaryEntries()[row].GetChannelIndex())
                     {
                         dataGridViewComboBoxCell.Value = item.ID;
                         callType = item.GetCallType();
@@ -826,11 +826,11 @@ namespace Alerts
                 dataGridViewComboBoxCell2.Style = activeGrid.RowsDefaultCellStyle;
                 dataGridViewComboBoxCell2.Value = list[0].Type;
                 operation = list[0].Type;
-                if (settings.GetPrimaryEntries()[row].GetOperation() != operation)
+                if (settings.GetPrimaryEntries()[row].GetChannelType() != operation)
                 {
                     foreach (OneTouchCallOpreation item2 in list)
                     {
-                        if (item2.Type == settings.GetPrimaryEntries()[row].GetOperation())
+                        if (item2.Type == settings.GetPrimaryEntries()[row].GetChannelType())
                         {
                             dataGridViewComboBoxCell2.Value = item2.Type;
                             operation = item2.Type;
@@ -855,11 +855,11 @@ namespace Alerts
                 dataGridViewComboBoxCell3.ReadOnly = false;
                 dataGridViewComboBoxCell3.Style = activeGrid.RowsDefaultCellStyle;
                 dataGridViewComboBoxCell3.Value = shortMessages[0].ID;
-                if (settings.GetPrimaryEntries()[row].GetMessageId() != shortMessages[0].ID)
+                if (settings.GetPrimaryEntries()[row].GetChannelPower() != shortMessages[0].ID)
                 {
                     foreach (ShortMessage item3 in shortMessages)
                     {
-                        if (item3.ID == settings.GetPrimaryEntries()[row].GetMessageId())
+                        if (item3.ID == settings.GetPrimaryEntries()[row].GetChannelPower())
                         {
                             dataGridViewComboBoxCell3.Value = item3.ID;
                             break;
@@ -888,13 +888,13 @@ namespace Alerts
             dataGridViewComboBoxCell.Style = activeGrid.RowsDefaultCellStyle;
             // MaxKeyCode and MaxAnalogNumber both mean no quick call. Either one selects the
             // "none" entry at the top of GetQuickCallItems.
-            if (settings.GetPrimaryEntries()[row].GetTarget() == KeyBinding.MaxKeyCode || settings.GetPrimaryEntries()[row].GetTarget() == Address.MaxAnalogNumber())
+            if (settings.GetPrimaryEntries()[row].GetChannelIndex() == KeyBinding.MaxKeyCode || settings.GetPrimaryEntries()[row].GetChannelIndex() == Address.MaxAnalogNumber())
             {
                 dataGridViewComboBoxCell.Value = KeyBinding.MaxKeyCode;
             }
             else
             {
-                dataGridViewComboBoxCell.Value = settings.GetPrimaryEntries()[row].GetTarget();
+                dataGridViewComboBoxCell.Value = settings.GetPrimaryEntries()[row].GetChannelIndex();
             }
             dataGridViewComboBoxCell2.DataSource = null;
             dataGridViewComboBoxCell2.Value = null;
@@ -920,11 +920,11 @@ namespace Alerts
             dataGridViewComboBoxCell.ValueMember = "ID";
             dataGridViewComboBoxCell.DisplayMember = "Name";
             dataGridViewComboBoxCell.Value = Address.MaxAnalogNumber();
-            if (settings.GetSecondaryEntries()[row].GetTarget() != Address.MaxAnalogNumber())
+            if (settings.GetSecondaryEntries()[row].GetChannelIndex() != Address.MaxAnalogNumber())
             {
                 foreach (Address item in targetAddresses)
                 {
-                    if (item.ID == settings.GetSecondaryEntries()[row].GetTarget())
+                    if (item.ID == settings.GetSecondaryEntries()[row].GetChannelIndex())
                     {
                         dataGridViewComboBoxCell.Value = item.ID;
                         callType = item.GetCallType();
@@ -952,11 +952,11 @@ namespace Alerts
                 dataGridViewComboBoxCell2.Style = dgvKeyOneTouchCall.RowsDefaultCellStyle;
                 dataGridViewComboBoxCell2.Value = list[0].Type;
                 operation = list[0].Type;
-                if (settings.GetSecondaryEntries()[row].GetOperation() != operation)
+                if (settings.GetSecondaryEntries()[row].GetChannelType() != operation)
                 {
                     foreach (OneTouchCallOpreation item2 in list)
                     {
-                        if (item2.Type == settings.GetSecondaryEntries()[row].GetOperation())
+                        if (item2.Type == settings.GetSecondaryEntries()[row].GetChannelType())
                         {
                             dataGridViewComboBoxCell2.Value = item2.Type;
                             operation = item2.Type;
@@ -981,11 +981,11 @@ namespace Alerts
                 dataGridViewComboBoxCell3.ReadOnly = false;
                 dataGridViewComboBoxCell3.Style = dgvKeyOneTouchCall.RowsDefaultCellStyle;
                 dataGridViewComboBoxCell3.Value = shortMessages[0].ID;
-                if (settings.GetSecondaryEntries()[row].GetMessageId() != shortMessages[0].ID)
+                if (settings.GetSecondaryEntries()[row].GetChannelPower() != shortMessages[0].ID)
                 {
                     foreach (ShortMessage item3 in shortMessages)
                     {
-                        if (item3.ID == settings.GetSecondaryEntries()[row].GetMessageId())
+                        if (item3.ID == settings.GetSecondaryEntries()[row].GetChannelPower())
                         {
                             dataGridViewComboBoxCell3.Value = item3.ID;
                             break;
@@ -1012,13 +1012,13 @@ namespace Alerts
             dataGridViewComboBoxCell.DisplayMember = "Name";
             dataGridViewComboBoxCell.ReadOnly = false;
             dataGridViewComboBoxCell.Style = dgvKeyOneTouchCall.RowsDefaultCellStyle;
-            if (settings.GetSecondaryEntries()[row].GetTarget() == KeyBinding.MaxKeyCode || settings.GetSecondaryEntries()[row].GetTarget() == Address.MaxAnalogNumber())
+            if (settings.GetSecondaryEntries()[row].GetChannelIndex() == KeyBinding.MaxKeyCode || settings.GetSecondaryEntries()[row].GetChannelIndex() == Address.MaxAnalogNumber())
             {
                 dataGridViewComboBoxCell.Value = KeyBinding.MaxKeyCode;
             }
             else
             {
-                dataGridViewComboBoxCell.Value = settings.GetSecondaryEntries()[row].GetTarget();
+                dataGridViewComboBoxCell.Value = settings.GetSecondaryEntries()[row].GetChannelIndex();
             }
             dataGridViewComboBoxCell2.DataSource = null;
             dataGridViewComboBoxCell2.Value = null;
@@ -1080,15 +1080,15 @@ namespace Alerts
             {
                 int val = (int)shortPressBoxes[i].SelectedValue;
                 int val2 = (int)longPressBoxes[i].SelectedValue;
-                settings.GetPrimaryChannels()[i].SetShortPress(val);
-                settings.GetPrimaryChannels()[i].SetLongPress(val2);
+                settings.GetPrimaryChannels()[i].SetRangeStart(val);
+                settings.GetPrimaryChannels()[i].SetRangeEnd(val2);
             }
             for (int j = 0; j < 6; j++)
             {
                 int val3 = (int)uiShortPressBoxes[j].SelectedValue;
                 int val4 = (int)uiLongPressBoxes[j].SelectedValue;
-                settings.GetSecondaryChannels()[j].SetShortPress(val3);
-                settings.GetSecondaryChannels()[j].SetLongPress(val4);
+                settings.GetSecondaryChannels()[j].SetRangeStart(val3);
+                settings.GetSecondaryChannels()[j].SetRangeEnd(val4);
             }
             // Each channel map row holds a zone in column 0 and a channel in column 1, for four
             // preset slots.
@@ -1117,7 +1117,7 @@ namespace Alerts
                 if (dgvOneTouchCall[0, i].Value is Severity)
                 {
                     Severity val = (Severity)dgvOneTouchCall[0, i].Value;
-                    settings.GetPrimaryEntries()[i].SetMode(val);
+                    settings.GetPrimaryEntries()[i].SetChannelMode(val);
                     switch (val)
                     {
                     case Severity.Call:
@@ -1140,7 +1140,7 @@ namespace Alerts
             {
                 if (dgvKeyOneTouchCall[0, i].Value is Severity)
                 {
-                    settings.GetSecondaryEntries()[i].SetMode((Severity)dgvKeyOneTouchCall[0, i].Value);
+                    settings.GetSecondaryEntries()[i].SetChannelMode((Severity)dgvKeyOneTouchCall[0, i].Value);
                     // A target cell that does not hold an int is saved as MaxId, meaning no
                     // target. Operation and message are then reset to Call and InvaildID.
                     int num = (dgvKeyOneTouchCall[columnOffset + 1, i].Value is int) ? (int)dgvKeyOneTouchCall[columnOffset + 1, i].Value : Address.MaxId();
@@ -1149,32 +1149,32 @@ namespace Alerts
                         // Type and message are read at fixed columns 2 and 3. This matches target
                         // at columnOffset + 1 only while columnOffset is 0.
                         Direction val = (!(dgvKeyOneTouchCall[2, i].Value is Direction)) ? Direction.Call : ((Direction)dgvKeyOneTouchCall[2, i].Value);
-                        settings.GetSecondaryEntries()[i].SetTarget(num);
-                        settings.GetSecondaryEntries()[i].SetOperation(val);
+                        settings.GetSecondaryEntries()[i].SetChannelIndex(num);
+                        settings.GetSecondaryEntries()[i].SetChannelType(val);
                         if (val == Direction.Message && dgvKeyOneTouchCall[3, i].Value is int)
                         {
-                            settings.GetSecondaryEntries()[i].SetMessageId((int)dgvKeyOneTouchCall[3, i].Value);
+                            settings.GetSecondaryEntries()[i].SetChannelPower((int)dgvKeyOneTouchCall[3, i].Value);
                         }
                         else
                         {
-                            settings.GetSecondaryEntries()[i].SetMessageId(ShortMessage.InvaildID);
+                            settings.GetSecondaryEntries()[i].SetChannelPower(ShortMessage.InvaildID);
                         }
                     }
                     else
                     {
-                        settings.GetSecondaryEntries()[i].SetTarget(Address.MaxId());
-                        settings.GetSecondaryEntries()[i].SetOperation(Direction.Call);
-                        settings.GetSecondaryEntries()[i].SetMessageId(ShortMessage.InvaildID);
+                        settings.GetSecondaryEntries()[i].SetChannelIndex(Address.MaxId());
+                        settings.GetSecondaryEntries()[i].SetChannelType(Direction.Call);
+                        settings.GetSecondaryEntries()[i].SetChannelPower(ShortMessage.InvaildID);
                     }
                 }
                 else
                 {
                     // A keyboard row whose mode cell holds no Severity is written back fully
                     // reset: None, MaxId, Call and InvaildID.
-                    settings.GetSecondaryEntries()[i].SetMode(Severity.None);
-                    settings.GetSecondaryEntries()[i].SetTarget(Address.MaxId());
-                    settings.GetSecondaryEntries()[i].SetOperation(Direction.Call);
-                    settings.GetSecondaryEntries()[i].SetMessageId(ShortMessage.InvaildID);
+                    settings.GetSecondaryEntries()[i].SetChannelMode(Severity.None);
+                    settings.GetSecondaryEntries()[i].SetChannelIndex(Address.MaxId());
+                    settings.GetSecondaryEntries()[i].SetChannelType(Direction.Call);
+                    settings.GetSecondaryEntries()[i].SetChannelPower(ShortMessage.InvaildID);
                 }
             }
         }
@@ -1189,31 +1189,31 @@ namespace Alerts
                 if (num != Address.MaxAnalogNumber())
                 {
                     Direction val = (!(dgvOneTouchCall[2, row].Value is Direction)) ? Direction.Call : ((Direction)dgvOneTouchCall[2, row].Value);
-                    settings.GetPrimaryEntries()[row].SetTarget(num);
-                    settings.GetPrimaryEntries()[row].SetOperation(val);
+                    settings.GetPrimaryEntries()[row].SetChannelIndex(num);
+                    settings.GetPrimaryEntries()[row].SetChannelType(val);
                     // A message ID is stored only for Message operations whose message cell holds
                     // an int. Every other case stores InvaildID.
                     if (val == Direction.Message && dgvOneTouchCall[3, row].Value is int)
                     {
-                        settings.GetPrimaryEntries()[row].SetMessageId((int)dgvOneTouchCall[3, row].Value);
+                        settings.GetPrimaryEntries()[row].SetChannelPower((int)dgvOneTouchCall[3, row].Value);
                     }
                     else
                     {
-                        settings.GetPrimaryEntries()[row].SetMessageId(ShortMessage.InvaildID);
+                        settings.GetPrimaryEntries()[row].SetChannelPower(ShortMessage.InvaildID);
                     }
                 }
                 else
                 {
-                    settings.GetPrimaryEntries()[row].SetTarget(Address.MaxAnalogNumber());
-                    settings.GetPrimaryEntries()[row].SetOperation(Direction.Call);
-                    settings.GetPrimaryEntries()[row].SetMessageId(ShortMessage.InvaildID);
+                    settings.GetPrimaryEntries()[row].SetChannelIndex(Address.MaxAnalogNumber());
+                    settings.GetPrimaryEntries()[row].SetChannelType(Direction.Call);
+                    settings.GetPrimaryEntries()[row].SetChannelPower(ShortMessage.InvaildID);
                 }
             }
             else
             {
-                settings.GetPrimaryEntries()[row].SetTarget(Address.MaxAnalogNumber());
-                settings.GetPrimaryEntries()[row].SetOperation(Direction.Call);
-                settings.GetPrimaryEntries()[row].SetMessageId(ShortMessage.InvaildID);
+                settings.GetPrimaryEntries()[row].SetChannelIndex(Address.MaxAnalogNumber());
+                settings.GetPrimaryEntries()[row].SetChannelType(Direction.Call);
+                settings.GetPrimaryEntries()[row].SetChannelPower(ShortMessage.InvaildID);
             }
         }
 
@@ -1222,15 +1222,15 @@ namespace Alerts
             if (dgvOneTouchCall[1, row].Value is int)
             {
                 int num = (int)dgvOneTouchCall[1, row].Value;
-                settings.GetPrimaryEntries()[row].SetTarget(num);
+                settings.GetPrimaryEntries()[row].SetChannelIndex(num);
             }
             else
             {
-                settings.GetPrimaryEntries()[row].SetTarget(KeyBinding.MaxKeyCode);
+                settings.GetPrimaryEntries()[row].SetChannelIndex(KeyBinding.MaxKeyCode);
             }
             // Quick-call rows never carry an operation or a message.
-            settings.GetPrimaryEntries()[row].SetOperation(Direction.Call);
-            settings.GetPrimaryEntries()[row].SetMessageId(ShortMessage.InvaildID);
+            settings.GetPrimaryEntries()[row].SetChannelType(Direction.Call);
+            settings.GetPrimaryEntries()[row].SetChannelPower(ShortMessage.InvaildID);
         }
 
         /// <summary>
@@ -1238,9 +1238,9 @@ namespace Alerts
         /// </summary>
         private void ClearEntry(int row)
         {
-            settings.GetPrimaryEntries()[row].SetTarget(Address.MaxAnalogNumber());
-            settings.GetPrimaryEntries()[row].SetOperation(Direction.Call);
-            settings.GetPrimaryEntries()[row].SetMessageId(ShortMessage.InvaildID);
+            settings.GetPrimaryEntries()[row].SetChannelIndex(Address.MaxAnalogNumber());
+            settings.GetPrimaryEntries()[row].SetChannelType(Direction.Call);
+            settings.GetPrimaryEntries()[row].SetChannelPower(ShortMessage.InvaildID);
         }
 
         private void dgvOneTouchCall_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
@@ -1679,7 +1679,7 @@ namespace Alerts
         {
             List<ChannelItem> list = new List<ChannelItem>();
             // The ZoneItem ID is used as the zone number for the lookup.
-            Zone value = step.GetSession().GetZones().ZoneByNumber(zoneNumber);
+            Zone value = step.GetSession().GetBuffer().ZoneByNumber(zoneNumber);
             list.AddRange(value.Channels().ToChannelItems());
             return list;
         }

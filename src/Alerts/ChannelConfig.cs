@@ -173,29 +173,29 @@ namespace Alerts
 				}
 				else
 				{
-					// When Bounded is false, dpe() acts as the upper limit and dpd() as the lower.
-					// For example, with dpd() = 400 and dpe() = 470, an Amount of 480 becomes 470,
+					// When Bounded is false, MaxValue acts as the upper limit and MinValue as the lower.
+					// For example, with MinValue = 400 and MaxValue = 470, an Amount of 480 becomes 470,
 					// 350 becomes 400, and 430 is unchanged. The values are cast to decimal so the
 					// comparison uses the same type as Amount.
-					if (this.Amount() > (decimal)this.source.OwnerZones().DefaultBandPlan().dpe())
+					if (this.Amount() > (decimal)this.source.OwnerZones().DefaultBandPlan().MaxValue)
 					{
-						this.Amount((decimal)this.source.OwnerZones().DefaultBandPlan().dpe());
+						this.Amount((decimal)this.source.OwnerZones().DefaultBandPlan().MaxValue);
 					}
-					else if (this.Amount() < (decimal)this.source.OwnerZones().DefaultBandPlan().dpd())
+					else if (this.Amount() < (decimal)this.source.OwnerZones().DefaultBandPlan().MinValue)
 					{
-						this.Amount((decimal)this.source.OwnerZones().DefaultBandPlan().dpd());
+						this.Amount((decimal)this.source.OwnerZones().DefaultBandPlan().MinValue);
 					}
 					// Limit is clamped separately from Amount, so the two may end up at different
-					// edges. Once Limit is lowered to dpe() it cannot also be under dpd(),
-					// provided dpd() <= dpe(), so the lower check is skipped.
-					if (this.Limit() > (decimal)this.source.OwnerZones().DefaultBandPlan().dpe())
+					// edges. Once Limit is lowered to MaxValue it cannot also be under MinValue,
+					// provided MinValue <= MaxValue, so the lower check is skipped.
+					if (this.Limit() > (decimal)this.source.OwnerZones().DefaultBandPlan().MaxValue)
 					{
-						this.Limit((decimal)this.source.OwnerZones().DefaultBandPlan().dpe());
+						this.Limit((decimal)this.source.OwnerZones().DefaultBandPlan().MaxValue);
 						return;
 					}
-					if (this.Limit() < (decimal)this.source.OwnerZones().DefaultBandPlan().dpd())
+					if (this.Limit() < (decimal)this.source.OwnerZones().DefaultBandPlan().MinValue)
 					{
-						this.Limit((decimal)this.source.OwnerZones().DefaultBandPlan().dpd());
+						this.Limit((decimal)this.source.OwnerZones().DefaultBandPlan().MinValue);
 					}
 				}
 			}
@@ -228,7 +228,7 @@ namespace Alerts
 		}
 		/// <summary>
 		/// This flag chooses how Source(value) clamps: the band-plan lookup when true, and the
-		/// fixed dpd()..dpe() range when false. Changing it later does not re-clamp the current
+		/// fixed MinValue..MaxValue range when false. Changing it later does not re-clamp the current
 		/// values; that only happens on the next Source assignment.
 		/// </summary>
 		[System.Runtime.CompilerServices.SpecialName]

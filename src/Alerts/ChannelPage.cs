@@ -53,14 +53,14 @@ namespace Alerts
 		{
 			get
 			{
-				if (this._host == null || this._host.GetSession() == null || this._host.GetSession().__n16de91ec16b843f75f48de99() == null)
+				if (this._host == null || this._host.GetSession() == null || this._host.GetSession().GetProfile() == null)
 				{
 					// Without a session or its frequency source, an empty range is used, so
 					// clamping has no real bounds to work with.
-					return VoltageRange.Empty();
+					return VoltageRange.Empty;
 				}
 				// Only the first range in the list is used for clamping.
-				return this._host.GetSession().__n16de91ec16b843f75f48de99().doo()[0];
+				return this._host.GetSession().GetProfile().Ranges[0];
 			}
 		}
 
@@ -93,16 +93,16 @@ namespace Alerts
 		{
 			this._host = host;
 			this.ChannelMode = mode;
-			this._mixedProfile = host.GetContext().__nda3beb90bb7fce2021ef5f4b();
-			this._digitalProfile = host.GetContext().__n401728c952091b2bbef2c1fe();
-			this._analogProfile = host.GetContext().__n4f8865abeddbfab37520d0c5();
+			this._mixedProfile = host.GetContext().GetLogger();
+			this._digitalProfile = host.GetContext().GetExtendedProfile();
+			this._analogProfile = host.GetContext().GetRestrictedProfile();
 			// The mode picks which capability profile drives the common fields. Mixed covers every
 			// mode other than digital and analog.
-			if (this.ChannelMode == RENDARENProject.BaseClass.Datas.Anchor.Digital)
+			if (this.ChannelMode == App.Options.Anchor.Digital)
 			{
 				this._localLayout = this._digitalProfile;
 			}
-			else if (this.ChannelMode == RENDARENProject.BaseClass.Datas.Anchor.Analog)
+			else if (this.ChannelMode == App.Options.Anchor.Analog)
 			{
 				this._localLayout = this._analogProfile;
 			}
@@ -343,7 +343,7 @@ namespace Alerts
 
 			// The none address is created by the session and given the maximum id, which the save
 			// path also uses for "no address".
-			this._noneAddress = this._host.GetSession().__n21c067dc6baf8054608a6d16().__nabfbd10daf8965c8860b3582(RENDARENProject.BaseClass.Datas.Anchor.Digital, Layer.Default);
+			this._noneAddress = this._host.GetSession().GetAddresses().CreateAddress(App.Options.Anchor.Digital, Layer.Default);
 			this._noneAddress.ID = Address.MaxId();
 			this._noneAddress.Name = invalid;
 			this.cbxDefaultAddress.DisplayMember = str2;
@@ -419,7 +419,7 @@ namespace Alerts
 			this.InitCommonViews();
 			// Digital and analog each run both initialisers, and each hides its own group when the
 			// mode does not match.
-			if (this.ChannelMode == RENDARENProject.BaseClass.Datas.Anchor.Digital || this.ChannelMode == RENDARENProject.BaseClass.Datas.Anchor.Analog)
+			if (this.ChannelMode == App.Options.Anchor.Digital || this.ChannelMode == App.Options.Anchor.Analog)
 			{
 				this.InitAnalogViews();
 				this.InitDigitalViews();
@@ -428,12 +428,12 @@ namespace Alerts
 			{
 				this.InitMixedViews();
 			}
-			if (this.ChannelMode == RENDARENProject.BaseClass.Datas.Anchor.Digital)
+			if (this.ChannelMode == App.Options.Anchor.Digital)
 			{
 				this.gbxDigital.Visible = true;
 				this.gbxAnalog.Visible = false;
 			}
-			else if (this.ChannelMode == RENDARENProject.BaseClass.Datas.Anchor.Analog)
+			else if (this.ChannelMode == App.Options.Anchor.Analog)
 			{
 				this.gbxDigital.Visible = false;
 				this.gbxAnalog.Visible = true;
@@ -455,7 +455,7 @@ namespace Alerts
 			this.chkAllowTalkaround.Visible = this._localLayout.AllowsRedial();
 			this.cbxAdmitCriteria.DisplayMember = "Value";
 			this.cbxAdmitCriteria.ValueMember = "Key";
-			if (this.ChannelMode == RENDARENProject.BaseClass.Datas.Anchor.Digital)
+			if (this.ChannelMode == App.Options.Anchor.Digital)
 			{
 				// TOT steps in 15s from a minimum of 15 (Designer). A digital channel tops out at
 				// 495 (33 steps) and other modes at 510 (34 steps).
@@ -467,7 +467,7 @@ namespace Alerts
 			}
 			// The scan-list label switches to the combined scan/roam wording only for digital
 			// channels that support both features.
-			if (this.ChannelMode == RENDARENProject.BaseClass.Datas.Anchor.Digital && this._digitalProfile.AllowsConference() && this._digitalProfile.AllowsVoicemail())
+			if (this.ChannelMode == App.Options.Anchor.Digital && this._digitalProfile.AllowsConference() && this._digitalProfile.AllowsVoicemail())
 			{
 				this.labScanList.Text = Localization.Translate(3682);
 				return;
@@ -477,7 +477,7 @@ namespace Alerts
 
 		private void InitDigitalViews()
 		{
-			bool isDigital = this.ChannelMode == RENDARENProject.BaseClass.Datas.Anchor.Digital;
+			bool isDigital = this.ChannelMode == App.Options.Anchor.Digital;
 			if (!isDigital)
 			{
 				this.gbxDigital.Visible = false;
@@ -492,34 +492,34 @@ namespace Alerts
 			this.labScanList.Visible = this.cbxScanList.Visible = this._localLayout.AllowsConference() || this._digitalProfile.AllowsVoicemail() & isDigital;
 			this.chkAutoScan.Visible = this._localLayout.AllowsTransfer();
 			this.chkAutoRoam.Visible = this._localLayout.AllowsMessaging();
-			this.labColorCode.Visible = this.numColorCode.Visible = this._digitalProfile.__nbf597759c6fd748c58825b8b() & isDigital;
-			this.chkDCDM.Visible = this._digitalProfile.__nfee3752ce848d561fd572a45();
-			this.labVoicePriority.Visible = this.cbxVoicePriority.Visible = this._digitalProfile.__n76842842e3ebbff9ae8340a2() & isDigital;
-			this.chkDuplexEnable.Visible = this._digitalProfile.__n52fdc786a80b93fe172d2435() & isDigital;
+			this.labColorCode.Visible = this.numColorCode.Visible = this._digitalProfile.AllowsVox() & isDigital;
+			this.chkDCDM.Visible = this._digitalProfile.AllowsWhisper();
+			this.labVoicePriority.Visible = this.cbxVoicePriority.Visible = this._digitalProfile.AllowsRevertChannel() & isDigital;
+			this.chkDuplexEnable.Visible = this._digitalProfile.AllowsRemoteMonitor() & isDigital;
 			this.chkIPConnect.Visible = this._localLayout.AllowsSpeedDial();
-			this.chkPriorityInt.Visible = this._digitalProfile.__nc9f6b6a204f9322f702088b6() & isDigital;
-			this.chkDirectMode.Visible = this._digitalProfile.__nfee3752ce848d561fd572a45() & isDigital;
-			this.chkSignalTrans.Visible = this._digitalProfile.__n4ecda1cb962666903d2ac23c() & isDigital;
-			this.labSlotNum.Visible = this.cbxSlotNum.Visible = this._digitalProfile.__n1bcfb6d09f222b7017c613ae() & isDigital;
-			this.labPesudoTrunkTxSlotNum.Visible = this.cbxPesudoTrunkTxSlotNum.Visible = this._digitalProfile.__n014b6e6a7d4328650a0672b7() & isDigital;
-			this.labSlotAlign.Visible = this.cbxSlotAlign.Visible = this._digitalProfile.__n9a5d25741a86b04a58e299f4() & isDigital;
-			this.chkEncrypt.Visible = this.cbxEncryptAlg.Visible = this.chkEncryptDecode.Visible = this.chkEncryptEncode.Visible = this.chkEncryptSMS.Visible = this.cbxEncryptLst.Visible = this._digitalProfile.__ndee8cc3fd7cdbd3a245b744b();
+			this.chkPriorityInt.Visible = this._digitalProfile.AllowsKeyLock() & isDigital;
+			this.chkDirectMode.Visible = this._digitalProfile.AllowsWhisper() & isDigital;
+			this.chkSignalTrans.Visible = this._digitalProfile.AllowsBacklight() & isDigital;
+			this.labSlotNum.Visible = this.cbxSlotNum.Visible = this._digitalProfile.AllowsKeyTone() & isDigital;
+			this.labPesudoTrunkTxSlotNum.Visible = this.cbxPesudoTrunkTxSlotNum.Visible = this._digitalProfile.AllowsRadioCheck() & isDigital;
+			this.labSlotAlign.Visible = this.cbxSlotAlign.Visible = this._digitalProfile.AllowsRadioDisable() & isDigital;
+			this.chkEncrypt.Visible = this.cbxEncryptAlg.Visible = this.chkEncryptDecode.Visible = this.chkEncryptEncode.Visible = this.chkEncryptSMS.Visible = this.cbxEncryptLst.Visible = this._digitalProfile.AllowsPowerSave();
 			this.chkARS.Visible = this._digitalProfile.AllowsSilentMode() & isDigital;
-			this.labTalkAround.Visible = this.cbxTalkAround.Visible = this._digitalProfile.__nc12be5c68194044cddfabafe() & isDigital;
-			this.labRxGroupList.Visible = this.cbxRxGroupList.Visible = this._digitalProfile.__na39c188cadf8ac6fe5ec754c() & isDigital;
-			this.chkEmAlarmIndication.Visible = this._digitalProfile.__n5d5be1123d1caa0185c0e4cb() & isDigital;
-			this.chkEmAlarmAck.Visible = this._digitalProfile.__n668befc3a53d77351dd2bc40() & isDigital;
-			this.chkEmCallIndication.Visible = this._digitalProfile.__n513b5442e05184b1f6bf3215() & isDigital;
-			this.labDefaultAddress.Visible = this.cbxDefaultAddress.Visible = this._digitalProfile.__nf6421bb736c655d5acbaac9a() & isDigital;
-			this.labRedAlertSystem.Visible = this.cbxRedAlertSystem.Visible = this._digitalProfile.__n6e5cd85dc1392443f24ae228() & isDigital;
+			this.labTalkAround.Visible = this.cbxTalkAround.Visible = this._digitalProfile.AllowsTalkAround() & isDigital;
+			this.labRxGroupList.Visible = this.cbxRxGroupList.Visible = this._digitalProfile.AllowsRxGroup() & isDigital;
+			this.chkEmAlarmIndication.Visible = this._digitalProfile.AllowsAlarm() & isDigital;
+			this.chkEmAlarmAck.Visible = this._digitalProfile.AllowsRadioEnable() & isDigital;
+			this.chkEmCallIndication.Visible = this._digitalProfile.AllowsSquelch() & isDigital;
+			this.labDefaultAddress.Visible = this.cbxDefaultAddress.Visible = this._digitalProfile.AllowsContact() & isDigital;
+			this.labRedAlertSystem.Visible = this.cbxRedAlertSystem.Visible = this._digitalProfile.AllowsTimeout() & isDigital;
 			this.labGPSRevert.Visible = this.cbxGPSRevert.Visible = this._digitalProfile.AllowsLowPower() & isDigital;
-			this.chkPrivateCallACK.Visible = this._digitalProfile.__n2bfa6925fac698945f41f412() & isDigital;
-			this.labAdmitCriteria.Visible = this.cbxAdmitCriteria.Visible = this._digitalProfile.__ne8c9079cc73d3d86dad1b2d2() & isDigital;
+			this.chkPrivateCallACK.Visible = this._digitalProfile.AllowsDualWatch() & isDigital;
+			this.labAdmitCriteria.Visible = this.cbxAdmitCriteria.Visible = this._digitalProfile.AllowsPassword() & isDigital;
 		}
 
 		private void InitAnalogViews()
 		{
-			bool isAnalog = this.ChannelMode == RENDARENProject.BaseClass.Datas.Anchor.Analog;
+			bool isAnalog = this.ChannelMode == App.Options.Anchor.Analog;
 			if (!isAnalog)
 			{
 				this.gbxAnalog.Visible = false;
@@ -534,22 +534,22 @@ namespace Alerts
 			this.panelTXAnalog.Visible = true;
 			this.labBandwidth.Visible = this.cbxBandwidth.Visible = this._analogProfile.AllowsCallForward() & isAnalog;
 			this.labAccentuation.Visible = this.cbxAccentuation.Visible = this._analogProfile.AllowsCallBarring() & isAnalog;
-			this.chkScrambler.Visible = this.numScrambler.Visible = this._analogProfile.__n9302ba54172cedf06896cf1f() & isAnalog;
+			this.chkScrambler.Visible = this.numScrambler.Visible = this._analogProfile.AllowsScrambler() & isAnalog;
 			this.chkCompander.Visible = this._analogProfile.AllowsTrunking() & isAnalog;
-			this.labShift.Visible = this.cbxShift.Visible = this._analogProfile.__n31c1d5a7eead41686f680dc9() & isAnalog;
+			this.labShift.Visible = this.cbxShift.Visible = this._analogProfile.AllowsShift() & isAnalog;
 			this.labBCL.Visible = this.cbxBCL.Visible = this._analogProfile.AllowsBlockList() & isAnalog;
-			this.labDecode.Visible = this.cbxDecode.Visible = this._analogProfile.__n4f8865abeddbfab37520d0c5() & isAnalog;
+			this.labDecode.Visible = this.cbxDecode.Visible = this._analogProfile.AllowsLoneWorker() & isAnalog;
 			this.labRxSignalingSystem.Visible = this.cbxRxSignalingSystem.Visible = this._analogProfile.AllowsDivert() & isAnalog;
 			this.labPhonation.Visible = this.cbxPhonation.Visible = this._analogProfile.AllowsCallBack() & isAnalog;
 			this.chkDataPL.Visible = this._analogProfile.AllowsVoiceDial() & isAnalog;
-			this.labVoiceSelect.Visible = this.cbxVoiceSelect.Visible = this._analogProfile.__n4f8865abeddbfab37520d0c5() & isAnalog;
-			this.labEncode.Visible = this.cbxEncode.Visible = this._analogProfile.__n4f8865abeddbfab37520d0c5() & isAnalog;
+			this.labVoiceSelect.Visible = this.cbxVoiceSelect.Visible = this._analogProfile.AllowsLoneWorker() & isAnalog;
+			this.labEncode.Visible = this.cbxEncode.Visible = this._analogProfile.AllowsLoneWorker() & isAnalog;
 			this.labTxSignalingSystem.Visible = this.cbxTxSignalingSystem.Visible = this._analogProfile.AllowsNoiseCancel() & isAnalog;
-			this.chkVoiceClose.Visible = this._analogProfile.__n401728c952091b2bbef2c1fe() & isAnalog;
-			this.labPlosive.Visible = this.cbxPlosive.Visible = this._analogProfile.__n4f8865abeddbfab37520d0c5() & isAnalog;
+			this.chkVoiceClose.Visible = this._analogProfile.AllowsGps() & isAnalog;
+			this.labPlosive.Visible = this.cbxPlosive.Visible = this._analogProfile.AllowsLoneWorker() & isAnalog;
 			// The code lists are refilled every time so they match the current profile's code
 			// policy.
-			if (this._analogProfile.__n4f8865abeddbfab37520d0c5())
+			if (this._analogProfile.AllowsLoneWorker())
 			{
 				this.cbxDecode.Items.Clear();
 				this.cbxDecode.Items.AddRange(this._analogProfile.GetCallLogPolicy().GetAllCodes());
@@ -577,17 +577,17 @@ namespace Alerts
 			this.panelTXAnalog.Visible = true;
 			this.panelTXDigital.Visible = true;
 			this.chkIPConnect.Visible = this._localLayout.AllowsSpeedDial();
-			this.labSlotAlign.Visible = this.cbxSlotAlign.Visible = this._mixedProfile.__nf6421bb736c655d5acbaac9a();
+			this.labSlotAlign.Visible = this.cbxSlotAlign.Visible = this._mixedProfile.AllowsSlotAlign();
 			this.chkAutoRoam.Visible = this._mixedProfile.AllowsMessaging();
-			this.chkDCDM.Visible = this._mixedProfile.__n513b5442e05184b1f6bf3215();
-			this.labBandwidth.Visible = this.cbxBandwidth.Visible = this._mixedProfile.__nbf597759c6fd748c58825b8b();
-			if (this._mixedProfile.__n9302ba54172cedf06896cf1f())
+			this.chkDCDM.Visible = this._mixedProfile.AllowsDirectMode();
+			this.labBandwidth.Visible = this.cbxBandwidth.Visible = this._mixedProfile.AllowsBandwidth();
+			if (this._mixedProfile.AllowsSignaling())
 			{
 				this.cbxDecode.Items.Clear();
-				this.cbxDecode.Items.AddRange(this._mixedProfile.__ncf587dc36bbbff83f7cf3171().GetAllCodes());
+				this.cbxDecode.Items.AddRange(this._mixedProfile.GetCodeRules().GetAllCodes());
 				this.cbxEncode.Items.Clear();
-				this.cbxEncode.Items.AddRange(this._mixedProfile.__ncf587dc36bbbff83f7cf3171().GetAllCodes());
-				if (this._mixedProfile.__ncf587dc36bbbff83f7cf3171().IsDigital())
+				this.cbxEncode.Items.AddRange(this._mixedProfile.GetCodeRules().GetAllCodes());
+				if (this._mixedProfile.GetCodeRules().IsDigital())
 				{
 					this.cbxDecode.DropDownStyle = ComboBoxStyle.DropDown;
 					this.cbxEncode.DropDownStyle = ComboBoxStyle.DropDown;
@@ -617,9 +617,9 @@ namespace Alerts
 		private void BindAdmitCriteria(int selected)
 		{
 			this._admitCriteriaItems.Clear();
-			if (this.ChannelMode == RENDARENProject.BaseClass.Datas.Anchor.Analog)
+			if (this.ChannelMode == App.Options.Anchor.Analog)
 			{
-				if (this._analogProfile.__n4f8865abeddbfab37520d0c5())
+				if (this._analogProfile.AllowsLoneWorker())
 				{
 					this._admitCriteriaItems.Add(new AdmitCriteriaItem(0, "CTCSS/CDCSS"));
 				}
@@ -631,7 +631,7 @@ namespace Alerts
 				this._admitCriteriaItems.Add(new AdmitCriteriaItem(0, Localization.Translate(3615)));
 				// Admit option 1 is left out when the duplex capability is present and duplex is
 				// checked. A stored value of 1 then falls back to index 0 through BindComboBox.
-				if (!this._digitalProfile.__n52fdc786a80b93fe172d2435() || !this.chkDuplexEnable.Checked)
+				if (!this._digitalProfile.AllowsRemoteMonitor() || !this.chkDuplexEnable.Checked)
 				{
 					this._admitCriteriaItems.Add(new AdmitCriteriaItem(1, Localization.Translate(3616)));
 				}
@@ -661,12 +661,12 @@ namespace Alerts
 			this.LoadCommonValues();
 			// The session's encryption support is read on every bind, before the mode-specific
 			// loaders use it.
-			this._encryptionSupported = this._host.GetSession().__nf4e48e664a603543865edc77().dsl();
-			if (this.ChannelMode == RENDARENProject.BaseClass.Datas.Anchor.Digital)
+			this._encryptionSupported = this._host.GetSession().GetGauge().GetFlag();
+			if (this.ChannelMode == App.Options.Anchor.Digital)
 			{
 				this.LoadDigitalValues();
 			}
-			else if (this.ChannelMode == RENDARENProject.BaseClass.Datas.Anchor.Analog)
+			else if (this.ChannelMode == App.Options.Anchor.Analog)
 			{
 				this.LoadAnalogValues();
 			}
@@ -682,7 +682,7 @@ namespace Alerts
 
 		private void LoadCommonValues()
 		{
-			this.labTitle.Text = this._channel.__n537257adfe56263f50e0da3d();
+			this.labTitle.Text = this._channel.Label();
 			if (this._localLayout.AllowsSms())
 			{
 				this.cbxChannelType.SelectedIndex = Convert.ToInt32(this._channel.Kind());
@@ -706,16 +706,16 @@ namespace Alerts
 			}
 			if (this._localLayout.AllowsCallWaiting())
 			{
-				this._channelRX = this._channel.__n401728c952091b2bbef2c1fe();
+				this._channelRX = this._channel.Amount();
 				this.txtRxFrequency.Text = this._channelRX.ToString(FORMAT);
 			}
-			if (this._localLayout.__nc12be5c68194044cddfabafe())
+			if (this._localLayout.AllowsTalkAround())
 			{
-				this.cbxRxRefFrequency.SelectedIndex = this._channel.__n4f8865abeddbfab37520d0c5();
+				this.cbxRxRefFrequency.SelectedIndex = this._channel.Depth();
 			}
-			if (this._localLayout.__n537257adfe56263f50e0da3d())
+			if (this._localLayout.AllowsPriorityScan())
 			{
-				this._channelTX = this._channel.__n9302ba54172cedf06896cf1f();
+				this._channelTX = this._channel.Limit();
 				this.txtTxFrequency.Text = this._channelTX.ToString(FORMAT);
 			}
 			if (this._localLayout.AllowsLowPower())
@@ -726,13 +726,13 @@ namespace Alerts
 			{
 				// The power level is matched by key value. When the profile has no power setting,
 				// the record is reset to 0 instead.
-				this.cbxPowerLvl.SelectedValue = this._channel.__n31c1d5a7eead41686f680dc9();
+				this.cbxPowerLvl.SelectedValue = this._channel.Step();
 			}
 			else
 			{
 				this._channel.Step(0);
 			}
-			if (this._localLayout.__n648adff0da05c86c04b2700b())
+			if (this._localLayout.AllowsScan())
 			{
 				this.numTOT.Value = this._channel.Timeout();
 			}
@@ -750,7 +750,7 @@ namespace Alerts
 			}
 			if (this._localLayout.AllowsTransfer())
 			{
-				this.chkAutoScan.Checked = this._channel.__n648adff0da05c86c04b2700b();
+				this.chkAutoScan.Checked = this._channel.IsEnabled();
 			}
 			if (this._localLayout.AllowsMessaging())
 			{
@@ -762,7 +762,7 @@ namespace Alerts
 		{
 			this._rxGroups.Clear();
 			this._rxGroups.Add(this._noneRxGroup);
-			this._rxGroups.AddRange(this._host.GetSession().__nd4f85d36757c12f0c6dab577().efg());
+			this._rxGroups.AddRange(this._host.GetSession().GetMarker().ToList());
 			BindComboBox(this.cbxRxGroupList, this._rxGroups, this._channel.Width());
 		}
 
@@ -770,7 +770,7 @@ namespace Alerts
 		{
 			this._addresses.Clear();
 			this._addresses.Add(this._noneAddress);
-			this._addresses.AddRange(this._host.GetSession().__n21c067dc6baf8054608a6d16().GetDigitalList());
+			this._addresses.AddRange(this._host.GetSession().GetAddresses().GetDigitalList());
 			BindComboBox(this.cbxDefaultAddress, this._addresses, this._channel.Height());
 		}
 
@@ -778,8 +778,8 @@ namespace Alerts
 		{
 			this._redAlerts.Clear();
 			this._redAlerts.Add(this._noneRedAlert);
-			this._redAlerts.AddRange(this._host.GetSession().__n6754f903db2cbd6d16f962a7().ekd());
-			BindComboBox(this.cbxRedAlertSystem, this._redAlerts, this._channel.__nfee3752ce848d561fd572a45());
+			this._redAlerts.AddRange(this._host.GetSession().GetUnit().GetAlerts());
+			BindComboBox(this.cbxRedAlertSystem, this._redAlerts, this._channel.Margin());
 		}
 
 		private void LoadGpsRevertList()
@@ -787,7 +787,7 @@ namespace Alerts
 			this._channelItems.Clear();
 			this._channelItems.Add(ChannelItem.NoneChannel);
 			this._channelItems.Add(ChannelItem.SelectedChannel);
-			this._channelItems.AddRange(this._host.GetSession().__nbda050585a00f0f6cb502350().dnv());
+			this._channelItems.AddRange(this._host.GetSession().GetBuffer().ToChannelItems());
 			BindComboBox(this.cbxGPSRevert, this._channelItems, this._channel.Padding());
 		}
 
@@ -795,8 +795,8 @@ namespace Alerts
 		{
 			this._rxSignalingSystems.Clear();
 			this._rxSignalingSystems.Add(this._noneChannel);
-			this._rxSignalingSystems.AddRange(this._host.GetSession().__n6754f903db2cbd6d16f962a7().ekb());
-			BindComboBox(this.cbxRxSignalingSystem, this._rxSignalingSystems, this._channel.__nc12be5c68194044cddfabafe());
+			this._rxSignalingSystems.AddRange(this._host.GetSession().GetUnit().GetChannels());
+			BindComboBox(this.cbxRxSignalingSystem, this._rxSignalingSystems, this._channel.Sequence());
 			// The handler is called directly so chkDataPL's enabled state follows the loaded
 			// value, even if SelectedValueChanged did not fire.
 			this.cbxRxSignalingSystem_SelectedValueChanged(this.cbxRxSignalingSystem, null);
@@ -806,7 +806,7 @@ namespace Alerts
 		{
 			this._txSignalingSystems.Clear();
 			this._txSignalingSystems.Add(this._noneChannel);
-			this._txSignalingSystems.AddRange(this._host.GetSession().__n6754f903db2cbd6d16f962a7().ekb());
+			this._txSignalingSystems.AddRange(this._host.GetSession().GetUnit().GetChannels());
 			BindComboBox(this.cbxTxSignalingSystem, this._txSignalingSystems, this._channel.Batch());
 		}
 
@@ -817,8 +817,8 @@ namespace Alerts
 				this.chkEncrypt.Enabled = true;
 				this.chkEncrypt.Checked = this._channel.IsBordered();
 				this.cbxEncryptAlg.SelectedIndex = this._channel.Opacity();
-				this.chkEncryptEncode.Checked = this._channel.__ndee8cc3fd7cdbd3a245b744b();
-				this.chkEncryptDecode.Checked = this._channel.__na39c188cadf8ac6fe5ec754c();
+				this.chkEncryptEncode.Checked = this._channel.IsShadowed();
+				this.chkEncryptDecode.Checked = this._channel.IsGlowing();
 				this.chkEncryptSMS.Checked = this._channel.IsBlinking();
 				// The handlers are called directly so the enabled states and the key list match
 				// the loaded values, even when no CheckedChanged or SelectedIndexChanged event
@@ -836,15 +836,15 @@ namespace Alerts
 
 		private void LoadDigitalValues()
 		{
-			if (this._digitalProfile.__na39c188cadf8ac6fe5ec754c())
+			if (this._digitalProfile.AllowsRxGroup())
 			{
 				this.LoadRxGroupList();
 			}
-			if (this._digitalProfile.__nf6421bb736c655d5acbaac9a())
+			if (this._digitalProfile.AllowsContact())
 			{
 				this.LoadDefaultAddressList();
 			}
-			if (this._digitalProfile.__n6e5cd85dc1392443f24ae228())
+			if (this._digitalProfile.AllowsTimeout())
 			{
 				this.LoadRedAlertList();
 			}
@@ -852,12 +852,12 @@ namespace Alerts
 			{
 				this.LoadGpsRevertList();
 			}
-			if (this._digitalProfile.__nfee3752ce848d561fd572a45())
+			if (this._digitalProfile.AllowsWhisper())
 			{
-				this.UpdateDirectModeState(this._digitalProfile.__nbf597759c6fd748c58825b8b());
+				this.UpdateDirectModeState(this._digitalProfile.AllowsVox());
 				this.chkDCDM.Checked = this._channel.IsTriggered();
 			}
-			else if (this._digitalProfile.__nbf597759c6fd748c58825b8b())
+			else if (this._digitalProfile.AllowsVox())
 			{
 				this.numColorCode.Value = this._channel.Delay();
 			}
@@ -866,11 +866,11 @@ namespace Alerts
 				this.chkARS.Checked = this._channel.IsActive();
 				this.chkARS_CheckedChanged(this.chkARS, null);
 			}
-			if (this._digitalProfile.__n4ecda1cb962666903d2ac23c())
+			if (this._digitalProfile.AllowsBacklight())
 			{
 				this.chkSignalTrans.Checked = this._channel.IsPaused();
 			}
-			if (this._digitalProfile.__n52fdc786a80b93fe172d2435())
+			if (this._digitalProfile.AllowsRemoteMonitor())
 			{
 				this.chkDuplexEnable.Checked = this._channel.IsMuted();
 				this.UpdateDuplexState();
@@ -879,19 +879,19 @@ namespace Alerts
 			{
 				this.chkAllowTalkaround.Checked = this._channel.IsVisible();
 			}
-			if (this._digitalProfile.__nc12be5c68194044cddfabafe())
+			if (this._digitalProfile.AllowsTalkAround())
 			{
 				this.cbxTalkAround.SelectedIndex = this._channel.Offset();
 			}
-			if (this._digitalProfile.__nc9f6b6a204f9322f702088b6())
+			if (this._digitalProfile.AllowsKeyLock())
 			{
 				this.chkPriorityInt.Checked = this._channel.IsArmed();
 			}
-			if (this._digitalProfile.__n1bcfb6d09f222b7017c613ae())
+			if (this._digitalProfile.AllowsKeyTone())
 			{
 				this.cbxSlotNum.SelectedIndex = this._channel.Score();
 			}
-			if (this._digitalProfile.__n014b6e6a7d4328650a0672b7())
+			if (this._digitalProfile.AllowsRadioCheck())
 			{
 				// The pseudo-trunk TX slot applies only when the slot selection is the third item.
 				// Otherwise it is disabled and reset to its first entry.
@@ -906,11 +906,11 @@ namespace Alerts
 					this.cbxPesudoTrunkTxSlotNum.SelectedIndex = 0;
 				}
 			}
-			if (this._digitalProfile.__n76842842e3ebbff9ae8340a2())
+			if (this._digitalProfile.AllowsRevertChannel())
 			{
 				this.cbxVoicePriority.SelectedIndex = this._channel.Rank();
 			}
-			if (this._digitalProfile.__n9a5d25741a86b04a58e299f4())
+			if (this._digitalProfile.AllowsRadioDisable())
 			{
 				// Slot alignment is loaded only when direct mode is checked, so
 				// UpdateDirectModeState must run before this point.
@@ -925,7 +925,7 @@ namespace Alerts
 					this.cbxSlotAlign.SelectedIndex = 0;
 				}
 			}
-			if (this._digitalProfile.__n5d5be1123d1caa0185c0e4cb())
+			if (this._digitalProfile.AllowsAlarm())
 			{
 				this.chkEmAlarmIndication.Checked = this._channel.IsHedged();
 				// Alarm acknowledgement can only be edited while the alarm indication is set.
@@ -934,20 +934,20 @@ namespace Alerts
 					this.chkEmAlarmAck.Enabled = false;
 				}
 			}
-			if (this._digitalProfile.__n668befc3a53d77351dd2bc40())
+			if (this._digitalProfile.AllowsRadioEnable())
 			{
 				this.chkEmAlarmAck.Checked = this._channel.IsCapped();
 			}
-			if (this._digitalProfile.__n513b5442e05184b1f6bf3215())
+			if (this._digitalProfile.AllowsSquelch())
 			{
 				this.chkEmCallIndication.Checked = this._channel.IsFloored();
 			}
-			if (this._digitalProfile.__n2bfa6925fac698945f41f412())
+			if (this._digitalProfile.AllowsDualWatch())
 			{
 				this.chkPrivateCallACK.Checked = this._channel.IsRounded();
 			}
 			this.chkPrivateCallSMS.Checked = this._channel.IsStriped();
-			if (this._digitalProfile.__ne8c9079cc73d3d86dad1b2d2())
+			if (this._digitalProfile.AllowsPassword())
 			{
 				this.BindAdmitCriteria(this._channel.Interval());
 			}
@@ -976,7 +976,7 @@ namespace Alerts
 			{
 				this.cbxAccentuation.SelectedIndex = this._channel.Saturation();
 			}
-			if (this._analogProfile.__n9302ba54172cedf06896cf1f())
+			if (this._analogProfile.AllowsScrambler())
 			{
 				this.chkScrambler.Checked = this._channel.IsInverted();
 				this.numScrambler.Value = this._channel.Gain();
@@ -986,15 +986,15 @@ namespace Alerts
 			{
 				this.chkCompander.Checked = this._channel.IsSmoothed();
 			}
-			if (this._analogProfile.__n31c1d5a7eead41686f680dc9())
+			if (this._analogProfile.AllowsShift())
 			{
 				this.cbxShift.SelectedIndex = this._channel.Threshold();
 			}
 			if (this._analogProfile.AllowsBlockList())
 			{
-				this.cbxBCL.SelectedIndex = this._channel.__n4ecda1cb962666903d2ac23c();
+				this.cbxBCL.SelectedIndex = this._channel.Level();
 			}
-			if (this._analogProfile.__n4f8865abeddbfab37520d0c5())
+			if (this._analogProfile.AllowsLoneWorker())
 			{
 				if (this._analogProfile.GetCallLogPolicy().IsDigital())
 				{
@@ -1020,9 +1020,9 @@ namespace Alerts
 			}
 			if (this._analogProfile.AllowsVoiceDial())
 			{
-				this.chkDataPL.Checked = this._channel.__neac2cbcb7371fc46e560b21a();
+				this.chkDataPL.Checked = this._channel.IsFlagged();
 			}
-			if (this._analogProfile.__n4f8865abeddbfab37520d0c5())
+			if (this._analogProfile.AllowsLoneWorker())
 			{
 				if (this._analogProfile.GetCallLogPolicy().IsDigital())
 				{
@@ -1038,46 +1038,46 @@ namespace Alerts
 				}
 				this.cbxPlosive.SelectedIndex = this._channel.Capacity();
 			}
-			if (this._analogProfile.__n401728c952091b2bbef2c1fe())
+			if (this._analogProfile.AllowsGps())
 			{
-				this.chkVoiceClose.Checked = this._channel.__n27aacecaa828050bc520891b();
+				this.chkVoiceClose.Checked = this._channel.IsQueued();
 			}
 		}
 
 		private void LoadMixedValues()
 		{
-			if (this._mixedProfile.__nf2b14c641490f85e4b5d80b7())
+			if (this._mixedProfile.AllowsZone())
 			{
 				this.LoadRxGroupList();
 			}
-			if (this._mixedProfile.__nd7013392c94e22f1fc727671())
+			if (this._mixedProfile.AllowsRoaming())
 			{
 				this.LoadDefaultAddressList();
 			}
-			if (this._mixedProfile.__na6753af03dd140177bda24d7())
+			if (this._mixedProfile.AllowsPreamble())
 			{
 				this.LoadRedAlertList();
 			}
-			if (this._mixedProfile.__n6e5cd85dc1392443f24ae228())
+			if (this._mixedProfile.AllowsGpsRevert())
 			{
 				this.LoadGpsRevertList();
 			}
 			this.LoadEncryptionValues();
-			if (this._mixedProfile.__n513b5442e05184b1f6bf3215())
+			if (this._mixedProfile.AllowsDirectMode())
 			{
-				this.UpdateDirectModeState(this._mixedProfile.__n31c1d5a7eead41686f680dc9());
+				this.UpdateDirectModeState(this._mixedProfile.AllowsEmphasis());
 				this.chkDCDM.Checked = this._channel.IsTriggered();
 			}
-			else if (this._mixedProfile.__n31c1d5a7eead41686f680dc9())
+			else if (this._mixedProfile.AllowsEmphasis())
 			{
 				this.numColorCode.Value = this._channel.Delay();
 			}
-			if (this._mixedProfile.__n5d5be1123d1caa0185c0e4cb())
+			if (this._mixedProfile.AllowsArs())
 			{
 				this.chkARS.Checked = this._channel.IsActive();
 				this.chkARS_CheckedChanged(this.chkARS, null);
 			}
-			if (this._mixedProfile.__n90bf2aba9e2219279d4c4a42())
+			if (this._mixedProfile.AllowsRepeater())
 			{
 				this.chkDuplexEnable.Checked = this._channel.IsMuted();
 				this.UpdateDuplexState();
@@ -1086,19 +1086,19 @@ namespace Alerts
 			{
 				this.chkAllowTalkaround.Checked = this._channel.IsVisible();
 			}
-			if (this._mixedProfile.__n668befc3a53d77351dd2bc40())
+			if (this._mixedProfile.AllowsTxInhibit())
 			{
 				this.cbxTalkAround.SelectedIndex = this._channel.Offset();
 			}
-			if (this._mixedProfile.__naa8197a4710854eee08667d9())
+			if (this._mixedProfile.AllowsRxOnly())
 			{
 				this.chkPriorityInt.Checked = this._channel.IsArmed();
 			}
-			if (this._mixedProfile.__nc4e0d45c3187863d0e6c11d5())
+			if (this._mixedProfile.AllowsEncryption())
 			{
 				this.cbxSlotNum.SelectedIndex = this._channel.Score();
 			}
-			if (this._mixedProfile.__n3b9e50315ad56b16868dd444())
+			if (this._mixedProfile.AllowsPseudoTrunk())
 			{
 				if (this.cbxSlotNum.SelectedIndex == 2)
 				{
@@ -1111,11 +1111,11 @@ namespace Alerts
 					this.cbxPesudoTrunkTxSlotNum.SelectedIndex = 0;
 				}
 			}
-			if (this._mixedProfile.__nc1f4d4a5ff2f9c68ec6c91cc())
+			if (this._mixedProfile.AllowsVoicePriority())
 			{
 				this.cbxVoicePriority.SelectedIndex = this._channel.Rank();
 			}
-			if (this._mixedProfile.__nf6421bb736c655d5acbaac9a())
+			if (this._mixedProfile.AllowsSlotAlign())
 			{
 				if (this.chkDirectMode.Checked)
 				{
@@ -1127,7 +1127,7 @@ namespace Alerts
 					this.cbxSlotAlign.SelectedIndex = 0;
 				}
 			}
-			if (this._mixedProfile.__n883d1905340555c7ce0468f0())
+			if (this._mixedProfile.AllowsManDown())
 			{
 				this.chkEmAlarmIndication.Checked = this._channel.IsHedged();
 				if (!this._channel.IsHedged())
@@ -1135,65 +1135,65 @@ namespace Alerts
 					this.chkEmAlarmAck.Enabled = false;
 				}
 			}
-			if (this._mixedProfile.__n5d6a929ad38a9d282d6660f8())
+			if (this._mixedProfile.AllowsAlarmAck())
 			{
 				this.chkEmAlarmAck.Checked = this._channel.IsCapped();
 			}
-			if (this._mixedProfile.__n41791ae7a8d2435c2ea8e34f())
+			if (this._mixedProfile.AllowsCallIndication())
 			{
 				this.chkEmCallIndication.Checked = this._channel.IsFloored();
 			}
-			if (this._mixedProfile.__n4fc050ef1d0f70e6d67e7dff())
+			if (this._mixedProfile.AllowsPrivateCallAck())
 			{
 				this.chkPrivateCallACK.Checked = this._channel.IsRounded();
 			}
-			if (this._mixedProfile.__n2a544980ca76eb01cad36fd6())
+			if (this._mixedProfile.AllowsTxAdmit())
 			{
 				this.BindAdmitCriteria(this._channel.Interval());
 			}
-			if (this._mixedProfile.__n014b6e6a7d4328650a0672b7())
+			if (this._mixedProfile.AllowsDivert())
 			{
 				this.LoadRxSignalingList();
 			}
-			if (this._mixedProfile.__ndee8cc3fd7cdbd3a245b744b())
+			if (this._mixedProfile.AllowsNoiseCancel())
 			{
 				this.LoadTxSignalingList();
 			}
-			if (this._mixedProfile.__nbf597759c6fd748c58825b8b())
+			if (this._mixedProfile.AllowsBandwidth())
 			{
 				this.cbxBandwidth.SelectedIndex = this._channel.Contrast();
 			}
-			if (this._mixedProfile.__n52fdc786a80b93fe172d2435())
+			if (this._mixedProfile.AllowsAudioMixing())
 			{
 				this.cbxSQLevel.SelectedIndex = this._channel.Slot();
 			}
-			if (this._mixedProfile.__nc9f6b6a204f9322f702088b6())
+			if (this._mixedProfile.AllowsCallBarring())
 			{
 				this.cbxAccentuation.SelectedIndex = this._channel.Saturation();
 			}
-			if (this._mixedProfile.__nfee3752ce848d561fd572a45())
+			if (this._mixedProfile.AllowsScrambler())
 			{
 				this.chkScrambler.Checked = this._channel.IsInverted();
 				this.numScrambler.Value = this._channel.Gain();
 				this.UpdateScramblerState();
 			}
-			if (this._mixedProfile.__n3d83813f5056a2fed5984f66())
+			if (this._mixedProfile.AllowsCompander())
 			{
 				this.chkCompander.Checked = this._channel.IsSmoothed();
 			}
-			if (this._mixedProfile.__n1bcfb6d09f222b7017c613ae())
+			if (this._mixedProfile.AllowsShift())
 			{
 				this.cbxShift.SelectedIndex = this._channel.Threshold();
 			}
-			if (this._mixedProfile.__n4fca306d2534da963832af3a())
+			if (this._mixedProfile.AllowsBusyLock())
 			{
-				this.cbxBCL.SelectedIndex = this._channel.__n4ecda1cb962666903d2ac23c();
+				this.cbxBCL.SelectedIndex = this._channel.Level();
 			}
-			if (this._mixedProfile.__n9302ba54172cedf06896cf1f())
+			if (this._mixedProfile.AllowsSignaling())
 			{
-				if (this._mixedProfile.__ncf587dc36bbbff83f7cf3171().IsDigital())
+				if (this._mixedProfile.GetCodeRules().IsDigital())
 				{
-					this.cbxDecode.Text = this._mixedProfile.__ncf587dc36bbbff83f7cf3171().NormalizeCode(this._channel.Title());
+					this.cbxDecode.Text = this._mixedProfile.GetCodeRules().NormalizeCode(this._channel.Title());
 				}
 				else
 				{
@@ -1209,19 +1209,19 @@ namespace Alerts
 				this.cbxVoiceSelect.SelectedIndex = this._channel.Tier();
 				this.UpdatePhonationState();
 			}
-			if (this._mixedProfile.__n76842842e3ebbff9ae8340a2())
+			if (this._mixedProfile.AllowsCallBack())
 			{
 				this.cbxPhonation.SelectedIndex = this._channel.Bucket();
 			}
-			if (this._mixedProfile.__n9a5d25741a86b04a58e299f4())
+			if (this._mixedProfile.AllowsVoiceDial())
 			{
-				this.chkDataPL.Checked = this._channel.__neac2cbcb7371fc46e560b21a();
+				this.chkDataPL.Checked = this._channel.IsFlagged();
 			}
-			if (this._mixedProfile.__n9302ba54172cedf06896cf1f())
+			if (this._mixedProfile.AllowsSignaling())
 			{
-				if (this._mixedProfile.__ncf587dc36bbbff83f7cf3171().IsDigital())
+				if (this._mixedProfile.GetCodeRules().IsDigital())
 				{
-					this.cbxEncode.Text = this._mixedProfile.__ncf587dc36bbbff83f7cf3171().NormalizeCode(this._channel.Note());
+					this.cbxEncode.Text = this._mixedProfile.GetCodeRules().NormalizeCode(this._channel.Note());
 				}
 				else
 				{
@@ -1235,9 +1235,9 @@ namespace Alerts
 				}
 				this.cbxPlosive.SelectedIndex = this._channel.Capacity();
 			}
-			if (this._mixedProfile.__n83c2f4465dc0ae428103d341())
+			if (this._mixedProfile.AllowsVoiceClose())
 			{
-				this.chkVoiceClose.Checked = this._channel.__n27aacecaa828050bc520891b();
+				this.chkVoiceClose.Checked = this._channel.IsQueued();
 			}
 		}
 
@@ -1249,16 +1249,16 @@ namespace Alerts
 				List<ScanChannel> scanChannels = null;
 				if (this._localLayout.AllowsConference())
 				{
-					scanChannels = this._host.GetSession().__n4f8865abeddbfab37520d0c5().egu();
+					scanChannels = this._host.GetSession().GetCursor().ToList();
 				}
 				// The none item is always first, so the index-0 fallback below selects it.
 				this._scanRoamItems.Add(ScanRoamItem.None);
 				List<RoamChannel> roamChannels = null;
-				if (this.ChannelMode == RENDARENProject.BaseClass.Datas.Anchor.Digital && this._digitalProfile.AllowsVoicemail())
+				if (this.ChannelMode == App.Options.Anchor.Digital && this._digitalProfile.AllowsVoicemail())
 				{
 					if (!this._digitalProfile.AllowsSpeedDial() || this.chkIPConnect.Checked)
 					{
-						roamChannels = this._host.GetSession().__n83c2f4465dc0ae428103d341().eep();
+						roamChannels = this._host.GetSession().GetPattern().ToList();
 					}
 				}
 				this._scanRoamItems.AddRange(ScanRoamItem.CreateItems(scanChannels, roamChannels));
@@ -1268,7 +1268,7 @@ namespace Alerts
 				{
 					((CurrencyManager)this.cbxScanList.BindingContext[this.cbxScanList.DataSource]).Refresh();
 				}
-				if (this.ChannelMode == RENDARENProject.BaseClass.Datas.Anchor.Digital && this._digitalProfile.AllowsVoicemail())
+				if (this.ChannelMode == App.Options.Anchor.Digital && this._digitalProfile.AllowsVoicemail())
 				{
 					// The second argument rebuilds the flag that SaveCommonValues stripped with
 					// the 127 mask. Outside digital-with-voicemail it is always true, which
@@ -1296,12 +1296,12 @@ namespace Alerts
 			if (this._channel != null)
 			{
 				this.SaveCommonValues();
-				if (this.ChannelMode == RENDARENProject.BaseClass.Datas.Anchor.Digital)
+				if (this.ChannelMode == App.Options.Anchor.Digital)
 				{
 					this.SaveDigitalValue();
 					return;
 				}
-				if (this.ChannelMode == RENDARENProject.BaseClass.Datas.Anchor.Analog)
+				if (this.ChannelMode == App.Options.Anchor.Analog)
 				{
 					this.SaveAnalogValue();
 					return;
@@ -1325,7 +1325,7 @@ namespace Alerts
 					this._channel.IsOpen(false);
 					if (iD != ScanChannel.GetInvalidId())
 					{
-						if (this.ChannelMode == RENDARENProject.BaseClass.Datas.Anchor.Digital && this._digitalProfile.AllowsVoicemail())
+						if (this.ChannelMode == App.Options.Anchor.Digital && this._digitalProfile.AllowsVoicemail())
 						{
 							// IsOpen is the inverse of IsSpecialId. LoadScanList passes !IsOpen
 							// back into EncodeId, so the same item is selected again on the next
@@ -1376,11 +1376,11 @@ namespace Alerts
 				// validation or mapping, never by raw typing.
 				this._channel.Amount(this._channelRX);
 			}
-			if (this._localLayout.__nc12be5c68194044cddfabafe())
+			if (this._localLayout.AllowsTalkAround())
 			{
 				this._channel.Depth(this.cbxRxRefFrequency.SelectedIndex);
 			}
-			if (this._localLayout.__n537257adfe56263f50e0da3d())
+			if (this._localLayout.AllowsPriorityScan())
 			{
 				this._channel.Limit(this._channelTX);
 			}
@@ -1393,10 +1393,10 @@ namespace Alerts
 				// A direct cast: the power combo must have a selected item when saving.
 				this._channel.Step((int)this.cbxPowerLvl.SelectedValue);
 			}
-			if (this._localLayout.__n648adff0da05c86c04b2700b())
+			if (this._localLayout.AllowsScan())
 			{
 				int value = (int)this.numTOT.Value;
-				this._channel.__n537257adfe56263f50e0da3d(value);
+				this._channel.Timeout(value);
 			}
 			if (this._localLayout.AllowsRecording())
 			{
@@ -1425,8 +1425,8 @@ namespace Alerts
 
 		private void SaveEncryptionValues()
 		{
-			this._channel.__n4f8865abeddbfab37520d0c5(this.chkEncrypt.Checked);
-			this._channel.__n4f8865abeddbfab37520d0c5(this.cbxEncryptAlg.SelectedIndex);
+			this._channel.IsBordered(this.chkEncrypt.Checked);
+			this._channel.Opacity(this.cbxEncryptAlg.SelectedIndex);
 			this._channel.IsShadowed(this.chkEncryptEncode.Checked);
 			this._channel.IsGlowing(this.chkEncryptDecode.Checked);
 			this._channel.IsBlinking(this.chkEncryptSMS.Checked);
@@ -1437,7 +1437,7 @@ namespace Alerts
 
 		private void SaveDigitalValue()
 		{
-			if (this._digitalProfile.__na39c188cadf8ac6fe5ec754c())
+			if (this._digitalProfile.AllowsRxGroup())
 			{
 				if (this.cbxRxGroupList.SelectedValue is int)
 				{
@@ -1448,7 +1448,7 @@ namespace Alerts
 					this._channel.Width(RxGroup.InvaildID);
 				}
 			}
-			if (this._digitalProfile.__nf6421bb736c655d5acbaac9a())
+			if (this._digitalProfile.AllowsContact())
 			{
 				if (this.cbxDefaultAddress.SelectedValue is int)
 				{
@@ -1459,7 +1459,7 @@ namespace Alerts
 					this._channel.Height(Address.MaxId());
 				}
 			}
-			if (this._digitalProfile.__n6e5cd85dc1392443f24ae228())
+			if (this._digitalProfile.AllowsTimeout())
 			{
 				if (this.cbxRedAlertSystem.SelectedValue is int)
 				{
@@ -1474,76 +1474,76 @@ namespace Alerts
 			{
 				if (this.cbxGPSRevert.SelectedValue is int)
 				{
-					this._channel.__n401728c952091b2bbef2c1fe((int)this.cbxGPSRevert.SelectedValue);
+					this._channel.Padding((int)this.cbxGPSRevert.SelectedValue);
 				}
 				else
 				{
-					this._channel.__n401728c952091b2bbef2c1fe(ChannelItem.NoneChannel.ID);
+					this._channel.Padding(ChannelItem.NoneChannel.ID);
 				}
 			}
-			if (this._digitalProfile.__nbf597759c6fd748c58825b8b())
+			if (this._digitalProfile.AllowsVox())
 			{
 				this._channel.Delay((int)this.numColorCode.Value);
 			}
 			if (this._digitalProfile.AllowsSilentMode())
 			{
-				this._channel.__n537257adfe56263f50e0da3d(this.chkARS.Checked);
+				this._channel.IsActive(this.chkARS.Checked);
 			}
-			if (this._digitalProfile.__n4ecda1cb962666903d2ac23c())
+			if (this._digitalProfile.AllowsBacklight())
 			{
 				this._channel.IsPaused(this.chkSignalTrans.Checked);
 			}
-			if (this._digitalProfile.__n52fdc786a80b93fe172d2435())
+			if (this._digitalProfile.AllowsRemoteMonitor())
 			{
 				this._channel.IsMuted(this.chkDuplexEnable.Checked);
 			}
-			if (this._digitalProfile.__nc12be5c68194044cddfabafe())
+			if (this._digitalProfile.AllowsTalkAround())
 			{
 				this._channel.Offset(this.cbxTalkAround.SelectedIndex);
 			}
-			if (this._digitalProfile.__nc9f6b6a204f9322f702088b6())
+			if (this._digitalProfile.AllowsKeyLock())
 			{
-				this._channel.__n648adff0da05c86c04b2700b(this.chkPriorityInt.Checked);
+				this._channel.IsArmed(this.chkPriorityInt.Checked);
 			}
-			if (this._digitalProfile.__nfee3752ce848d561fd572a45())
+			if (this._digitalProfile.AllowsWhisper())
 			{
 				this._channel.IsTriggered(this.chkDCDM.Checked);
 				this._channel.IsExpired(this.chkDirectMode.Checked);
 			}
-			if (this._digitalProfile.__n1bcfb6d09f222b7017c613ae())
+			if (this._digitalProfile.AllowsKeyTone())
 			{
-				this._channel.__n648adff0da05c86c04b2700b(this.cbxSlotNum.SelectedIndex);
+				this._channel.Score(this.cbxSlotNum.SelectedIndex);
 			}
-			if (this._digitalProfile.__n014b6e6a7d4328650a0672b7())
+			if (this._digitalProfile.AllowsRadioCheck())
 			{
 				this._channel.Weight(this.cbxPesudoTrunkTxSlotNum.SelectedIndex);
 			}
-			if (this._digitalProfile.__n76842842e3ebbff9ae8340a2())
+			if (this._digitalProfile.AllowsRevertChannel())
 			{
 				this._channel.Rank(this.cbxVoicePriority.SelectedIndex);
 			}
-			if (this._digitalProfile.__n9a5d25741a86b04a58e299f4())
+			if (this._digitalProfile.AllowsRadioDisable())
 			{
 				this._channel.Index(this.cbxSlotAlign.SelectedIndex);
 			}
-			if (this._digitalProfile.__n5d5be1123d1caa0185c0e4cb())
+			if (this._digitalProfile.AllowsAlarm())
 			{
 				this._channel.IsHedged(this.chkEmAlarmIndication.Checked);
 			}
-			if (this._digitalProfile.__n668befc3a53d77351dd2bc40())
+			if (this._digitalProfile.AllowsRadioEnable())
 			{
 				this._channel.IsCapped(this.chkEmAlarmAck.Checked);
 			}
-			if (this._digitalProfile.__n513b5442e05184b1f6bf3215())
+			if (this._digitalProfile.AllowsSquelch())
 			{
 				this._channel.IsFloored(this.chkEmCallIndication.Checked);
 			}
-			if (this._digitalProfile.__n2bfa6925fac698945f41f412())
+			if (this._digitalProfile.AllowsDualWatch())
 			{
 				this._channel.IsRounded(this.chkPrivateCallACK.Checked);
 			}
-			this._channel.__n401728c952091b2bbef2c1fe(this.chkPrivateCallSMS.Checked);
-			if (this._digitalProfile.__ne8c9079cc73d3d86dad1b2d2())
+			this._channel.IsStriped(this.chkPrivateCallSMS.Checked);
+			if (this._digitalProfile.AllowsPassword())
 			{
 				this._channel.Interval((int)this.cbxAdmitCriteria.SelectedValue);
 			}
@@ -1586,29 +1586,29 @@ namespace Alerts
 			{
 				this._channel.Saturation(this.cbxAccentuation.SelectedIndex);
 			}
-			if (this._analogProfile.__n9302ba54172cedf06896cf1f())
+			if (this._analogProfile.AllowsScrambler())
 			{
-				this._channel.__n9302ba54172cedf06896cf1f(this.chkScrambler.Checked);
+				this._channel.IsInverted(this.chkScrambler.Checked);
 				// The scrambler value is written only when the scrambler is on. Otherwise the
 				// record keeps its previous value.
 				if (this._channel.IsInverted())
 				{
-					this._channel.__n9302ba54172cedf06896cf1f((int)this.numScrambler.Value);
+					this._channel.Gain((int)this.numScrambler.Value);
 				}
 			}
 			if (this._analogProfile.AllowsTrunking())
 			{
 				this._channel.IsSmoothed(this.chkCompander.Checked);
 			}
-			if (this._analogProfile.__n31c1d5a7eead41686f680dc9())
+			if (this._analogProfile.AllowsShift())
 			{
 				this._channel.Threshold(this.cbxShift.SelectedIndex);
 			}
 			if (this._analogProfile.AllowsBlockList())
 			{
-				this._channel.__n31c1d5a7eead41686f680dc9(this.cbxBCL.SelectedIndex);
+				this._channel.Level(this.cbxBCL.SelectedIndex);
 			}
-			if (this._analogProfile.__n4f8865abeddbfab37520d0c5())
+			if (this._analogProfile.AllowsLoneWorker())
 			{
 				this._channel.Title(this.cbxDecode.Text);
 				this._channel.Tier(this.cbxVoiceSelect.SelectedIndex);
@@ -1619,13 +1619,13 @@ namespace Alerts
 			}
 			if (this._analogProfile.AllowsVoiceDial())
 			{
-				this._channel.__n31c1d5a7eead41686f680dc9(this.chkDataPL.Checked);
+				this._channel.IsFlagged(this.chkDataPL.Checked);
 			}
-			if (this._analogProfile.__n4f8865abeddbfab37520d0c5())
+			if (this._analogProfile.AllowsLoneWorker())
 			{
 				this._channel.Note(this.cbxEncode.Text);
 			}
-			if (this._analogProfile.__n401728c952091b2bbef2c1fe())
+			if (this._analogProfile.AllowsGps())
 			{
 				this._channel.IsQueued(this.chkVoiceClose.Checked);
 				this._channel.Capacity(this.cbxPlosive.SelectedIndex);
@@ -1634,7 +1634,7 @@ namespace Alerts
 
 		private void SaveBothValue()
 		{
-			if (this._mixedProfile.__nf2b14c641490f85e4b5d80b7())
+			if (this._mixedProfile.AllowsZone())
 			{
 				if (this.cbxRxGroupList.SelectedValue is int)
 				{
@@ -1645,7 +1645,7 @@ namespace Alerts
 					this._channel.Width(RxGroup.InvaildID);
 				}
 			}
-			if (this._mixedProfile.__nd7013392c94e22f1fc727671())
+			if (this._mixedProfile.AllowsRoaming())
 			{
 				if (this.cbxDefaultAddress.SelectedValue is int)
 				{
@@ -1656,7 +1656,7 @@ namespace Alerts
 					this._channel.Height(Address.MaxId());
 				}
 			}
-			if (this._mixedProfile.__na6753af03dd140177bda24d7())
+			if (this._mixedProfile.AllowsPreamble())
 			{
 				if (this.cbxRedAlertSystem.SelectedValue is int)
 				{
@@ -1667,81 +1667,81 @@ namespace Alerts
 					this._channel.Margin(DigitalRedAlert.InvaildID);
 				}
 			}
-			if (this._mixedProfile.__n6e5cd85dc1392443f24ae228())
+			if (this._mixedProfile.AllowsGpsRevert())
 			{
 				if (this.cbxGPSRevert.SelectedValue is int)
 				{
-					this._channel.__n401728c952091b2bbef2c1fe((int)this.cbxGPSRevert.SelectedValue);
+					this._channel.Padding((int)this.cbxGPSRevert.SelectedValue);
 				}
 				else
 				{
-					this._channel.__n401728c952091b2bbef2c1fe(ChannelItem.NoneChannel.ID);
+					this._channel.Padding(ChannelItem.NoneChannel.ID);
 				}
 			}
-			if (this._mixedProfile.__n31c1d5a7eead41686f680dc9())
+			if (this._mixedProfile.AllowsEmphasis())
 			{
 				this._channel.Delay((int)this.numColorCode.Value);
 			}
-			if (this._mixedProfile.__n5d5be1123d1caa0185c0e4cb())
+			if (this._mixedProfile.AllowsArs())
 			{
-				this._channel.__n537257adfe56263f50e0da3d(this.chkARS.Checked);
+				this._channel.IsActive(this.chkARS.Checked);
 			}
-			if (this._mixedProfile.__n90bf2aba9e2219279d4c4a42())
+			if (this._mixedProfile.AllowsRepeater())
 			{
 				this._channel.IsMuted(this.chkDuplexEnable.Checked);
 			}
-			if (this._mixedProfile.__n668befc3a53d77351dd2bc40())
+			if (this._mixedProfile.AllowsTxInhibit())
 			{
 				this._channel.Offset(this.cbxTalkAround.SelectedIndex);
 			}
-			if (this._mixedProfile.__naa8197a4710854eee08667d9())
+			if (this._mixedProfile.AllowsRxOnly())
 			{
-				this._channel.__n648adff0da05c86c04b2700b(this.chkPriorityInt.Checked);
+				this._channel.IsArmed(this.chkPriorityInt.Checked);
 			}
-			if (this._mixedProfile.__n513b5442e05184b1f6bf3215())
+			if (this._mixedProfile.AllowsDirectMode())
 			{
 				this._channel.IsTriggered(this.chkDCDM.Checked);
 				this._channel.IsExpired(this.chkDirectMode.Checked);
 			}
-			if (this._mixedProfile.__nc4e0d45c3187863d0e6c11d5())
+			if (this._mixedProfile.AllowsEncryption())
 			{
-				this._channel.__n648adff0da05c86c04b2700b(this.cbxSlotNum.SelectedIndex);
+				this._channel.Score(this.cbxSlotNum.SelectedIndex);
 			}
-			if (this._mixedProfile.__n3b9e50315ad56b16868dd444())
+			if (this._mixedProfile.AllowsPseudoTrunk())
 			{
 				this._channel.Weight(this.cbxPesudoTrunkTxSlotNum.SelectedIndex);
 			}
-			if (this._mixedProfile.__nc1f4d4a5ff2f9c68ec6c91cc())
+			if (this._mixedProfile.AllowsVoicePriority())
 			{
 				this._channel.Rank(this.cbxVoicePriority.SelectedIndex);
 			}
-			if (this._mixedProfile.__nf6421bb736c655d5acbaac9a())
+			if (this._mixedProfile.AllowsSlotAlign())
 			{
 				this._channel.Index(this.cbxSlotAlign.SelectedIndex);
 			}
 			this.SaveEncryptionValues();
-			if (this._mixedProfile.__n883d1905340555c7ce0468f0())
+			if (this._mixedProfile.AllowsManDown())
 			{
 				this._channel.IsHedged(this.chkEmAlarmIndication.Checked);
 			}
-			if (this._mixedProfile.__n5d6a929ad38a9d282d6660f8())
+			if (this._mixedProfile.AllowsAlarmAck())
 			{
 				this._channel.IsCapped(this.chkEmAlarmAck.Checked);
 			}
-			if (this._mixedProfile.__n41791ae7a8d2435c2ea8e34f())
+			if (this._mixedProfile.AllowsCallIndication())
 			{
 				this._channel.IsFloored(this.chkEmCallIndication.Checked);
 			}
-			if (this._mixedProfile.__n4fc050ef1d0f70e6d67e7dff())
+			if (this._mixedProfile.AllowsPrivateCallAck())
 			{
 				this._channel.IsRounded(this.chkPrivateCallACK.Checked);
 			}
-			if (this._mixedProfile.__n2a544980ca76eb01cad36fd6())
+			if (this._mixedProfile.AllowsTxAdmit())
 			{
 				// If the admit combo has no int value, the selected index is saved instead.
 				this._channel.Interval(this.cbxAdmitCriteria.SelectedValue is int ? (int)this.cbxAdmitCriteria.SelectedValue : this.cbxAdmitCriteria.SelectedIndex);
 			}
-			if (this._mixedProfile.__n014b6e6a7d4328650a0672b7())
+			if (this._mixedProfile.AllowsDivert())
 			{
 				if (this.cbxRxSignalingSystem.SelectedValue is int)
 				{
@@ -1752,7 +1752,7 @@ namespace Alerts
 					this._channel.Sequence(Channel.GetInvalidId());
 				}
 			}
-			if (this._mixedProfile.__ndee8cc3fd7cdbd3a245b744b())
+			if (this._mixedProfile.AllowsNoiseCancel())
 			{
 				if (this.cbxTxSignalingSystem.SelectedValue is int)
 				{
@@ -1763,57 +1763,57 @@ namespace Alerts
 					this._channel.Batch(Channel.GetInvalidId());
 				}
 			}
-			if (this._mixedProfile.__nbf597759c6fd748c58825b8b())
+			if (this._mixedProfile.AllowsBandwidth())
 			{
 				this._channel.Contrast(this.cbxBandwidth.SelectedIndex);
 			}
-			if (this._mixedProfile.__n52fdc786a80b93fe172d2435())
+			if (this._mixedProfile.AllowsAudioMixing())
 			{
 				this._channel.Slot(this.cbxSQLevel.SelectedIndex);
 			}
-			if (this._mixedProfile.__nc9f6b6a204f9322f702088b6())
+			if (this._mixedProfile.AllowsCallBarring())
 			{
 				this._channel.Saturation(this.cbxAccentuation.SelectedIndex);
 			}
-			if (this._mixedProfile.__nfee3752ce848d561fd572a45())
+			if (this._mixedProfile.AllowsScrambler())
 			{
-				this._channel.__n9302ba54172cedf06896cf1f(this.chkScrambler.Checked);
+				this._channel.IsInverted(this.chkScrambler.Checked);
 				if (this._channel.IsInverted())
 				{
-					this._channel.__n9302ba54172cedf06896cf1f((int)this.numScrambler.Value);
+					this._channel.Gain((int)this.numScrambler.Value);
 				}
 			}
-			if (this._mixedProfile.__n3d83813f5056a2fed5984f66())
+			if (this._mixedProfile.AllowsCompander())
 			{
 				this._channel.IsSmoothed(this.chkCompander.Checked);
 			}
-			if (this._mixedProfile.__n1bcfb6d09f222b7017c613ae())
+			if (this._mixedProfile.AllowsShift())
 			{
 				this._channel.Threshold(this.cbxShift.SelectedIndex);
 			}
-			if (this._mixedProfile.__n4fca306d2534da963832af3a())
+			if (this._mixedProfile.AllowsBusyLock())
 			{
-				this._channel.__n31c1d5a7eead41686f680dc9(this.cbxBCL.SelectedIndex);
+				this._channel.Level(this.cbxBCL.SelectedIndex);
 			}
-			if (this._mixedProfile.__n9302ba54172cedf06896cf1f())
+			if (this._mixedProfile.AllowsSignaling())
 			{
 				this._channel.Title(this.cbxDecode.Text);
 				this._channel.Tier(this.cbxVoiceSelect.SelectedIndex);
 			}
-			if (this._mixedProfile.__n76842842e3ebbff9ae8340a2())
+			if (this._mixedProfile.AllowsCallBack())
 			{
 				this._channel.Bucket(this.cbxPhonation.SelectedIndex);
 			}
-			if (this._mixedProfile.__n9a5d25741a86b04a58e299f4())
+			if (this._mixedProfile.AllowsVoiceDial())
 			{
-				this._channel.__n31c1d5a7eead41686f680dc9(this.chkDataPL.Checked);
+				this._channel.IsFlagged(this.chkDataPL.Checked);
 			}
-			if (this._mixedProfile.__n9302ba54172cedf06896cf1f())
+			if (this._mixedProfile.AllowsSignaling())
 			{
 				this._channel.Note(this.cbxEncode.Text);
 				this._channel.Capacity(this.cbxPlosive.SelectedIndex);
 			}
-			if (this._mixedProfile.__n83c2f4465dc0ae428103d341())
+			if (this._mixedProfile.AllowsVoiceClose())
 			{
 				this._channel.IsQueued(this.chkVoiceClose.Checked);
 			}
@@ -1836,7 +1836,7 @@ namespace Alerts
 				int iD = (int)this.cbxScanList.SelectedValue;
 				if (iD != ScanChannel.GetInvalidId())
 				{
-					if (this.ChannelMode == RENDARENProject.BaseClass.Datas.Anchor.Digital && this._digitalProfile.AllowsVoicemail())
+					if (this.ChannelMode == App.Options.Anchor.Digital && this._digitalProfile.AllowsVoicemail())
 					{
 						// A special id (a scan entry) allows auto scan and clears auto roam. Any
 						// other id allows auto roam and clears auto scan.
@@ -2027,13 +2027,13 @@ namespace Alerts
 					// The offset is clamped so that RX plus offset stays inside the frequency
 					// range. For example, with a range maximum of 480 and RX at 470, an offset of
 					// 15 becomes 10.
-					if (this._channelRX + offset < (decimal)this.FrequencyRange.MinValue())
+					if (this._channelRX + offset < (decimal)this.FrequencyRange.MinValue)
 					{
-						offset = (decimal)this.FrequencyRange.MinValue() - this._channelRX;
+						offset = (decimal)this.FrequencyRange.MinValue - this._channelRX;
 					}
-					else if (this._channelRX + offset > (decimal)this.FrequencyRange.MaxValue())
+					else if (this._channelRX + offset > (decimal)this.FrequencyRange.MaxValue)
 					{
-						offset = (decimal)this.FrequencyRange.MaxValue() - this._channelRX;
+						offset = (decimal)this.FrequencyRange.MaxValue - this._channelRX;
 					}
 				}
 				// A failed parse leaves offset at zero, so unreadable text is replaced with
@@ -2059,7 +2059,7 @@ namespace Alerts
 			// applied once clamping is done.
 			this.txtOffset.Text = (this._channelTX - this._channelRX).ToString(FORMAT);
 			this.UpdateSameFrequencyState(this._channelTX == this._channelRX);
-			if (this.ChannelMode != RENDARENProject.BaseClass.Datas.Anchor.Digital && this._analogProfile.__n4f8865abeddbfab37520d0c5())
+			if (this.ChannelMode != App.Options.Anchor.Digital && this._analogProfile.AllowsLoneWorker())
 			{
 				// For non-digital channels, the receive code is copied to the transmit code so the
 				// two stay paired after mapping.
@@ -2072,13 +2072,13 @@ namespace Alerts
 			decimal result;
 			// When this session flag is set, the session adjusts the frequency itself and the
 			// range clamp below is not applied.
-			if (this._host.GetSession().__n16de91ec16b843f75f48de99().don().dqs())
+			if (this._host.GetSession().GetProfile().Model.UsesSplitRanges)
 			{
 				if (!decimal.TryParse(text, out result))
 				{
 					result = decimal.Zero;
 				}
-				result = this._host.GetSession().__n16de91ec16b843f75f48de99().doo(result);
+				result = this._host.GetSession().GetProfile().Clamp(result);
 				return result;
 			}
 			if (!decimal.TryParse(text, out result))
@@ -2089,17 +2089,17 @@ namespace Alerts
 			// clamped.
 			if (result == decimal.Zero)
 			{
-				return (decimal)this.FrequencyRange.MinValue();
+				return (decimal)this.FrequencyRange.MinValue;
 			}
 			// Values outside the range are clamped to its nearest end. For example, with a range
 			// of 400 to 470, an input of 480 becomes 470.
-			if (result > (decimal)this.FrequencyRange.MaxValue())
+			if (result > (decimal)this.FrequencyRange.MaxValue)
 			{
-				result = (decimal)this.FrequencyRange.MaxValue();
+				result = (decimal)this.FrequencyRange.MaxValue;
 			}
-			else if (result < (decimal)this.FrequencyRange.MinValue())
+			else if (result < (decimal)this.FrequencyRange.MinValue)
 			{
-				result = (decimal)this.FrequencyRange.MinValue();
+				result = (decimal)this.FrequencyRange.MinValue;
 			}
 			return result;
 		}
@@ -2153,7 +2153,7 @@ namespace Alerts
 		{
 			if (!this.chkReceiveOnly.Checked)
 			{
-				if (this._channel.Kind() == RENDARENProject.BaseClass.Datas.Anchor.Analog)
+				if (this._channel.Kind() == App.Options.Anchor.Analog)
 				{
 					// On analog channels the rekey delay is editable only when TOT is below its
 					// maximum (510 for analog, set in InitCommonViews).
@@ -2315,12 +2315,12 @@ namespace Alerts
 			this._channel.Kind((Anchor)this.cbxChannelType.SelectedIndex);
 			switch (this.ChannelMode)
 			{
-				case RENDARENProject.BaseClass.Datas.Anchor.Digital:
+				case App.Options.Anchor.Digital:
 					this._localLayout = this._digitalProfile;
 					this.UpdateViews();
 					this.LoadDigitalValues();
 					break;
-				case RENDARENProject.BaseClass.Datas.Anchor.Analog:
+				case App.Options.Anchor.Analog:
 					this._localLayout = this._analogProfile;
 					this.UpdateViews();
 					// The squelch index is set again after UpdateViews, because switching profiles
@@ -2328,8 +2328,8 @@ namespace Alerts
 					this.cbxSQLevel.SelectedIndex = this._channel.Slot();
 					this.LoadAnalogValues();
 					break;
-				case RENDARENProject.BaseClass.Datas.Anchor.DigitalAnalog:
-				case RENDARENProject.BaseClass.Datas.Anchor.AnalogDigital:
+				case App.Options.Anchor.DigitalAnalog:
+				case App.Options.Anchor.AnalogDigital:
 					this._localLayout = this._mixedProfile;
 					this.UpdateViews();
 					this.cbxSQLevel.SelectedIndex = this._channel.Slot();
@@ -2391,7 +2391,7 @@ namespace Alerts
 		{
 			// When the stored RX and TX frequencies are equal, direct mode cannot be selected and
 			// is cleared.
-			if (this._channel.__n401728c952091b2bbef2c1fe() == this._channel.__n9302ba54172cedf06896cf1f())
+			if (this._channel.Amount() == this._channel.Limit())
 			{
 				this.UpdateColorCodeLimit(setColorCode);
 				this.chkDirectMode.Enabled = false;
@@ -2438,7 +2438,7 @@ namespace Alerts
 			{
 				// Unchecking IP connect removes this channel from every roam channel that lists
 				// it. This changes the session's roam data immediately, not on save.
-				foreach (RoamChannel roamChannel in this._host.GetSession().__n83c2f4465dc0ae428103d341())
+				foreach (RoamChannel roamChannel in this._host.GetSession().GetPattern())
 				{
 					if (roamChannel.ContainsMember(this._channel.Priority()))
 					{
@@ -2461,17 +2461,17 @@ namespace Alerts
 			{
 				// Index 0 (ARC4) lists the first key set and any other index lists the second. The
 				// stored key id is then reselected, falling back to the first key.
-				this.cbxEncryptLst_BindingSource.DataSource = this._host.GetSession().__n876890b53490410989087076();
+				this.cbxEncryptLst_BindingSource.DataSource = this._host.GetSession().GetLowerLimit();
 			}
 			else
 			{
-				this.cbxEncryptLst_BindingSource.DataSource = this._host.GetSession().__nd4c58e96b5bd20b72a73bf0b();
+				this.cbxEncryptLst_BindingSource.DataSource = this._host.GetSession().GetMarginLimit();
 			}
 			// The binding source is reassigned and reset so the combo picks up the swapped key
 			// list.
 			this.cbxEncryptLst.DataSource = this.cbxEncryptLst_BindingSource;
 			this.cbxEncryptLst_BindingSource.ResetBindings(false);
-			this.cbxEncryptLst.SelectedValue = this._channel.__n668befc3a53d77351dd2bc40();
+			this.cbxEncryptLst.SelectedValue = this._channel.Brightness();
 			if (this.cbxEncryptLst.SelectedValue == null && this.cbxEncryptLst.Items.Count > 0)
 			{
 				this.cbxEncryptLst.SelectedIndex = 0;

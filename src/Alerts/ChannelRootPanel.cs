@@ -36,7 +36,7 @@ namespace Alerts
             InitializeComponent();
             _mainForm = f;
             // Only digital projects show the active column and enforce the active zone limits.
-            _isDigital = f.GetRule().IsDigital();
+            _isDigital = f.GetRule().IsBelowMaximum;
             _loading = false;
         }
 
@@ -111,7 +111,7 @@ namespace Alerts
         public void LoadZones()
         {
             // A null zone collection leaves the grid as it was.
-            _zoneList = _mainForm.GetSession().GetZones();
+            _zoneList = _mainForm.GetSession().GetBuffer();
             if (_zoneList == null) return;
 
             if (InvokeRequired)

@@ -38,9 +38,9 @@ namespace Alerts
 			this.step = step;
 			// Flags are captured here as initial values and overwritten on every refresh from the
 			// current settings.
-			this.statusFlags = step.GetSession().GetSettings().StatusFlags();
-			this.modeFlags = step.GetSession().GetSettings().ModeFlags();
-			this.rules = step.GetContext().GetRules();
+			this.statusFlags = step.GetSession().GetProfile().StatusFlags;
+			this.modeFlags = step.GetSession().GetProfile().ModeFlags;
+			this.rules = step.GetContext().GetHeaderInfo();
 			this.InitializeComponent();
 		}
 
@@ -50,7 +50,7 @@ namespace Alerts
 			this.RefreshDeviceInfo();
 			// Registered after the first refresh so later device data changes repaint this page;
 			// the callback can arrive off the UI thread, which RefreshDeviceInfo handles.
-			this.step.GetSession().RegisterRefresh(new MethodInvoker(this.RefreshDeviceInfo));
+			this.step.GetSession().AddFinished(new MethodInvoker(this.RefreshDeviceInfo));
 		}
 
 		private void ApplyTexts()
@@ -116,12 +116,12 @@ namespace Alerts
 		{
 			// Settings are re-read on every refresh. When they are null the whole refresh is
 			// skipped and the fields keep whatever they last showed.
-			this.settings = this.step.GetSession().GetSettings();
+			this.settings = this.step.GetSession().GetProfile();
 			bool flag = this.settings != null;
 			if (flag)
 			{
-				this.statusFlags = this.settings.StatusFlags();
-				this.modeFlags = this.settings.ModeFlags();
+				this.statusFlags = this.settings.StatusFlags;
+				this.modeFlags = this.settings.ModeFlags;
 				// The flag fields are read before the thread check, so the marshalled call reads
 				// them a second time on the UI thread.
 				bool invokeRequired = base.InvokeRequired;
@@ -141,7 +141,7 @@ namespace Alerts
 						bool flag5;
 						// The record option counts only when the model supports recording;
 						// otherwise flag bit 4 is ignored even if it is set.
-						if (this.step.GetSession().GetSettings().Model().HasRecordOption())
+						if (this.step.GetSession().GetProfile().Model.IsSimple)
 						{
 							flag5 = App.Options.ModelRegistry.HasFlag4(this.statusFlags);
 						}
@@ -176,7 +176,7 @@ namespace Alerts
 						bool flag7 = this.rules.AllowsTransfer();
 						if (flag7)
 						{
-							this.txtModel.Text = this.settings.Model().Name();
+							this.txtModel.Text = this.settings.Model.Name;
 						}
 						bool flag8 = this.rules.AllowsIncoming();
 						if (flag8)
@@ -185,9 +185,9 @@ namespace Alerts
 							// Ranges are joined as "min-max," and the trailing comma is trimmed,
 							// e.g. ranges 136-174 and 400-480 give "136-174,400-480". With no
 							// ranges the label becomes empty.
-							foreach (App.Options.VoltageRange current in this.settings.Ranges())
+							foreach (App.Options.VoltageRange current in this.settings.Ranges)
 							{
-								text += string.Format("{0}-{1},", current.MinValue(), current.MaxValue());
+								text += string.Format("{0}-{1},", current.MinValue, current.MaxValue);
 							}
 							text = text.TrimEnd(new char[]
 							{
@@ -198,17 +198,17 @@ namespace Alerts
 						bool flag9 = this.rules.AllowsSms();
 						if (flag9)
 						{
-							this.labContSN.Text = this.settings.Label();
+							this.labContSN.Text = this.settings.Label;
 						}
 						bool flag10 = this.rules.AllowsConference();
 						if (flag10)
 						{
-							this.labContFM.Text = this.settings.FirmwareVersion().ToString();
+							this.labContFM.Text = this.settings.FirmwareVersion.ToString();
 						}
 						bool flag11 = this.rules.AllowsHold();
 						if (flag11)
 						{
-							this.txtLanguage.Text = this.settings.Description();
+							this.txtLanguage.Text = this.settings.Description;
 						}
 					}
 				}

@@ -42,8 +42,8 @@ namespace Alerts
         {
             // Channel lists are re-read on every call so the revert-channel choices follow channel
             // edits made since the page was last shown.
-            mAllDigitalChannels = mCurrRENDARENForm.GetSession().Channels().GetDigitalChannels(mCurrRENDARENForm.GetSession().CurrentChannel());
-            bHasCurrChannel = mCurrRENDARENForm.GetSession().Channels().HasChannel(mCurrRENDARENForm.GetSession().CurrentChannel());
+            mAllDigitalChannels = mCurrRENDARENForm.GetSession().GetBuffer().ToAddressedChannelItems(mCurrRENDARENForm.GetSession().GetAddresses());
+            bHasCurrChannel = mCurrRENDARENForm.GetSession().GetBuffer().AllChannelsInAddresses(mCurrRENDARENForm.GetSession().GetAddresses());
             if (mAllDigitalChannels != null && mAllDigitalChannels.Count > 0)
             {
                 bHasDigitalChannels = true;
@@ -64,7 +64,7 @@ namespace Alerts
         internal DigitalRedAlertPage(ref MeasurementStep currRendarenForm)
         {
             mCurrRENDARENForm = currRendarenForm;
-            mCurrMachineModelType = mCurrRENDARENForm.GetContext().Rules();
+            mCurrMachineModelType = mCurrRENDARENForm.GetContext().GetRangeDefinition();
             InitializeComponent();
         }
         #endregion

@@ -27,7 +27,7 @@ namespace Alerts
         internal EncryptSettingsPanel(ref MeasurementStep e)
         {
             step = e;
-            rules = e.GetContext().GetRules();
+            rules = e.GetContext().GetSettingsRef();
             InitializeComponent();
         }
 
@@ -37,8 +37,8 @@ namespace Alerts
             LoadSettings();
             // Lets session-wide reload and save reach this panel as well as its own Load and
             // Validated events.
-            step.GetSession().RegisterReload(new MethodInvoker(ReloadSettings));
-            step.GetSession().RegisterSave(new MethodInvoker(SaveSettings));
+            step.GetSession().AddFinished(new MethodInvoker(ReloadSettings));
+            step.GetSession().AddUpdated(new MethodInvoker(SaveSettings));
         }
 
         private void EncryptSettingsPanel_Validated(object e, EventArgs m)
@@ -80,7 +80,7 @@ namespace Alerts
         {
             // Fetched again on every load, so a reload picks up the session's current flag object.
             // A null flag leaves the checkbox as it is.
-            encryptFlag = step.GetSession().GetEncryptFlag();
+            encryptFlag = step.GetSession().GetGauge();
             if (encryptFlag != null)
             {
                 if (this.InvokeRequired)

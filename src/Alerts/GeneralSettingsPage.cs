@@ -165,10 +165,10 @@ namespace Alerts {
         /// throwing.
         /// </summary>
         private VoltageRange GetFirstVoltageRange() {
-            if (step == null || step.GetSession() == null || step.GetSession().GetModel() == null) {
-                return VoltageRange.Empty();
+            if (step == null || step.GetSession() == null || step.GetSession().GetProfile() == null) {
+                return VoltageRange.Empty;
             }
-            return step.GetSession().GetModel().GetVoltageRanges()[0];
+            return step.GetSession().GetProfile().Ranges[0];
         }
 
         /// <summary>
@@ -177,7 +177,7 @@ namespace Alerts {
         /// </summary>
         internal GeneralSettingsPage(ref MeasurementStep step) {
             this.step = step;
-            rules = step.GetContext().GetRules();
+            rules = step.GetContext().GetStatusReport();
             InitializeComponent();
         }
 
@@ -185,8 +185,8 @@ namespace Alerts {
             RefreshTexts();
             // The session calls these on save and reload, so the page stays in step with session
             // data after it is shown.
-            step.GetSession().RegisterSaveHandler(new MethodInvoker(SaveSettings));
-            step.GetSession().RegisterReloadHandler(new MethodInvoker(LoadSettings));
+            step.GetSession().AddUpdated(new MethodInvoker(SaveSettings));
+            step.GetSession().AddFinished(new MethodInvoker(LoadSettings));
             // The timer must exist before LoadSettings runs. LoadSettings checks chkSynPC, and the
             // CheckedChanged handler starts the timer.
             syncTimer = new Timer();
@@ -406,7 +406,7 @@ namespace Alerts {
         /// any thread. Only fields the rules allow are written to controls.
         /// </summary>
         private void LoadSettings() {
-            settings = step.GetSession().GetSettings();
+            settings = step.GetSession().GetHeader();
             if (settings == null) {
                 return;
             }
@@ -442,7 +442,7 @@ namespace Alerts {
                     cbxLocale.SelectedIndex = settings.GetAlignment();
                 }
                 if (rules.AllowsEmergency()) {
-                    chkRejectStrangeCall.Checked = settings.GetRejectStrangeCall();
+                    chkRejectStrangeCall.Checked = settings.GetIsSortable();
                 }
                 chkLED.Checked = settings.GetIsVisible();
                 if (rules.AllowsCallWaiting()) {
@@ -453,7 +453,7 @@ namespace Alerts {
                     if (cbxBatterySaver.SelectedValue == null && cbxBatterySaver.Items.Count > 0) {
                         cbxBatterySaver.SelectedIndex = 0;
                     }
-                    numBatterySaver.Value = settings.GetBatterySaverDelay();
+                    numBatterySaver.Value = settings.GetPrecision();
                     // This is called directly because assigning Checked to its current value
                     // raises no CheckedChanged. Without it, the enabled state of the delay and
                     // ratio controls could lag the loaded value.
@@ -476,8 +476,8 @@ namespace Alerts {
                 }
                 if (rules.AllowsPark()) {
                     chkVOX.Checked = settings.GetIsHidden();
-                    numVoxLvl.Value = settings.GetVoxLevel();
-                    numVoxDelay.Value = settings.GetVoxDelay();
+                    numVoxLvl.Value = settings.GetValueStart();
+                    numVoxDelay.Value = settings.GetValueEnd();
                     // This is called directly for the same reason as the battery saver, so the
                     // level and delay enable state matches the loaded flag.
                     chkVOX_CheckedChanged(null, null);
@@ -485,9 +485,9 @@ namespace Alerts {
                 numZoneH.Value = settings.GetStepSize();
                 numZoneM.Value = settings.GetGroupIndex();
                 numYear.Value = settings.GetScaleX();
-                numMonth.Value = settings.GetMonth();
+                numMonth.Value = settings.GetScaleY();
                 numDay.Value = settings.GetOffsetX();
-                numHour.Value = settings.GetHour();
+                numHour.Value = settings.GetOffsetY();
                 numMinute.Value = settings.GetWeight();
                 numSecond.Value = settings.GetLevel();
             }
@@ -542,7 +542,7 @@ namespace Alerts {
                 settings.SetDecimals(cbxTalkPermitIndication.SelectedIndex);
             }
             if (rules.AllowsSpeedDial()) {
-                settings.SetLowBatteryInterval((int)numRXLowBatteryInterval.Value);
+                settings.SetSortIndex((int)numRXLowBatteryInterval.Value);
             }
             if (rules.AllowsCallForward()) {
                 settings.SetIsRequired(chkVoiceIndication.Checked);
@@ -553,7 +553,7 @@ namespace Alerts {
                 settings.SetValueEnd((int)numVoxDelay.Value);
             }
             if (rules.AllowsBlockList()) {
-                settings.SetZoneHour((int)numZoneH.Value);
+                settings.SetStepSize((int)numZoneH.Value);
             }
             if (rules.ShowsZoneMinute()) {
                 settings.SetGroupIndex((int)numZoneM.Value);

@@ -60,7 +60,7 @@ namespace Alerts
 		internal GpsSettingsPage(ref MeasurementStep step)
 		{
 			this.step = step;
-			this.flags = step.GetContext().GetFlags();
+			this.flags = step.GetContext().GetTraceSet();
 			this.InitializeComponent();
 		}
 		private void GpsSettingsPage_Load(object sender, EventArgs e)
@@ -69,7 +69,7 @@ namespace Alerts
 			this.LoadSettings();
 			// Re-reads the options whenever the session refreshes, so the controls follow changes
 			// made elsewhere.
-			this.step.GetSession().AddRefreshHandler(new MethodInvoker(this.LoadSettings));
+			this.step.GetSession().AddFinished(new MethodInvoker(this.LoadSettings));
 		}
 		private void GpsSettingsPage_Validated(object sender, EventArgs e)
 		{
@@ -133,7 +133,7 @@ namespace Alerts
 		{
 			// Options are fetched before the thread check. When they are null, nothing is loaded
 			// and SaveSettings also writes nothing.
-			this.clockOptions = this.step.GetSession().GetClockOptions();
+			this.clockOptions = this.step.GetSession().GetTrace();
 			if (this.clockOptions != null)
 			{
 				if (base.InvokeRequired)

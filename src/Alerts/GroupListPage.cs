@@ -114,11 +114,11 @@ namespace Alerts
 			this.labTitle.Text = Localization.Translate(2155);
 			// Both lists come from the address book. The loop then moves into the member list any
 			// stored member that is still in the available list.
-			this.availableAddresses = this.step.GetSession().GetAddressBook().GetAvailableAddressList();
-			this.memberAddresses = this.step.GetSession().GetAddressBook().GetMemberGroupList(this.group.ID);
+			this.availableAddresses = this.step.GetSession().GetAddresses().GetAvailableAddressList();
+			this.memberAddresses = this.step.GetSession().GetAddresses().GetMemberGroupList(this.group.ID);
 			for (int i = 0; i < this.group.GetAddressCount(); i++)
 			{
-				Address address = this.step.GetSession().GetAddressBook().Get(App.Options.Anchor.Default, this.group.GetAddressAt(i));
+				Address address = this.step.GetSession().GetAddresses().FindById(App.Options.Anchor.Default, this.group.GetAddressAt(i));
 				// The address must resolve, already carry this group's ID, and be present in the
 				// available list before it is moved.
 				if (address != null && address.GroupID.Equals(this.group.ID) && this.availableAddresses.Contains(address))
@@ -147,7 +147,7 @@ namespace Alerts
 				this.group.Add(current.ID);
 				// The group ID is set on the address-book entry with a matching ID, which may be a
 				// different instance from the list item.
-				foreach (Address current2 in this.step.GetSession().GetAddressBook().GetAllList())
+				foreach (Address current2 in this.step.GetSession().GetAddresses().GetAllList())
 				{
 					if (current2.ID == current.ID)
 					{
@@ -159,7 +159,7 @@ namespace Alerts
 			// Every address left in the available list loses this group's ID.
 			foreach (Address current3 in this.availableAddresses)
 			{
-				foreach (Address current4 in this.step.GetSession().GetAddressBook().GetAllList())
+				foreach (Address current4 in this.step.GetSession().GetAddresses().GetAllList())
 				{
 					if (current4.ID == current3.ID)
 					{
@@ -173,7 +173,7 @@ namespace Alerts
 		{
 			// The limit is checked before the selection, so at capacity the message appears even
 			// when nothing is selected.
-			if (this.memberAddresses.Count >= this.group.GetOwner().GetMaxMembers())
+			if (this.memberAddresses.Count >= this.group.GetOwner().GetMaxNumberPerGroup())
 			{
 				MessageHelper.ShowMessage(base.ParentForm, Localization.Translate(5647));
 				return;

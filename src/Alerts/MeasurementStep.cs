@@ -27,22 +27,22 @@ namespace Alerts
 			if (model != null && ranges != null)
 			{
 				MeasurementStep result;
-				if (model == ModelRegistry.Pd880())
+				if (model == ModelRegistry.Pd880)
 				{
 					// This model gets the configuration without extra feature or version objects.
 					result = new Configuration.DeviceConfiguration(model, ranges, data, flag, null, null);
 				}
-				else if (model == ModelRegistry.Dm9800())
+				else if (model == ModelRegistry.Dm9800)
 				{
 					// Same configuration type as the other two, but with the extended feature set
 					// and version info.
 					result = new Configuration.DeviceConfiguration(model, ranges, data, flag, new Configuration.DeviceConfiguration.ExtendedFeatureSet(), new Configuration.DeviceConfiguration.VersionInfo());
 				}
-				else if (model == ModelRegistry.Dm9600())
+				else if (model == ModelRegistry.Dm9600)
 				{
 					result = new Configuration.DeviceConfiguration(model, ranges, data, flag, new Configuration.DeviceConfiguration.ModelFeatureSet(), new Configuration.DeviceConfiguration.VersionInfo());
 				}
-				else if (model == ModelRegistry.Pd880uv())
+				else if (model == ModelRegistry.Pd880uv)
 				{
 					// This model uses the defaults type rather than the shared configuration type.
 					result = new Configuration.RadioDefaults(model, ranges, data, flag, null, null);

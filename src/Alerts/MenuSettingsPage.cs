@@ -203,7 +203,7 @@ namespace Alerts
             this.LoadSettings();
             // LoadSettings is passed as a delegate, so later refreshes also take the
             // InvokeRequired path and run on the UI thread.
-            this.step.GetSession().AddRefreshHandler(new MethodInvoker(this.LoadSettings));
+            this.step.GetSession().AddFinished(new MethodInvoker(this.LoadSettings));
         }
 
         /// <summary>
@@ -571,7 +571,7 @@ namespace Alerts
             }
             // Models that use model flags show the recording group only when flag 4 is set. All
             // other models always show it.
-            this.gbxRecord.Visible = (this.step.GetSession().GetDevice().GetModelInfo().UsesModelFlags()) ? ModelRegistry.HasFlag4(this.modelFlags) : true;
+            this.gbxRecord.Visible = (this.step.GetSession().GetProfile().Model.HasOptions) ? ModelRegistry.HasFlag4(this.modelFlags) : true;
         }
 
         /// <summary>
@@ -581,9 +581,9 @@ namespace Alerts
         /// </summary>
         private void LoadSettings()
         {
-            this.settings = this.step.GetSession().GetFeatureSettings();
-            this.modelFlags = this.step.GetSession().GetDevice().GetModelFlags();
-            this.optionFlags = this.step.GetSession().GetDevice().GetOptionFlags();
+            this.settings = this.step.GetSession().GetFilter();
+            this.modelFlags = this.step.GetSession().GetProfile().StatusFlags;
+            this.optionFlags = this.step.GetSession().GetProfile().ModeFlags;
             if (base.InvokeRequired)
             {
                 MethodInvoker method = new MethodInvoker(this.LoadSettings);

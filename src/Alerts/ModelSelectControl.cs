@@ -104,7 +104,7 @@ namespace Alerts
 		private void ModelSelectControl_Load(object sender, EventArgs e)
 		{
 			this.modelComboBox.DisplayMember = "ProductName";
-			this.modelComboBox.DataSource = ModelRegistry.AllModels();
+			this.modelComboBox.DataSource = ModelRegistry.AllModels;
 			// Setting the index raises SelectedIndexChanged, so the range list is filled and
 			// listeners are notified during Load. A saved index outside the model list makes the
 			// setter throw.
@@ -117,7 +117,7 @@ namespace Alerts
 			if (model != null)
 			{
 				this.rangeComboBox.DisplayMember = "Description";
-				this.rangeComboBox.DataSource = model.Ranges();
+				this.rangeComboBox.DataSource = model.Ranges;
 				// A fresh data source usually selects its first item already; this only covers the
 				// case where nothing got selected. An empty range list makes index 0 throw.
 				if (this.rangeComboBox.SelectedItem == null)
@@ -128,7 +128,7 @@ namespace Alerts
 				// if the cast fails.
 				if (this.selectionChanged != null)
 				{
-					this.selectionChanged(model.Code(), this.rangeComboBox.SelectedItem as VoltageRange);
+					this.selectionChanged(model.Code, this.rangeComboBox.SelectedItem as VoltageRange);
 				}
 			}
 			else
@@ -154,7 +154,7 @@ namespace Alerts
 			DeviceModel model = this.modelComboBox.SelectedItem as DeviceModel;
 			if (this.rangeComboBox.SelectedItem is VoltageRange)
 			{
-				return model.Code();
+				return model.Code;
 			}
 			return null;
 		}
@@ -169,7 +169,7 @@ namespace Alerts
 				VoltageRange range = this.rangeComboBox.SelectedItem as VoltageRange;
 				if (range != null)
 				{
-					this.selectionChanged(model.Code(), range);
+					this.selectionChanged(model.Code, range);
 				}
 			}
 		}

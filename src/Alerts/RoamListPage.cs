@@ -20,7 +20,7 @@ namespace Alerts
 			this.step = step;
 			// The flags are read once here. They decide which fields LocalizeUI shows and which
 			// fields RefreshView and SaveData touch.
-			this.flags = this.step.GetContext().GetDefaultFlags();
+			this.flags = this.step.GetContext().GetNoteSetAlt();
 			this.InitializeComponent();
 		}
 
@@ -146,7 +146,7 @@ namespace Alerts
 		{
 			// The list is rebuilt from the full channel table, and members are then moved out of
 			// it.
-			this.availableChannels = this.step.GetSession().GetChannelTable().GetChannelItems();
+			this.availableChannels = this.step.GetSession().GetBuffer().ToDigitalChannelItems();
 			this.memberChannels.Clear();
 			this.memberChannels.Add(ChannelItem.SelectedChannel);
 			for (int i = 0; i < this.roamChannel.GetMemberCount(); i++)
@@ -155,10 +155,10 @@ namespace Alerts
 				// at the head of the list.
 				if (this.roamChannel.GetMemberAt(i) != ChannelConfig.ReservedCodeA())
 				{
-					ChannelConfig channelConfig = this.step.GetSession().GetChannelTable().FindChannel(this.roamChannel.GetMemberAt(i));
+					ChannelConfig channelConfig = this.step.GetSession().GetBuffer().ChannelByNumber(this.roamChannel.GetMemberAt(i));
 					if (channelConfig != null)
 					{
-						ChannelItem channelItem = new ChannelItem(channelConfig.Priority(), channelConfig.Name());
+						ChannelItem channelItem = new ChannelItem(channelConfig.Priority(), channelConfig.Label());
 						// A member whose item is not found in the available list is dropped from
 						// the view. The next save then removes it from the channel.
 						if (this.availableChannels.Contains(channelItem))

@@ -22,14 +22,14 @@ namespace Alerts
 		internal ScanSettingsPage(ref MeasurementStep step)
 		{
 			this.step = step;
-			this.policy = step.GetContext().GetScanPolicy();
+			this.policy = step.GetContext().GetDisplayMask();
 			this.InitializeComponent();
 		}
 		private void ScanSettingsPage_Load(object sender, EventArgs e)
 		{
 			this.UpdateLanguage();
 			this.LoadData();
-			this.step.GetSession().AddDataChangedHandler(new MethodInvoker(this.LoadData));
+			this.step.GetSession().AddFinished(new MethodInvoker(this.LoadData));
 		}
 		private void ScanSettingsPage_Validated(object sender, EventArgs e)
 		{
@@ -74,7 +74,7 @@ namespace Alerts
 		{
 			// The options reference is refreshed before the thread hop, so SaveData sees the
 			// current session's options even if the handle is not yet created.
-			this.listOptions = this.step.GetSession().GetListOptions();
+			this.listOptions = this.step.GetSession().GetScale();
 			if (this.InvokeRequired)
 			{
 				MethodInvoker method = new MethodInvoker(this.LoadData);

@@ -26,7 +26,7 @@ namespace Alerts
 		{
 			this.UpdateLanguage();
 			this.LoadData();
-			this.step.GetSession().AddDataChangedHandler(new MethodInvoker(this.LoadData));
+			this.step.GetSession().AddFinished(new MethodInvoker(this.LoadData));
 		}
 		private void ShortMessagePage_Validated(object sender, EventArgs e)
 		{
@@ -46,7 +46,7 @@ namespace Alerts
 				this.labTitle.Text = Localization.Translate(2104);
 				this.dgcShortMessage.HeaderText = Localization.Translate(2328);
 				// One fixed row per message slot; users cannot add or delete rows.
-				this.dgvShortMessage.RowCount = this.step.GetRule().GetMaxMessageCount();
+				this.dgvShortMessage.RowCount = this.step.GetRule().GetLevel03();
 				int rowNumber = 1;
 				foreach (DataGridViewRow dataGridViewRow in this.dgvShortMessage.Rows)
 				{
@@ -64,7 +64,7 @@ namespace Alerts
 		}
 		private void LoadData()
 		{
-			this.messageBank = this.step.GetSession().GetMessageBank();
+			this.messageBank = this.step.GetSession().GetTable();
 			if (this.InvokeRequired)
 			{
 				MethodInvoker method = new MethodInvoker(this.LoadData);
@@ -74,7 +74,7 @@ namespace Alerts
 			if (base.IsHandleCreated)
 			{
 				int num = 0;
-				while (num < this.step.GetRule().GetMaxMessageCount())
+				while (num < this.step.GetRule().GetLevel03())
 				{
 					RENDARENProject.BaseClass.Datas.ShortMessage shortMessage = this.messageBank.GetMessage(num);
 					if (shortMessage != null)
@@ -98,7 +98,7 @@ namespace Alerts
 			if (this.messageBank != null)
 			{
 				int num = 0;
-				while (num < this.step.GetRule().GetMaxMessageCount())
+				while (num < this.step.GetRule().GetLevel03())
 				{
 					RENDARENProject.BaseClass.Datas.ShortMessage shortMessage = this.messageBank.GetMessage(num);
 					if (shortMessage != null)
@@ -115,7 +115,7 @@ namespace Alerts
 					}
 					num++;
 				}
-				if (this.step.GetContext().GetFeatures().SupportsChannelMessages())
+				if (this.step.GetContext().GetSweepConfig().AllowsTransfer())
 				{
 					this.ReleaseRemovedMessages();
 				}
@@ -127,9 +127,9 @@ namespace Alerts
 		private void ReleaseRemovedMessages()
 		{
 			List<RENDARENProject.BaseClass.Datas.ShortMessage> list = this.messageBank.GetNonEmptyMessages();
-			for (int i = 0; i < this.step.GetSession().GetChannelBank().GetChannels().Length; i++)
+			for (int i = 0; i < this.step.GetSession().GetSensor().GetPrimaryEntries().Length; i++)
 			{
-				ChannelInfo channel = this.step.GetSession().GetChannelBank().GetChannels()[i];
+				ChannelInfo channel = this.step.GetSession().GetSensor().GetPrimaryEntries()[i];
 				// With no non-empty messages left, every channel is reset to 0, including those
 				// holding InvaildID.
 				if (list.Count <= 0)
@@ -157,7 +157,7 @@ namespace Alerts
 							// After the reset, the channel's type comes from the address found at
 							// its current index; without a matching call type, the index moves to
 							// Address.MaxId() and the type to Outbound.
-							RENDARENProject.BaseClass.Datas.Address address = this.step.GetSession().GetAddressBook().FindAddress(App.Options.Anchor.Start, channel.GetChannelIndex());
+							RENDARENProject.BaseClass.Datas.Address address = this.step.GetSession().GetAddresses().FindById(App.Options.Anchor.Start, channel.GetChannelIndex());
 							if (address != null)
 							{
 								if (address.GetCallType() == Layer.ChannelCTCSS)

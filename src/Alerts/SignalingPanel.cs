@@ -26,7 +26,7 @@ namespace Alerts {
             // The policy is read once here. Its flags decide which optional rows are shown, loaded
             // and saved, so RefreshView, RefreshData and SaveData must test the same flag for each
             // row.
-            _policy = f.GetContext().GetPolicy();
+            _policy = f.GetContext().GetLimitLine();
             InitializeComponent();
         }
 
@@ -40,7 +40,7 @@ namespace Alerts {
             RefreshData();
             // Later profile changes in the session repaint this page through RefreshData, which
             // may run on another thread.
-            _owner.GetSession().RegisterRefresh(new MethodInvoker(RefreshData));
+            _owner.GetSession().AddFinished(new MethodInvoker(RefreshData));
         }
 
         private void SignalingPanel_Validated(object sender, EventArgs e) {
@@ -99,7 +99,7 @@ namespace Alerts {
         private void RefreshData() {
             // The profile is fetched before the thread check, so a marshalled call fetches it
             // again. A null profile leaves the page as it was.
-            _profile = _owner.GetSession().GetCurrentProfile();
+            _profile = _owner.GetSession().GetUnit();
             if (_profile == null) return;
 
             if (InvokeRequired) {

@@ -32,7 +32,7 @@ namespace Alerts
 			else
 			{
 				// The zone limit comes from the rule's Index value.
-				result = owner.GetRule().Index();
+				result = owner.GetRule().GetMaximumIndex();
 			}
 			return result;
 		}
@@ -47,7 +47,7 @@ namespace Alerts
 			}
 			else
 			{
-				result = owner.GetRule().MaxActiveZones();
+				result = owner.GetRule().GetCurrentIndex();
 			}
 			return result;
 		}
@@ -62,7 +62,7 @@ namespace Alerts
 			}
 			else
 			{
-				result = owner.GetRule().MaxChannels();
+				result = owner.GetRule().GetLevel13();
 			}
 			return result;
 		}
@@ -77,7 +77,7 @@ namespace Alerts
 			}
 			else
 			{
-				result = owner.GetRule().MaxZoneChannels();
+				result = owner.GetRule().GetLevel14();
 			}
 			return result;
 		}
@@ -110,15 +110,15 @@ namespace Alerts
 		internal VoltageRange DefaultBandPlan()
 		{
 			VoltageRange result;
-			if (owner == null || owner.GetSession() == null || owner.GetSession().BandPlan() == null)
+			if (owner == null || owner.GetSession() == null || owner.GetSession().GetProfile() == null)
 			{
-				result = VoltageRange.Empty();
+				result = VoltageRange.Empty;
 			}
 			else
 			{
 				// Takes the first range of the session's band plan. It is Empty when there is no
 				// session or band plan.
-				result = owner.GetSession().BandPlan().Ranges()[0];
+				result = owner.GetSession().GetProfile().Ranges[0];
 			}
 			return result;
 		}
@@ -238,12 +238,12 @@ namespace Alerts
 		/// </summary>
 		public bool IsInBandPlan(decimal e)
 		{
-			return owner.GetSession().BandPlan().Contains(e);
+			return owner.GetSession().GetProfile().IsInRange(e);
 		}
 
 		public decimal NearestInBandPlan(decimal e)
 		{
-			return owner.GetSession().BandPlan().Nearest(e);
+			return owner.GetSession().GetProfile().Clamp(e);
 		}
 
 		public bool AddZoneObject(object e)
@@ -327,7 +327,7 @@ namespace Alerts
 		public bool BelowActiveZoneLimit()
 		{
 			bool result;
-			if (owner.GetRule().HasActiveZoneLimit())
+			if (owner.GetRule().IsBelowMaximum)
 			{
 				int count = 0;
 				foreach (object o in InnerList)
@@ -338,7 +338,7 @@ namespace Alerts
 						count++;
 					}
 				}
-				result = (count < owner.GetRule().MaxActiveZones());
+				result = (count < owner.GetRule().GetCurrentIndex());
 			}
 			else
 			{

@@ -1,7 +1,6 @@
 using App;
 using App.Options;
 using RENDARENProject.BaseClass.Datas;
-using RENDARENProject.BaseClass.List;
 using Microsoft.CSharp.RuntimeBinder;
 using System;
 using System.Collections;
@@ -129,13 +128,13 @@ namespace Alerts
 			if (this.IsHandleCreated)
 			{
 				this.labTitle.Text = this.group.Name;
-				this.availableItems = this.step.GetSession().GetData().GetDigitalGroupCallItems();
+				this.availableItems = this.step.GetSession().GetAddresses().GetDigitalGroupCallItems();
 				this.memberItems.Clear();
 				int num = 0;
 				Address item;
 				while (num < this.group.Count)
 				{
-					item = this.step.GetSession().GetData().FindAddress(App.Options.Anchor.Default, this.group[num]);
+					item = this.step.GetSession().GetAddresses().FindById(App.Options.Anchor.Default, this.group[num]);
 					// Only IDs that resolve to an address still in the available list become
 					// members. Unknown IDs, other address kinds and repeated IDs (already moved
 					// out) are dropped, and SaveGroup then drops them from the group as well.

@@ -2,7 +2,6 @@ using App;
 using App.Options;
 using RENDARENProject.BaseClass;
 using RENDARENProject.BaseClass.Datas;
-using RENDARENProject.BaseClass.List;
 using Microsoft.CSharp.RuntimeBinder;
 using System;
 using System.CodeDom.Compiler;
@@ -48,7 +47,7 @@ namespace Alerts
 			this.step = e;
 			// The policy is read once here, so the visibility and save rules stay fixed for the
 			// panel's lifetime.
-			this.policy = this.step.GetContext().GetPolicy();
+			this.policy = this.step.GetContext().GetDefaultPolicy();
 			this.InitializeComponent();
 		}
 
@@ -59,7 +58,7 @@ namespace Alerts
 			// This is registered after the first load, so later session updates reload the values.
 			// They may arrive on another thread, which is why LoadSettings marshals through
 			// Invoke.
-			this.step.GetSession().AddUpdateHandler(new MethodInvoker(this.LoadSettings));
+			this.step.GetSession().AddFinished(new MethodInvoker(this.LoadSettings));
 		}
 
 		private void RoamListPanel_Validated(object e, EventArgs m)
@@ -101,7 +100,7 @@ namespace Alerts
 		{
 			// This runs before the thread check, so a marshalled call fetches the options a second
 			// time on the UI thread.
-			this.scanOptions = this.step.GetSession().GetScanOptions();
+			this.scanOptions = this.step.GetSession().GetMask();
 			if (this.InvokeRequired)
 			{
 				MethodInvoker method = new MethodInvoker(this.LoadSettings);

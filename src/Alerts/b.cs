@@ -125,8 +125,8 @@ namespace Alerts
 			// The grid always holds one row per channel slot the rule allows. Row index i is
 			// channel number i + 1.
 			dgvZone.Rows.Clear();
-			dgvZone.RowCount = step.GetRule().MaxChannelCount();
-			dgvZone.AllowDrop = step.GetContext().Settings().AllowReorder();
+			dgvZone.RowCount = step.GetRule().GetLevel14();
+			dgvZone.AllowDrop = step.GetContext().GetSettingsRef().AllowsOutgoing();
 			ResumeLayout(false);
 			PerformLayout();
 		}
@@ -155,15 +155,15 @@ namespace Alerts
 			{
 				// Channel numbers are 1-based and rows are 0-based. A null result means the slot
 				// is empty.
-				channel = zone.Channels().Get(i + 1);
+				channel = zone.Channels().FindByIndex(i + 1);
 				if (channel != null)
 				{
 					dgvZone.Rows[i].DefaultCellStyle.BackColor = Color.White;
-					dgvZone.Rows[i].Cells[dgcName.Name].Value = channel.DisplayName();
+					dgvZone.Rows[i].Cells[dgcName.Name].Value = channel.Label();
 					// Six decimal places in the current culture. Example: 438.5 shows as
 					// 438.500000.
-					dgvZone.Rows[i].Cells[dgcRxFrequency.Name].Value = channel.RxFrequency().ToString("F6");
-					dgvZone.Rows[i].Cells[dgcTxFrequency.Name].Value = channel.TxFrequency().ToString("F6");
+					dgvZone.Rows[i].Cells[dgcRxFrequency.Name].Value = channel.Amount().ToString("F6");
+					dgvZone.Rows[i].Cells[dgcTxFrequency.Name].Value = channel.Limit().ToString("F6");
 				}
 				else
 				{
@@ -195,7 +195,7 @@ namespace Alerts
 			{
 				// Rows are matched to channels by display name. Rows without a string name are
 				// skipped.
-				if (!(item.Cells[dgcName.Name].Value is string) || !(zone.Channels().Find(item.Cells[dgcName.Name].Value.ToString()) is ChannelConfig channel))
+				if (!(item.Cells[dgcName.Name].Value is string) || !(zone.Channels().ChannelByName(item.Cells[dgcName.Name].Value.ToString()) is ChannelConfig channel))
 				{
 					continue;
 				}
@@ -309,17 +309,17 @@ namespace Alerts
 			{
 				return;
 			}
-			ChannelConfig value = zone.Channels().Get(first);
+			ChannelConfig value = zone.Channels().FindByIndex(first);
 			if (value != null)
 			{
-				ChannelConfig value2 = zone.Channels().Get(second);
+				ChannelConfig value2 = zone.Channels().FindByIndex(second);
 				if (value2 != null)
 				{
 					value2.MinLevel(first);
 					// Unless numbering is kept, the priority and the formatted label follow the
 					// new number. ChannelMoved is raised once for each moved channel, for the
 					// target first.
-					if (!step.GetContext().Settings().KeepNumbering())
+					if (!step.GetContext().GetSettingsRef().AllowsIncoming())
 					{
 						value2.Priority(first);
 						value2.Label(first.ToString(value2.ActiveDetail().NumberFormat()));
@@ -327,7 +327,7 @@ namespace Alerts
 					}
 				}
 				value.MinLevel(second);
-				if (!step.GetContext().Settings().KeepNumbering())
+				if (!step.GetContext().GetSettingsRef().AllowsIncoming())
 				{
 					value.Priority(second);
 					value.Label(second.ToString(value.ActiveDetail().NumberFormat()));
@@ -356,13 +356,13 @@ namespace Alerts
 				}
 				// An occupied slot offers jump-to and, if allowed, remove. An empty slot offers
 				// only add.
-				if (zone.Channels().Contains(dgvZone.CurrentCell.RowIndex + 1))
+				if (zone.Channels().HasIndex(dgvZone.CurrentCell.RowIndex + 1))
 				{
 					menuJumpTo.Enabled = true;
 					menuJumpTo.Visible = true;
 					menuAdd.Enabled = false;
 					menuAdd.Visible = false;
-					if (step.GetSession().Settings().CanRemove(zone))
+					if (step.GetSession().GetBuffer().IsShared(zone))
 					{
 						menuRemove.Enabled = true;
 						menuRemove.Visible = true;
@@ -395,7 +395,7 @@ namespace Alerts
 		/// </summary>
 		private void menuJumpTo_Click(object sender, EventArgs e)
 		{
-			ChannelConfig value = zone.Channels().Get(dgvZone.CurrentCell.RowIndex + 1);
+			ChannelConfig value = zone.Channels().FindByIndex(dgvZone.CurrentCell.RowIndex + 1);
 			if (value != null)
 			{
 				OnChannelUpdated(this, new ChannelEventArgs(value));
@@ -407,7 +407,7 @@ namespace Alerts
 		/// </summary>
 		private void menuAdd_Click(object sender, EventArgs e)
 		{
-			ChannelConfig channel = zone.Channels().Get(dgvZone.CurrentCell.RowIndex + 1);
+			ChannelConfig channel = zone.Channels().FindByIndex(dgvZone.CurrentCell.RowIndex + 1);
 			if (channel == null)
 			{
 				channel = zone.Channels().CreateChannel();
@@ -416,7 +416,7 @@ namespace Alerts
 				channel.Label((dgvZone.CurrentCell.RowIndex + 1).ToString(zone.Collection().NumberFormat()));
 				// The event is raised and the view refreshed only when the collection accepts the
 				// channel.
-				if (zone.Channels().Add(channel))
+				if (zone.Channels().AddChannel(channel))
 				{
 					OnZoneChanged(this);
 					UpdateView();
@@ -429,9 +429,9 @@ namespace Alerts
 		/// </summary>
 		private void menuRemove_Click(object sender, EventArgs e)
 		{
-			if (step.GetSession().Settings().CanRemove(zone))
+			if (step.GetSession().GetBuffer().IsShared(zone))
 			{
-				ChannelConfig value = zone.Channels().Get(dgvZone.CurrentCell.RowIndex + 1);
+				ChannelConfig value = zone.Channels().FindByIndex(dgvZone.CurrentCell.RowIndex + 1);
 				if (value != null)
 				{
 					value.Detach();
@@ -455,7 +455,7 @@ namespace Alerts
 			{
 				return;
 			}
-			ChannelConfig channel = zone.Channels().Get(rowIndex + 1);
+			ChannelConfig channel = zone.Channels().FindByIndex(rowIndex + 1);
 			if (channel != null)
 			{
 				OnChannelUpdated(this, new ChannelEventArgs(channel));
@@ -465,8 +465,8 @@ namespace Alerts
 			channel.Priority(rowIndex);
 			channel.MinLevel(rowIndex + 1);
 			channel.Label((rowIndex + 1).ToString(zone.Collection().NumberFormat()));
-			zone.Channels().Add(channel);
-			if (!zone.Channels().Add(channel))
+			zone.Channels().AddChannel(channel);
+			if (!zone.Channels().AddChannel(channel))
 			{
 				return;
 			}

@@ -61,8 +61,8 @@ namespace App
 			this.LoadSettings();
 			// The session calls these handlers on every save and reload, so the page stays in step
 			// without polling.
-			this.step.GetSession().AddSaveHandler(new System.Windows.Forms.MethodInvoker(this.SaveSettings));
-			this.step.GetSession().AddLoadHandler(new System.Windows.Forms.MethodInvoker(this.LoadSettings));
+			this.step.GetSession().AddUpdated(new System.Windows.Forms.MethodInvoker(this.SaveSettings));
+			this.step.GetSession().AddFinished(new System.Windows.Forms.MethodInvoker(this.LoadSettings));
 		}
 
 		/// <summary>
@@ -136,8 +136,8 @@ namespace App
 			{
 				this.chkUpend.Text = Localization.Translate(1920);
 			}
-			this.labEnterDelay.Visible = (this.numEnterDelay.Visible = this.rules.AllowsEnterDelay());
-			if (this.rules.AllowsEnterDelay())
+			this.labEnterDelay.Visible = (this.numEnterDelay.Visible = this.rules.AllowsPriorityScan());
+			if (this.rules.AllowsPriorityScan())
 			{
 				this.labEnterDelay.Text = Localization.Translate(1921);
 				this.numEnterDelay.Enabled = false;
@@ -154,8 +154,8 @@ namespace App
 				this.labPreWarningTime.Text = Localization.Translate(1923);
 				this.numPreWarningTime.Enabled = false;
 			}
-			this.labTriggerGradient.Visible = (this.cbxTriggerGradient.Visible = this.rules.AllowsTriggerGradient());
-			if (this.rules.AllowsTriggerGradient())
+			this.labTriggerGradient.Visible = (this.cbxTriggerGradient.Visible = this.rules.AllowsScan());
+			if (this.rules.AllowsScan())
 			{
 				this.labTriggerGradient.Text = Localization.Translate(1924);
 				this.cbxTriggerGradient.Items.AddRange(new object[]
@@ -192,7 +192,7 @@ namespace App
 		{
 			// The settings are fetched before the thread check, so a null result returns on any
 			// thread without invoking.
-			this.scanSettings = this.step.GetSession().GetScanSettings();
+			this.scanSettings = this.step.GetSession().GetChannel();
 			if (this.scanSettings == null)
 			{
 				return;

@@ -107,7 +107,7 @@ namespace App
                 Localization.Translate(5892)
             });
             Update_();
-            configurationRF.GetSession().UpdateEventHandler(new MethodInvoker(Update_));
+            configurationRF.GetSession().AddFinished(new MethodInvoker(Update_));
         }
 
         private void AttachSettingsPage_Validated(object sender, EventArgs e)
@@ -142,8 +142,8 @@ namespace App
 
         /// <summary>
         /// Group visibility follows the model capability flags. Denoise is tested against the
-        /// extended model code, not the base one. While the device identity is not valid, the
-        /// record group stays visible.
+        /// extended model code, not the base one. On models without the record option (not
+        /// IsSimple), the record group stays visible.
         /// </summary>
         private void PageUpdate()
         {
@@ -190,7 +190,7 @@ namespace App
                 chkDenoise.Text = Localization.Translate(1884);
             }
             bool recordVisible;
-            if (configurationRF.GetSession().DeviceInfo().GetIdentity().IsValid())
+            if (configurationRF.GetSession().GetProfile().Model.IsSimple)
             {
                 recordVisible = ModelRegistry.HasFlag4(modelCode);
             }
@@ -208,9 +208,9 @@ namespace App
         /// </summary>
         private void Update_()
         {
-            generalSettings = configurationRF.GetSession().GetGeneralSettings();
-            modelCode = configurationRF.GetSession().DeviceInfo().GetModelCode();
-            extendedModelCode = configurationRF.GetSession().DeviceInfo().GetExtendedModelCode();
+            generalSettings = configurationRF.GetSession().GetReader();
+            modelCode = configurationRF.GetSession().GetProfile().StatusFlags;
+            extendedModelCode = configurationRF.GetSession().GetProfile().ModeFlags;
             if (generalSettings != null)
             {
                 if (InvokeRequired)
@@ -228,8 +228,8 @@ namespace App
                     // NumericUpDown throws when Value is outside Minimum and Maximum. The control
                     // ID must be between 1 and 16776415, and the report time between 0 and 2000.
                     numControlID.Value = generalSettings.GetBeepLevel();
-                    numConnection.Value = generalSettings.GetSquelchLevel();
-                    numPTTCount.Value = generalSettings.GetKeyToneLevel();
+                    numConnection.Value = generalSettings.GetKeyToneLevel();
+                    numPTTCount.Value = generalSettings.GetSquelchLevel();
                     numReportTime.Value = generalSettings.GetPowerSaveMode();
                     // MaxLength limits only typed input, so a stored text longer than 16
                     // characters is still shown in full.

@@ -186,13 +186,13 @@ namespace App
 			this.usbNotifier = new USBNotifier(base.Handle, WinUsbDevice.WinUsbInterfaceGuid);
 			this.usbNotifier.Arrival += new USBEventHandler(this.OnDeviceArrival);
 			this.usbNotifier.Removal += new USBEventHandler(this.OnDeviceRemoval);
-			bool connected = NameParser.OpenDevice(this, out this.usbInterface);
+			bool connected = NameParser.FindDevice(this, out this.usbInterface);
 			this.SetConnected(connected);
 		}
 
 		private void OnDeviceRemoval(object sender, USBEvent e)
 		{
-			if (NameParser.IsTargetDevice(e.DevicePath))
+			if (NameParser.MatchesDevicePath(e.DevicePath))
 			{
 				// Disposed and set to null so the next arrival reopens the device.
 				if (this.usbInterface != null)
@@ -206,13 +206,13 @@ namespace App
 
 		private void OnDeviceArrival(object sender, USBEvent e)
 		{
-			if (NameParser.IsTargetDevice(e.DevicePath))
+			if (NameParser.MatchesDevicePath(e.DevicePath))
 			{
 				// Opens only when no interface is held, so a repeated arrival does not open a
 				// second one.
 				if (this.usbInterface == null)
 				{
-					NameParser.OpenDevice(this, out this.usbInterface);
+					NameParser.FindDevice(this, out this.usbInterface);
 				}
 				this.SetConnected(true);
 			}
@@ -470,6 +470,10 @@ namespace App
 							List<string> list = new List<string>();
 							e.Result = FontLibrary.WriteFiles(this.passwordTextBox.Text, backgroundWorker, this.usbInterface, this.importFiles, out result, out list);
 							this.RecordFailedFiles(list);
+						}
+						else
+						{
+							MessageHelper.ShowMessage(this, Localization.Translate(5637));
 						}
 					}
 				}

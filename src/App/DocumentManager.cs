@@ -40,7 +40,7 @@ namespace App
 				{
 					// The key is set before anything is encrypted, so the header and the body are
 					// both encrypted with the document's own password.
-					Crypto.SetKey(step.GetSession().GetHeader().GetPassword());
+					Crypto.SetKey(step.GetSession().GetHeader().GetFooterText());
 					List<byte> list = new List<byte>();
 					List<byte> list2 = new List<byte>();
 					step.GetResult();
@@ -129,10 +129,10 @@ namespace App
 								// another password.
 								if (DocumentManager.TryReadRecord(array, headerLength, out settings))
 								{
-									step = MeasurementStep.Create(settings.Model(), settings.Ranges(), new byte[]
+									step = MeasurementStep.Create(settings.Model, settings.Ranges, new byte[]
 									{
-										settings.StatusFlags(),
-										settings.ModeFlags()
+										settings.StatusFlags,
+										settings.ModeFlags
 									}, false);
 									step.GetSession().SetProfile(settings);
 									// The body starts after the signature and the header. For
@@ -146,7 +146,7 @@ namespace App
 										// The password is stored only after every record has
 										// loaded, so saving again reuses the password that opened
 										// the file.
-										step.GetSession().GetHeader().SetPassword(password);
+										step.GetSession().GetHeader().SetFooterText(password);
 										return 1;
 									}
 								}
@@ -275,7 +275,7 @@ namespace App
 				{
 					List<byte> list = new List<byte>();
 					ChannelFields fields = step.GetResult();
-					byte[] array = FrameEncoder.EncodeStringRecord(step.GetSession().GetProfile().Label());
+					byte[] array = FrameEncoder.EncodeStringRecord(step.GetSession().GetProfile().Label);
 					array = Packet.Build(Opcode.Label, 0, array);
 					array = Packet.Frame(Markers.FrameByte(), array);
 					list.AddRange(array);
@@ -287,7 +287,7 @@ namespace App
 					array = Packet.Build(Opcode.ChannelTable, fields.ScanMode(), array);
 					array = Packet.Frame(Markers.FrameByte(), array);
 					list.AddRange(array);
-					foreach (ShortMessage shortMessage in step.GetSession().GetTable().GetMessages())
+					foreach (ShortMessage shortMessage in step.GetSession().GetTable().GetNonEmptyMessages())
 					{
 						array = FrameEncoder.EncodeShortMessagePacket(fields.ChannelNumber(), shortMessage);
 						array = Packet.Build(Opcode.ShortMessage, fields.ChannelNumber(), array);
@@ -312,13 +312,13 @@ namespace App
 						array = Packet.Frame(Markers.FrameByte(), array);
 						list.AddRange(array);
 					}
-					array = FrameEncoder.EncodeZonePacket(fields.Category(), step.GetSession().GetReader());
-					array = Packet.Build(Opcode.Zone, fields.Category(), array);
+					array = FrameEncoder.EncodeZonePacket(fields.NameLength(), step.GetSession().GetReader());
+					array = Packet.Build(Opcode.Zone, fields.NameLength(), array);
 					array = Packet.Frame(Markers.FrameByte(), array);
 					list.AddRange(array);
-					if (step.GetContext().GpsFeature().IsEnabled())
+					if (step.GetContext().GetTraceSet().IsAccessAllowed())
 					{
-						array = FrameEncoder.EncodeGpsPacket(fields.Index(), step.GetSession().GetGps());
+						array = FrameEncoder.EncodeGpsPacket(fields.Index(), step.GetSession().GetScale());
 						array = Packet.Build(Opcode.Gps, fields.Index(), array);
 						array = Packet.Frame(Markers.FrameByte(), array);
 						list.AddRange(array);
@@ -327,11 +327,11 @@ namespace App
 					array = Packet.Build(Opcode.Digital, fields.MaxActiveZones(), array);
 					array = Packet.Frame(Markers.FrameByte(), array);
 					list.AddRange(array);
-					array = FrameEncoder.EncodeGeneralPacket(fields.Region(), step.GetSession().GetChannel());
-					array = Packet.Build(Opcode.General, fields.Region(), array);
+					array = FrameEncoder.EncodeGeneralPacket(fields.MaxChannels(), step.GetSession().GetChannel());
+					array = Packet.Build(Opcode.General, fields.MaxChannels(), array);
 					array = Packet.Frame(Markers.FrameByte(), array);
 					list.AddRange(array);
-					foreach (DigitalRedAlert value in step.GetSession().GetUnit().GetRedAlerts())
+					foreach (DigitalRedAlert value in step.GetSession().GetUnit().GetAlerts())
 					{
 						array = FrameEncoder.EncodeRedAlertPacket(fields.MaxZoneChannels(), value);
 						array = Packet.Build(Opcode.RedAlert, fields.MaxZoneChannels(), array);
@@ -352,7 +352,7 @@ namespace App
 						array = Packet.Frame(Markers.FrameByte(), array);
 						list.AddRange(array);
 					}
-					foreach (RxGroup value4 in step.GetSession().GetMarker().GetRxGroups())
+					foreach (RxGroup value4 in step.GetSession().GetMarker().ToList())
 					{
 						array = FrameEncoder.EncodeRxGroupPacket(fields.IsHidden(), value4);
 						array = Packet.Build(Opcode.RxGroup, fields.IsHidden(), array);
@@ -378,16 +378,16 @@ namespace App
 							list.AddRange(array);
 						}
 					}
-					foreach (ScanChannel value7 in step.GetSession().GetScanList().GetScanChannels())
+					foreach (ScanChannel value7 in step.GetSession().GetCursor().ToList())
 					{
-						array = FrameEncoder.EncodeScanListPacket(fields.ScanList(), value7);
-						array = Packet.Build(Opcode.ScanList, fields.ScanList(), array);
+						array = FrameEncoder.EncodeScanListPacket(fields.ReservedFieldA(), value7);
+						array = Packet.Build(Opcode.ScanList, fields.ReservedFieldA(), array);
 						array = Packet.Frame(Markers.FrameByte(), array);
 						list.AddRange(array);
 					}
-					if (step.GetContext().RoamFeature().IsEnabled())
+					if (step.GetContext().GetNoteSetAlt().IsAccessAllowed())
 					{
-						foreach (RoamChannel value8 in step.GetSession().GetPattern().GetRoamChannels())
+						foreach (RoamChannel value8 in step.GetSession().GetPattern().ToList())
 						{
 							array = FrameEncoder.EncodeOptionsPacket(fields.ColorCode(), value8);
 							array = Packet.Build(Opcode.RoamChannel, fields.ColorCode(), array);
@@ -432,12 +432,12 @@ namespace App
 		{
 			if (parent != null && parent.IsMdiContainer)
 			{
-				NewDocumentDialog dialog = new NewDocumentDialog();
+				ModelSelectDialog dialog = new ModelSelectDialog();
 				if (dialog.ShowDialog(parent) == DialogResult.OK)
 				{
 					parent.Cursor = Cursors.WaitCursor;
-					MeasurementStep step = MeasurementStep.Create(dialog.GetModel(), dialog.GetRanges(), dialog.GetFlags(), true);
-					string title = DocumentManager.GetNewFileName(parent, dialog.GetModel().GetName());
+					MeasurementStep step = MeasurementStep.Create(dialog.GetSelectedModel(), dialog.GetSelectedRanges(), dialog.GetModelSetData(), true);
+					string title = DocumentManager.GetNewFileName(parent, dialog.GetSelectedModel().Name);
 					DocumentManager.OpenChildWindow(parent, step, title);
 					parent.Cursor = Cursors.Default;
 				}
@@ -453,7 +453,7 @@ namespace App
 			if (parent != null && parent.IsMdiContainer)
 			{
 				MeasurementStep step = form.Project();
-				string title = DocumentManager.GetNewFileName(parent, step.GetSession().GetProfile().Model().GetName());
+				string title = DocumentManager.GetNewFileName(parent, step.GetSession().GetProfile().Model.Name);
 				form.MdiParent = parent;
 				form.FilePath(title);
 				form.EnsureFontLoaded();
@@ -628,7 +628,7 @@ namespace App
 					ConfigForm configForm = parent.ActiveMdiChild as ConfigForm;
 					if (configForm.FilePath() == path)
 					{
-						text = configForm.Project().GetSession().GetHeader().GetPassword();
+						text = configForm.Project().GetSession().GetHeader().GetFooterText();
 					}
 				}
 				MeasurementStep step;
@@ -644,9 +644,9 @@ namespace App
 							// If the same path is already open with the same model, ranges and
 							// session content, that window is reused and its password is updated,
 							// and no second window opens.
-							if (configForm3.Project().GetSession().GetProfile().Model().GetCode() == step.GetSession().GetProfile().Model().GetCode() && configForm3.Project().GetSession().GetProfile().Ranges().Equals(step.GetSession().GetProfile().Ranges()) && configForm3.Project().GetSession().MatchesSession(step.GetSession()))
+							if (configForm3.Project().GetSession().GetProfile().Model.Code == step.GetSession().GetProfile().Model.Code && configForm3.Project().GetSession().GetProfile().Ranges.Equals(step.GetSession().GetProfile().Ranges) && configForm3.Project().GetSession().MatchesSession(step.GetSession()))
 							{
-								configForm3.Project().GetSession().GetHeader().SetPassword(step.GetSession().GetHeader().GetPassword());
+								configForm3.Project().GetSession().GetHeader().SetFooterText(step.GetSession().GetHeader().GetFooterText());
 								configForm3.Select();
 								configForm3.EnsureFontLoaded();
 								return 1;

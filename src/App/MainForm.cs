@@ -127,7 +127,7 @@ namespace App
                 // created, so they are not lost.
                 if (this.IsMdiContainer && this.ActiveMdiChild != null && this.ActiveMdiChild is ConfigForm)
                 {
-                    (this.ActiveMdiChild as ConfigForm).Project().GetEditor().CommitEdit();
+                    (this.ActiveMdiChild as ConfigForm).Project().GetSession().RaiseUpdated();
                 }
 
                 DocumentManager.CreateDocument(this);
@@ -146,7 +146,7 @@ namespace App
                 // Same as NewFile_Click: uncommitted edits are applied before a file is opened.
                 if (this.IsMdiContainer && this.ActiveMdiChild != null && this.ActiveMdiChild is ConfigForm)
                 {
-                    (this.ActiveMdiChild as ConfigForm).Project().GetEditor().CommitEdit();
+                    (this.ActiveMdiChild as ConfigForm).Project().GetSession().RaiseUpdated();
                 }
 
                 DocumentManager.OpenDocument(this);
@@ -168,7 +168,7 @@ namespace App
                 this.Cursor = Cursors.WaitCursor;
                 ConfigForm child = this.ActiveMdiChild as ConfigForm;
 
-                child.Project().GetEditor().CommitEdit();
+                child.Project().GetSession().RaiseUpdated();
                 if (System.IO.File.Exists(child.FilePath()))
                 {
                     DocumentManager.SaveActiveDocument(this);
@@ -193,7 +193,7 @@ namespace App
             {
                 this.Cursor = Cursors.WaitCursor;
 
-                (this.ActiveMdiChild as ConfigForm).Project().GetEditor().CommitEdit();
+                (this.ActiveMdiChild as ConfigForm).Project().GetSession().RaiseUpdated();
 
                 DocumentManager.SaveActiveDocumentAs(this);
                 this.Cursor = Cursors.Default;
@@ -220,22 +220,22 @@ namespace App
             if (PermissionCheck.IsAllowed())
             {
                 OperationDialog dialog = new OperationDialog();
-                dialog.Configure(BoolFlag.ReadData);
+                dialog.SetMode(BoolFlag.ReadData);
                 // The handler receives the ConfigForm produced by the read, which is then shown as
                 // a child window.
-                dialog.Configure(new OperationDialog.CompletedHandler(OnReadCompleted));
+                dialog.AddReadyHandler(new OperationDialog.CompletedHandler(OnReadCompleted));
                 if (this.ActiveMdiChild != null && this.ActiveMdiChild is ConfigForm)
                 {
                     ConfigForm child = this.ActiveMdiChild as ConfigForm;
-                    child.Project().GetEditor().CommitEdit();
+                    child.Project().GetSession().RaiseUpdated();
 
                     // Tells the dialog whether the active document already exists as a file on
                     // disk. With no ConfigForm active, this is false.
-                    dialog.Configure(System.IO.File.Exists(child.FilePath()));
+                    dialog.SetModified(System.IO.File.Exists(child.FilePath()));
                 }
                 else
                 {
-                    dialog.Configure(false);
+                    dialog.SetModified(false);
                 }
 
                 dialog.ShowDialog(this);
@@ -253,10 +253,10 @@ namespace App
             // device receives the values currently on screen.
             if (PermissionCheck.IsAllowed() && this.IsMdiContainer && this.ActiveMdiChild != null && this.ActiveMdiChild is ConfigForm)
             {
-                (this.ActiveMdiChild as ConfigForm).Project().GetEditor().CommitEdit();
+                (this.ActiveMdiChild as ConfigForm).Project().GetSession().RaiseUpdated();
 
                 OperationDialog dialog = new OperationDialog();
-                dialog.Configure(BoolFlag.WriteData);
+                dialog.SetMode(BoolFlag.WriteData);
                 dialog.ShowDialog(this);
             }
         }
@@ -293,7 +293,7 @@ namespace App
                 {
                     MdiParent = this,
                 };
-                window.SetCompletedHandler(new DeviceWindow.DeviceWindowHandler(OnDeviceWindowClosed));
+                window.AddCleanupHandler(new DeviceWindow.DeviceWindowHandler(OnDeviceWindowClosed));
 
                 this.deviceWindowMode = 3;
                 window.Show();
@@ -533,7 +533,7 @@ namespace App
                     && this.ActiveMdiChild != null
                     && this.ActiveMdiChild is ConfigForm)
                 {
-                    (this.ActiveMdiChild as ConfigForm).Project().GetEditor().CommitEdit();
+                    (this.ActiveMdiChild as ConfigForm).Project().GetSession().RaiseUpdated();
                 }
 
             }
@@ -551,7 +551,7 @@ namespace App
                 {
                     if (this.IsMdiContainer && this.ActiveMdiChild != null && this.ActiveMdiChild is ConfigForm)
                     {
-                        (this.ActiveMdiChild as ConfigForm).Project().GetEditor().CommitEdit();
+                        (this.ActiveMdiChild as ConfigForm).Project().GetSession().RaiseUpdated();
                     }
                 }
             }

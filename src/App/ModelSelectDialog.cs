@@ -82,7 +82,7 @@ namespace App
 					modelSet.SelectModel(initModel);
 					// The split-range flag must come from the model, because OK reads the
 					// selections back with the same flag.
-					modelSet.SetFrequencyRangeSelections(initModel.UsesSplitRanges(), initRanges);
+					modelSet.SetFrequencyRangeSelections(initModel.UsesSplitRanges, initRanges);
 					modelSet.SelectOptionFunction(initOption);
 				}
 				btnOK.Text = Localization.Translate(5120);
@@ -98,10 +98,10 @@ namespace App
 			// message.
 			if (modelSet.GetModelKey() != null) {
 				selectedModel = modelSet.GetSelectedModel();
-				selectedRanges = modelSet.GetFrequencyRangeSelections(selectedModel.UsesSplitRanges());
+				selectedRanges = modelSet.GetFrequencyRangeSelections(selectedModel.UsesSplitRanges);
 				// The model's Functions() must be non-empty, because only the first entry's
 				// display code number is used.
-				selectedOption = new CustomOptionFunction(modelSet.GetFunctionFlags(), selectedModel.Functions()[0].DispCodeNumber);
+				selectedOption = new CustomOptionFunction(modelSet.GetFunctionFlags(), selectedModel.Functions[0].DispCodeNumber);
 				// The saved indexes restore this choice next time. LastModel and BatchLastModel
 				// get the same model index.
 				RENDARENProject.Properties.Settings.Default.LastModel = modelSet.GetModelIndex();

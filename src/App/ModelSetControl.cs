@@ -77,7 +77,7 @@ namespace App
         {
             // Matching is by prefix on the display text. An unknown model leaves the current
             // selection as it is.
-            int loc = cbxModel.FindString(value.Name());
+            int loc = cbxModel.FindString(value.Name);
             if (loc != -1)
             {
                 cbxModel.SelectedIndex = loc;
@@ -98,7 +98,7 @@ namespace App
         {
             // This throws if no model is selected. The checkboxes are updated only when the
             // option's description is found in the list.
-            if (GetSelectedModel().HasOptions())
+            if (GetSelectedModel().HasOptions)
             {
                 //找到选配编码在机型配置中的对应处；
                 int loc = cbxOptionFunc.FindString(value.Description);
@@ -169,12 +169,12 @@ namespace App
         {
             if (isdoublefreq)
             {
-                int loc = cbxFrequencyRangeU.FindString(ranges[0].Text());
+                int loc = cbxFrequencyRangeU.FindString(ranges[0].Text);
                 if (loc != -1)
                 {
                     cbxFrequencyRangeU.SelectedIndex = loc;
                 }
-                int loc2 = cbxFrequencyRangeV.FindString(ranges[1].Text());
+                int loc2 = cbxFrequencyRangeV.FindString(ranges[1].Text);
                 if (loc2 != -1)
                 {
                     cbxFrequencyRangeV.SelectedIndex = loc2;
@@ -182,7 +182,7 @@ namespace App
             }
             else
             {
-                int loc = cbxFrequencyRange.FindString(ranges[0].Text());
+                int loc = cbxFrequencyRange.FindString(ranges[0].Text);
                 if (loc != -1)
                 {
                     cbxFrequencyRange.SelectedIndex = loc;
@@ -194,7 +194,7 @@ namespace App
 
         // Private Methods (9) 
 
-        private void ModelSetControl_Load(object sender, EventArgs e) { chkFuncRecord.Visible = false; labModel.Text = $"{Localization.Translate(4609)}"; labFrequencyRange.Text = $"{Localization.Translate(4610)}"; labOptFun.Text = $"{Localization.Translate(4612)}:"; cbxModel.DisplayMember = "ProductName"; cbxModel.DataSource = ModelRegistry.AllModels(); Modle_SelectIndexChanged(null, null); chkFuncGPS.Text = $"{Localization.Translate(4616)}"; chkFuncBluetooth.Text = $"{Localization.Translate(4622)}"; chkFuncDenoise.Text = $"{Localization.Translate(4623)}"; chkFuncRecord.Text = $"{Localization.Translate(4615)}"; OnOffEnabled(false); }
+        private void ModelSetControl_Load(object sender, EventArgs e) { chkFuncRecord.Visible = false; labModel.Text = $"{Localization.Translate(4609)}"; labFrequencyRange.Text = $"{Localization.Translate(4610)}"; labOptFun.Text = $"{Localization.Translate(4612)}:"; cbxModel.DisplayMember = "DisplayName"; cbxModel.DataSource = ModelRegistry.AllModels; Modle_SelectIndexChanged(null, null); chkFuncGPS.Text = $"{Localization.Translate(4616)}"; chkFuncBluetooth.Text = $"{Localization.Translate(4622)}"; chkFuncDenoise.Text = $"{Localization.Translate(4623)}"; chkFuncRecord.Text = $"{Localization.Translate(4615)}"; OnOffEnabled(false); }
         /// <summary>
         /// The selection defaults to the second-to-last option. A model whose options are not
         /// auto-detected then overrides it with the option registered for its first function. The
@@ -202,7 +202,7 @@ namespace App
         /// checkboxes. The listener is always passed the single-range box's item, so for
         /// split-range models it gets whatever that hidden box last held, or null.
         /// </summary>
-        private void Modle_SelectIndexChanged(object sender, EventArgs e) { DeviceModel model = cbxModel.SelectedItem as DeviceModel; if (model != null) { if (model.UsesSplitRanges()) { cbxFrequencyRange.Visible = false; cbxFrequencyRangeU.Visible = true; cbxFrequencyRangeV.Visible = true; cbxFrequencyRangeU.DisplayMember = "Description"; cbxFrequencyRangeU.DataSource = model.PrimaryRanges(); if (cbxFrequencyRangeU.SelectedItem == null) { cbxFrequencyRangeU.SelectedIndex = 0; } cbxFrequencyRangeV.DisplayMember = "Description"; cbxFrequencyRangeV.DataSource = model.SecondaryRanges(); if (cbxFrequencyRangeV.SelectedItem == null) { cbxFrequencyRangeV.SelectedIndex = 0; } } else { cbxFrequencyRange.Visible = true; cbxFrequencyRangeU.Visible = false; cbxFrequencyRangeV.Visible = false; cbxFrequencyRange.DisplayMember = "Description"; cbxFrequencyRange.DataSource = model.Ranges(); if (cbxFrequencyRange.SelectedItem == null) { cbxFrequencyRange.SelectedIndex = 0; } } if (model.HasOptions()) { labOptFun.Visible = cbxOptionFunc.Visible = model.IsAutoDetected(); chkFuncGPS.Visible = chkFuncBluetooth.Visible = chkFuncDenoise.Visible = model.IsAutoDetected(); chkFuncRecord.Visible = model.IsSimple(); cbxOptionFunc.DisplayMember = "Description"; cbxOptionFunc.ValueMember = "CodeID"; cbxOptionFunc.DataSource = model.Functions(); cbxOptionFunc.SelectedIndex = cbxOptionFunc.Items.Count - 2; if (model.HasOptions() && !model.IsAutoDetected()) { OptionalFunction opt = ModelRegistry.GetFunction(model.Code(), model.Functions()[0].DispCodeNumber); if (opt.CodeID == OptionalFunctionTable.CustomOption.CodeID) { cbxOptionFunc.SelectedIndex = cbxOptionFunc.Items.Count - 1; SetOptionFuncState(opt); } else { cbxOptionFunc.SelectedValue = opt.Code; } } if (model.IsAutoDetected()) { Size = new Size(310, 200); } else { Size = new Size(310, 80); } if (cbxOptionFunc.SelectedItem == null) { cbxOptionFunc.SelectedIndex = 0; } } else { labOptFun.Visible = cbxOptionFunc.Visible = false; chkFuncGPS.Visible = chkFuncBluetooth.Visible = chkFuncDenoise.Visible = chkFuncRecord.Visible = false; Size = new Size(310, 60); } if (modelChanged != null) { modelChanged(model.Code(), cbxFrequencyRange.SelectedItem as VoltageRange); } } else { cbxFrequencyRange.DataSource = null; } }
+        private void Modle_SelectIndexChanged(object sender, EventArgs e) { DeviceModel model = cbxModel.SelectedItem as DeviceModel; if (model != null) { if (model.UsesSplitRanges) { cbxFrequencyRange.Visible = false; cbxFrequencyRangeU.Visible = true; cbxFrequencyRangeV.Visible = true; cbxFrequencyRangeU.DisplayMember = "Text"; cbxFrequencyRangeU.DataSource = model.PrimaryRanges; if (cbxFrequencyRangeU.SelectedItem == null) { cbxFrequencyRangeU.SelectedIndex = 0; } cbxFrequencyRangeV.DisplayMember = "Text"; cbxFrequencyRangeV.DataSource = model.SecondaryRanges; if (cbxFrequencyRangeV.SelectedItem == null) { cbxFrequencyRangeV.SelectedIndex = 0; } } else { cbxFrequencyRange.Visible = true; cbxFrequencyRangeU.Visible = false; cbxFrequencyRangeV.Visible = false; cbxFrequencyRange.DisplayMember = "Text"; cbxFrequencyRange.DataSource = model.Ranges; if (cbxFrequencyRange.SelectedItem == null) { cbxFrequencyRange.SelectedIndex = 0; } } if (model.HasOptions) { labOptFun.Visible = cbxOptionFunc.Visible = model.IsAutoDetected; chkFuncGPS.Visible = chkFuncBluetooth.Visible = chkFuncDenoise.Visible = model.IsAutoDetected; chkFuncRecord.Visible = model.IsSimple; cbxOptionFunc.DisplayMember = "Description"; cbxOptionFunc.ValueMember = "CodeID"; cbxOptionFunc.DataSource = model.Functions; cbxOptionFunc.SelectedIndex = cbxOptionFunc.Items.Count - 2; if (model.HasOptions && !model.IsAutoDetected) { OptionalFunction opt = ModelRegistry.GetFunction(model.Code, model.Functions[0].DispCodeNumber); if (opt.CodeID == OptionalFunctionTable.CustomOption.CodeID) { cbxOptionFunc.SelectedIndex = cbxOptionFunc.Items.Count - 1; SetOptionFuncState(opt); } else { cbxOptionFunc.SelectedValue = opt.Code; } } if (model.IsAutoDetected) { Size = new Size(310, 200); } else { Size = new Size(310, 80); } if (cbxOptionFunc.SelectedItem == null) { cbxOptionFunc.SelectedIndex = 0; } } else { labOptFun.Visible = cbxOptionFunc.Visible = false; chkFuncGPS.Visible = chkFuncBluetooth.Visible = chkFuncDenoise.Visible = chkFuncRecord.Visible = false; Size = new Size(310, 60); } if (modelChanged != null) { modelChanged(model.Code, cbxFrequencyRange.SelectedItem as VoltageRange); } } else { cbxFrequencyRange.DataSource = null; } }
         /// <summary>
         /// Leaving custom mode first turns off AutoCheck, so the user cannot toggle the feature
         /// boxes once a fixed option is chosen. This handler throws if SelectedItem is not an
@@ -249,7 +249,7 @@ namespace App
             // returns null otherwise, including for split-range models whose single box is hidden.
             if (cbxFrequencyRange.SelectedItem is VoltageRange)
             {
-                rangestr = model.Code();
+                rangestr = model.Code;
             }
             return rangestr;
         }
@@ -292,7 +292,7 @@ namespace App
         /// This one handler serves all three range boxes but always reports the single-range box's
         /// item. It raises nothing while no model or no range is selected.
         /// </summary>
-        private void cbxFrequencyRange_SelectedIndexChanged(object sender, EventArgs e) { DeviceModel model = cbxModel.SelectedItem as DeviceModel; if (model != null && modelChanged != null) { VoltageRange range = cbxFrequencyRange.SelectedItem as VoltageRange; if (range != null) { modelChanged(model.Code(), range); } } }
+        private void cbxFrequencyRange_SelectedIndexChanged(object sender, EventArgs e) { DeviceModel model = cbxModel.SelectedItem as DeviceModel; if (model != null && modelChanged != null) { VoltageRange range = cbxFrequencyRange.SelectedItem as VoltageRange; if (range != null) { modelChanged(model.Code, range); } } }
         protected override void Dispose(bool disposing) { if (disposing && (components != null)) { components.Dispose(); } base.Dispose(disposing); }
         #region 组件设计器生成的代码
 

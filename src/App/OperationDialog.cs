@@ -153,7 +153,7 @@ namespace App
 			// leaves the header untouched.
 			if (GetMode() == BoolFlag.NormalPC) {
 				if (originalSerial != 0) {
-					configForm.Project().GetSession().GetHeader().SetSerial(originalSerial);
+					configForm.Project().GetSession().GetHeader().SetLeftWidth(originalSerial);
 				}
 			}
 		}
@@ -212,7 +212,7 @@ namespace App
 						configForm.Project().GetSession().Connect();
 						incrementCtl.Bind(configForm.Project().GetSession());
 						// Captured before ApplySerial so that closing can restore it.
-						originalSerial = configForm.Project().GetSession().GetHeader().GetSerial();
+						originalSerial = configForm.Project().GetSession().GetHeader().GetLeftWidth();
 						ApplySerial(originalSerial);
 						UpdateVisibility();
 					} else {
@@ -296,7 +296,7 @@ namespace App
 						if (NameParser.OpenReadSession(usbInterface)) {
 							ModelSettings mobileIdentity = NameParser.ReadIdentity(usbInterface);
 							if (mobileIdentity != null) {
-								if (!ModelRegistry.HasName(mobileIdentity.Model().Code())) {
+								if (!ModelRegistry.HasName(mobileIdentity.Model.Code)) {
 									NameParser.CloseSession(usbInterface);
 									MessageHelper.ShowMessage(this, Localization.Translate(5668));
 								} else {
@@ -314,15 +314,15 @@ namespace App
 							if (NameParser.OpenSession(usbInterface)) {
 								ModelSettings mobileIndentity = NameParser.ReadIdentity(usbInterface);
 								if (mobileIndentity != null) {
-									if (!ModelRegistry.HasName(mobileIndentity.Model().Code())) {
+									if (!ModelRegistry.HasName(mobileIndentity.Model.Code)) {
 										NameParser.CloseSession(usbInterface);
 										MessageHelper.ShowMessage(this, Localization.Translate(5668));
 										return;
 									}
 									// The radio's model code must match the open project's model
 									// code, otherwise the session is closed.
-									if (!ModelRegistry.NamesEqual(mobileIndentity.Model().Code(), 
-										configForm.Project().GetSession().GetProfile().Model().Code())) {
+									if (!ModelRegistry.NamesEqual(mobileIndentity.Model.Code, 
+										configForm.Project().GetSession().GetProfile().Model.Code)) {
 										//====回读的数据的机型不匹配
 										NameParser.CloseSession(usbInterface);
 										MessageHelper.ShowMessage(this, Localization.Translate(5668));
@@ -341,8 +341,8 @@ namespace App
 						}
 						if (NameParser.OpenWriteSession(usbInterface)) {
 							ModelSettings mobileIndentity = NameParser.ReadIdentity(usbInterface);
-							if (!ModelRegistry.NamesEqual(mobileIndentity.Model().Code(),
-								configForm.Project().GetSession().GetProfile().Model().Code())) {
+							if (!ModelRegistry.NamesEqual(mobileIndentity.Model.Code,
+								configForm.Project().GetSession().GetProfile().Model.Code)) {
 								//====回读的数据的机型不匹配
 								NameParser.CloseSession(usbInterface);
 								MessageHelper.ShowMessage(this, Localization.Translate(5668));
@@ -365,15 +365,15 @@ namespace App
 		/// </summary>
 		private bool RangesMatch(ModelSettings mobileIdentity)
 		{
-			if (mobileIdentity.Model().UsesSplitRanges()) {
+			if (mobileIdentity.Model.UsesSplitRanges) {
 				//====多段机型判断波段号是否一致
-				return configForm.Project().GetSession().GetProfile().Ranges()[0].
-						Equals(mobileIdentity.Ranges()[0]) && 
-						configForm.Project().GetSession().GetProfile().Ranges()[1].
-						Equals(mobileIdentity.Ranges()[1]);
+				return configForm.Project().GetSession().GetProfile().Ranges[0].
+						Equals(mobileIdentity.Ranges[0]) && 
+						configForm.Project().GetSession().GetProfile().Ranges[1].
+						Equals(mobileIdentity.Ranges[1]);
 			} else {
-				return configForm.Project().GetSession().GetProfile().Ranges()[0].
-						Equals(mobileIdentity.Ranges()[0]);
+				return configForm.Project().GetSession().GetProfile().Ranges[0].
+						Equals(mobileIdentity.Ranges[0]);
 			}
 		}
 
@@ -408,56 +408,56 @@ namespace App
 		private bool ReceiveFromDevice(ModelSettings mobileIdentity)
 		{
 			try {
-				DeviceModel mobile = ModelRegistry.FindByName(mobileIdentity.Model().Code());
+				DeviceModel mobile = ModelRegistry.FindByName(mobileIdentity.Model.Code);
 
 				bool accepted = false;
-				if (mobile.UsesSplitRanges()) {
-					accepted = mobile.Accepts(mobileIdentity.Ranges()[0].MinValue(), 
-						mobileIdentity.Ranges()[0].MaxValue(), 
-						mobileIdentity.Ranges()[1].MinValue(), 
-						mobileIdentity.Ranges()[1].MaxValue());
+				if (mobile.UsesSplitRanges) {
+					accepted = mobile.Accepts(mobileIdentity.Ranges[0].MinValue, 
+						mobileIdentity.Ranges[0].MaxValue, 
+						mobileIdentity.Ranges[1].MinValue, 
+						mobileIdentity.Ranges[1].MaxValue);
 				} else {
-					accepted = mobile.HasRange(mobileIdentity.Ranges()[0].MinValue(), 
-						mobileIdentity.Ranges()[0].MaxValue());
+					accepted = mobile.HasRange(mobileIdentity.Ranges[0].MinValue, 
+						mobileIdentity.Ranges[0].MaxValue);
 				}
 				if (accepted) {
 					// A new ConfigForm is needed when no project is open, or when the open one is
 					// modified or has a different model code.
 					if (configForm == null) {
 						createNew = true;
-					} else if (IsModified() || mobileIdentity.Model()
-						.Code() != configForm.Project().GetSession().GetProfile().Model().
-						Code()) {
+					} else if (IsModified() || mobileIdentity.Model
+						.Code != configForm.Project().GetSession().GetProfile().Model.
+						Code) {
 						createNew = true;
 						SetModified(false);
 					}
 					//====数据接收时需要初始化Setting，只接收指定的波段
-					receivedStep = MeasurementStep.Create(mobile, mobileIdentity.Ranges(), 
+					receivedStep = MeasurementStep.Create(mobile, mobileIdentity.Ranges, 
 						new byte[] { 
-							mobileIdentity.StatusFlags(),
-							mobileIdentity.ModeFlags() }, true);
+							mobileIdentity.StatusFlags,
+							mobileIdentity.ModeFlags }, true);
 					DeviceSession mobileParams = receivedStep.GetSession().WithSettings(
-						mobileIdentity.Ranges(),
+						mobileIdentity.Ranges,
 						new byte[] {
-							mobileIdentity.StatusFlags(),
-							mobileIdentity.ModeFlags() });
+							mobileIdentity.StatusFlags,
+							mobileIdentity.ModeFlags });
 					// The password used for this read is stored in the received header.
-					mobileParams.GetHeader().SetPassword(password);
-					mobileParams.GetProfile().FirmwareVersion(mobileIdentity.FirmwareVersion());
+					mobileParams.GetHeader().SetFooterText(password);
+					mobileParams.GetProfile().FirmwareVersion = mobileIdentity.FirmwareVersion;
 
 					string dispCodeNumber;
 					//===读取数据时支持不同的显示代码数量
 					if (NameParser.ReadDisplayCode(usbInterface, out dispCodeNumber, true)) {
 						// The label is set before ReadProject.
-						mobileParams.GetProfile().Label(dispCodeNumber);
+						mobileParams.GetProfile().Label = dispCodeNumber;
 						return NameParser.ReadProject(this, receivedStep, mobileParams, usbInterface);
 					} else {
 						if (createNew) {
-							MeasurementStep newStep = MeasurementStep.Create(mobileIdentity.Model(),
-								mobileIdentity.Ranges(),
+							MeasurementStep newStep = MeasurementStep.Create(mobileIdentity.Model,
+								mobileIdentity.Ranges,
 								new byte[] {
-									mobileIdentity.StatusFlags(),
-									mobileIdentity.ModeFlags()}, true);
+									mobileIdentity.StatusFlags,
+									mobileIdentity.ModeFlags}, true);
 							configForm = new ConfigForm(newStep);
 						}
 					}
@@ -526,7 +526,7 @@ namespace App
 		private void ApplySerial(int value)
 		{
 			currentSerial = value;
-			configForm.Project().GetSession().GetHeader().SetSerial(currentSerial);
+			configForm.Project().GetSession().GetHeader().SetLeftWidth(currentSerial);
 		}
 
 		/// <summary>
@@ -567,13 +567,13 @@ namespace App
 				if (NameParser.OpenSession(usbInterface)) {
 					ModelSettings mobileIdentity = NameParser.ReadIdentity(usbInterface);
 					if (mobileIdentity != null) {
-						if (!ModelRegistry.HasName(mobileIdentity.Model().Code())) {
+						if (!ModelRegistry.HasName(mobileIdentity.Model.Code)) {
 							NameParser.CloseSession(usbInterface);
 							MessageHelper.ShowMessage(this, Localization.Translate(5668));
 							return;
 						} else {
-							if (!ModelRegistry.NamesEqual(mobileIdentity.Model().Code(),
-								configForm.Project().GetSession().GetProfile().Model().Code())) {
+							if (!ModelRegistry.NamesEqual(mobileIdentity.Model.Code,
+								configForm.Project().GetSession().GetProfile().Model.Code)) {
 								//====回读的数据的机型不匹配
 								NameParser.CloseSession(usbInterface);
 								MessageHelper.ShowMessage(this, Localization.Translate(5668));

@@ -176,12 +176,12 @@ namespace App
         {
             try
             {
-                filePath = portSelector.tv();
+                filePath = portSelector.GetSelectedFile();
 
                 if (!File.Exists(filePath))
                 {
                     usbUpdate.SetAutoReconnect(false);
-                    portSelector.tv("");
+                    portSelector.SetSelectedFile("");
 
                     System.Windows.Forms.MessageBox.Show(Localization.Translate(790));
                 }
@@ -343,7 +343,7 @@ namespace App
             this.portSelector.Font = new System.Drawing.Font("宋体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.portSelector.Location = new System.Drawing.Point(3, 3);
             this.portSelector.Name = "cbxSubCtrl1";
-            this.portSelector.tv(null);
+            this.portSelector.SetSelectedFile(null);
             this.portSelector.Size = new System.Drawing.Size(441, 35);
             this.portSelector.TabIndex = 0;
             // 
@@ -658,9 +658,8 @@ namespace App
 
                     if ((native.GetInterfaceDetail(deviceInfo, ref interfaceData, detailData, ref size)) == true)
                     {
-                        // The device path starts right after the 4-byte cbSize field. Casting the
-                        // pointer to int assumes a 32-bit process.
-                        path = Marshal.PtrToStringAuto((IntPtr)((int)detailData + 4));
+                        // The device path starts right after the 4-byte cbSize field.
+                        path = Marshal.PtrToStringAuto((IntPtr)((long)detailData + 4));
 
                         bool matches = IsTargetDevice(path);
 
@@ -1321,6 +1320,40 @@ namespace App
 {
     class Packet
     {
+        /// <summary>
+        /// A record packet: opcode, version, payload length (ByteConverter order), then the payload.
+        /// </summary>
+        public static byte[] Build(Opcode opcode, byte version, byte[] payload)
+        {
+            byte[] packet = new byte[4 + payload.Length];
+            packet[0] = (byte)opcode;
+            packet[1] = version;
+            Options.ByteConverter.ShortToBytes((short)payload.Length).CopyTo(packet, 2);
+            payload.CopyTo(packet, 4);
+            return packet;
+        }
+
+        /// <summary>
+        /// Start byte, frame byte, packet length n (ByteConverter order), the packet, the low byte of the
+        /// packet's sum, end byte: 6 + n bytes, as DocumentManager.LoadRecords reads them.
+        /// </summary>
+        public static byte[] Frame(byte frameByte, byte[] packet)
+        {
+            byte[] frame = new byte[6 + packet.Length];
+            byte sum = 0;
+            frame[0] = Markers.StartByte();
+            frame[1] = frameByte;
+            Options.ByteConverter.ShortToBytes((short)packet.Length).CopyTo(frame, 2);
+            packet.CopyTo(frame, 4);
+            foreach (byte b in packet)
+            {
+                sum += b;
+            }
+            frame[4 + packet.Length] = sum;
+            frame[5 + packet.Length] = Markers.EndByte();
+            return frame;
+        }
+
         public ResultCode Command;
         public StatusCode Status;
         public int WordCount;

@@ -72,15 +72,15 @@ namespace App
     }
 
     enum TokenType { Integer = 1, Float, Text, Boolean, Error, Empty, Date, Currency, Reference, Array, Formula, RangeRef, Name, Style, Binary, Null }
-    enum Opcode { Opcode01 = 1, Opcode02, Opcode03, Opcode04, Opcode05, Opcode06, Opcode07, Opcode08, Opcode09, Opcode10, Opcode11, Opcode12, Opcode13, Opcode14, Opcode15, Opcode16, Opcode17, Opcode18, Opcode19, Opcode20, Opcode21, Opcode22, Opcode23, Opcode24 }
+    enum Opcode { Opcode01 = 1, Opcode02, Opcode03, Opcode04, Opcode05, Opcode06, Opcode07, Opcode08, Opcode09, Opcode10, Opcode11, Opcode12, Opcode13, Opcode14, Opcode15, Opcode16, Opcode17, Opcode18, Opcode19, Opcode20, Opcode21, Opcode22, Opcode23, Opcode24, Header = Opcode01, Label = Opcode02, Settings = Opcode03, ChannelTable = Opcode04, ShortMessage = Opcode05, Flags = Opcode06, EncryptKey = Opcode07, LongEncryptKey = Opcode08, Zone = Opcode09, Gps = Opcode10, Digital = Opcode11, General = Opcode12, RedAlert = Opcode13, Address = Opcode14, AddressGroup = Opcode15, RxGroup = Opcode16, ChannelNames = Opcode17, ChannelRecord = Opcode18, ScanList = Opcode19, RoamChannel = Opcode20, OpenSession = 0x40, Identity, DisplayCode, ReadBlock, WriteEnd, Serial, Erase, FileBegin, FileData, FileEnd, CloseSession = 0x4F }
     enum Alignment { Left = 0, Center, Right }
     /// <summary>
     /// ResultCode starts at 161 and StatusCode at 160; because the two ranges overlap, a raw code
     /// must be read against the right enum.
     /// </summary>
-    enum ResultCode { Success = 161, Partial, Conflict, Denied, Missing, Timeout, Aborted }
-    enum StatusCode { Pending = 160, Running = 163, Failed = 167 }
-    enum BoolFlag { Off = 0, On = 1 }
+    enum ResultCode { Success = 161, Partial, Conflict, Denied, Missing, Timeout, Aborted, CMD_00_S2C_REBOOT_OPERATION = 161, CMD_00_C2S_COMMAND = 162, CMD_05_S2C_DATA = 163, CMD_00_C2S_LINK_CHECK = 167, CMD_00_S2C_LINK_CHECK = 167 }
+    enum StatusCode { Pending = 160, Running = 163, Failed = 167, CMD_60_S2C_UPDATE_MODE = 160, CMD_61_S2C_DATA = 167 }
+    enum BoolFlag { Off = 0, On = 1, NormalPC = 1, RevPC = 2, WriteData = NormalPC, ReadData = RevPC }
     enum Visibility { Hidden = 0, Shown = 1 }
 	
 	enum AccessMode {Read = 1, Write, Append, Create, Truncate, Exclusive}

@@ -221,16 +221,16 @@ namespace Configuration
 			{
 				this.SetStep(step);
 				this.SetProfile(new ModelSettings(model));
-				this.GetProfile().Ranges(ranges);
-				this.GetProfile().StatusFlags(flags[0]);
-				this.GetProfile().ModeFlags(flags[1]);
+				this.GetProfile().Ranges = ranges;
+				this.GetProfile().StatusFlags = flags[0];
+				this.GetProfile().ModeFlags = flags[1];
 				this.SetGauge(new FlagHolder());
 				this.SetUpperLimit(new EncryptDataList(Localization.Translate(4355), 32, Compression.Basic, 10));
 				this.SetLowerLimit(new EncryptDataList(Localization.Translate(4358), 32, Compression.Enhanced, 10));
 				this.SetMarginLimit(new EncryptDataList(Localization.Translate(4359), 32, Compression.Advanced, 64));
-				this.SetHeader(new DeviceConfiguration.ConfigurationData.GeneralSettings(model.DisplayName()));
+				this.SetHeader(new DeviceConfiguration.ConfigurationData.GeneralSettings(model.DisplayName));
 				// Only the Dm9800 model gets the alternate default key layout.
-				bool flag = model.Code().Equals(ModelRegistry.Dm9800().Code());
+				bool flag = model.Code.Equals(ModelRegistry.Dm9800.Code);
 				this.sensor = new DeviceConfiguration.ConfigurationData.KeyAssignments(step.GetRule().GetLevel01(), step.GetRule().GetLevel02(), flag);
 				this.SetTable(new MessageBank(step.GetRule().GetLevel03(), step.GetRule().GetLevel04()));
 				this.SetReader(new Alerts.GeneralSettings());
@@ -252,7 +252,7 @@ namespace Configuration
 			{
 				// Rebuilds a session for the same step and model with new ranges and flags. The
 				// data is reset to constructor defaults, not copied.
-				return new DeviceConfiguration.ConfigurationData(this.GetStep(), this.GetStep().GetSession().GetProfile().Model(), ranges, flags);
+				return new DeviceConfiguration.ConfigurationData(this.GetStep(), this.GetStep().GetSession().GetProfile().Model, ranges, flags);
 			}
 
 			/// <summary>
@@ -500,7 +500,7 @@ namespace Configuration
 				{
 					foreach (Zone current in this.GetBuffer())
 					{
-						if (current.Channels().FindChannel(this.GetSensor().GetChannelMap()[l, 1]) != null)
+						if (current.Channels().ChannelByNumber(this.GetSensor().GetChannelMap()[l, 1]) != null)
 						{
 							this.GetSensor().GetChannelMap()[l, 0] = current.Number();
 							break;
@@ -515,10 +515,10 @@ namespace Configuration
 			/// </summary>
 			private int ValidateButtonOperation(Density position, int i)
 			{
-				bool flag = ModelRegistry.HasFlag2(this.GetStep().GetSession().GetProfile().StatusFlags());
-				bool flag2 = ModelRegistry.HasFlag8(this.GetStep().GetSession().GetProfile().StatusFlags());
-				bool flag3 = ModelRegistry.HasFlag1(this.GetStep().GetSession().GetProfile().ModeFlags());
-				bool isSimple = this.GetStep().GetSession().GetProfile().Model().IsSimple();
+				bool flag = ModelRegistry.HasFlag2(this.GetStep().GetSession().GetProfile().StatusFlags);
+				bool flag2 = ModelRegistry.HasFlag8(this.GetStep().GetSession().GetProfile().StatusFlags);
+				bool flag3 = ModelRegistry.HasFlag1(this.GetStep().GetSession().GetProfile().ModeFlags);
+				bool isSimple = this.GetStep().GetSession().GetProfile().Model.IsSimple;
 				// Flag order matters: status bit 2, status bit 8, mode bit 1, IsSimple. These map
 				// to the link-zone-channel, interval and call-log parameters in that order.
 				List<ButtonOpreation> list = this.GetStep().GetContext().GetSweepResult().ButtonOperations(position, flag, flag2, flag3, isSimple);
@@ -543,9 +543,9 @@ namespace Configuration
 
 			private void ValidateFeatures()
 			{
-				if (this.GetFilter().get_IntSetting1() < 0 || this.GetFilter().get_IntSetting1() > 30)
+				if (this.GetFilter().IntSetting1 < 0 || this.GetFilter().IntSetting1 > 30)
 				{
-					this.GetFilter().set_IntSetting1(0);
+					this.GetFilter().IntSetting1 = 0;
 				}
 			}
 
@@ -585,7 +585,7 @@ namespace Configuration
 				list.AddRange(this.GetBuffer().ToFilteredChannelItems(this.GetUnit()));
 				for (int i = 0; i < this.GetStep().GetRule().GetLevel05(); i++)
 				{
-					Channel channel = this.GetUnit().GetChannelAt(i);
+					Channel channel = this.GetUnit().FindChannelById(i);
 					if (channel != null)
 					{
 						if (channel.GetRepeatCount() < 0 || channel.GetRepeatCount() > 3)
@@ -897,11 +897,11 @@ namespace Configuration
 						// Amount and limit are range-checked only on models without split ranges,
 						// and only against the first voltage range. Out-of-range values snap to
 						// that range's minimum.
-						if (!this.GetProfile().Model().UsesSplitRanges())
+						if (!this.GetProfile().Model.UsesSplitRanges)
 						{
-							if (channel.Amount() < (decimal)this.GetProfile().Ranges()[0].MinValue() || channel.Amount() > (decimal)this.GetProfile().Ranges()[0].MaxValue())
+							if (channel.Amount() < (decimal)this.GetProfile().Ranges[0].MinValue || channel.Amount() > (decimal)this.GetProfile().Ranges[0].MaxValue)
 							{
-								channel.Amount((decimal)this.GetProfile().Ranges()[0].MinValue());
+								channel.Amount((decimal)this.GetProfile().Ranges[0].MinValue);
 							}
 						}
 						if (channel.Depth() < 0 || channel.Depth() > 2)
@@ -912,11 +912,11 @@ namespace Configuration
 						{
 							channel.Bucket(0);
 						}
-						if (!this.GetProfile().Model().UsesSplitRanges())
+						if (!this.GetProfile().Model.UsesSplitRanges)
 						{
-							if (channel.Limit() < (decimal)this.GetProfile().Ranges()[0].MinValue() || channel.Limit() > (decimal)this.GetProfile().Ranges()[0].MaxValue())
+							if (channel.Limit() < (decimal)this.GetProfile().Ranges[0].MinValue || channel.Limit() > (decimal)this.GetProfile().Ranges[0].MaxValue)
 							{
-								channel.Limit((decimal)this.GetProfile().Ranges()[0].MinValue());
+								channel.Limit((decimal)this.GetProfile().Ranges[0].MinValue);
 							}
 						}
 						if (channel.Quantity() < 0 || channel.Quantity() > 2)
@@ -1055,7 +1055,7 @@ namespace Configuration
 					// (daylight saving ignored) and local time when the object is created. For
 					// example, +05:30 gives hours 5 and minutes 30.
 					TimeSpan baseUtcOffset = TimeZoneInfo.Local.BaseUtcOffset;
-					this.SetOffsetHours(baseUtcOffset.Hours);
+					this.SetStepSize(baseUtcOffset.Hours);
 					this.SetGroupIndex(baseUtcOffset.Minutes);
 					DateTime now = DateTime.Now;
 					this.SetScaleX((short)now.Year);

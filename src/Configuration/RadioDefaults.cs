@@ -148,7 +148,7 @@ namespace Configuration
 					// BaseUtcOffset leaves out daylight saving, so only the zone's standard offset
 					// is stored, split into hours and minutes.
 					TimeSpan baseUtcOffset = TimeZoneInfo.Local.BaseUtcOffset;
-					SetUtcOffsetHours(baseUtcOffset.Hours);
+					SetStepSize(baseUtcOffset.Hours);
 					SetGroupIndex(baseUtcOffset.Minutes);
 					DateTime now = DateTime.Now;
 					// Each part of the current time is narrowed to short. For example, the year
@@ -346,17 +346,17 @@ namespace Configuration
 			{
 				SetStep(owner);
 				SetProfile(new ModelSettings(sys));
-				GetProfile().Ranges(rxGroups);
-				GetProfile().StatusFlags(relays[0]);
-				GetProfile().ModeFlags(relays[1]);
+				GetProfile().Ranges = rxGroups;
+				GetProfile().StatusFlags = relays[0];
+				GetProfile().ModeFlags = relays[1];
 				SetGauge(new FlagHolder());
 				SetUpperLimit(new EncryptDataList(Localization.Translate(4355), 32, Compression.Basic, 10));
 				SetLowerLimit(new EncryptDataList(Localization.Translate(4358), 32, Compression.Enhanced, 10));
 				SetMarginLimit(new EncryptDataList(Localization.Translate(4359), 32, Compression.Advanced, 64));
-				SetHeader(new SystemSettings(sys.DisplayName()));
+				SetHeader(new SystemSettings(sys.DisplayName));
 				// Model codes are compared, so the Dm9800 key layout is chosen only for that exact
 				// model.
-				bool isWP = sys.Code().Equals(ModelRegistry.Dm9800().Code());
+				bool isWP = sys.Code.Equals(ModelRegistry.Dm9800.Code);
 				// Assigned to the field directly, since the setter would cast the same object
 				// anyway.
 				keyAssignments = new KeyAssignments(owner.GetRule().GetLevel01(), owner.GetRule().GetLevel02(), isWP);
@@ -380,7 +380,7 @@ namespace Configuration
 			{
 				// Keeps the current session's model and replaces only the receive groups and relay
 				// flags.
-				return new CodeplugDocument(GetStep(), GetStep().GetSession().GetProfile().Model(), rxGroups, relays);
+				return new CodeplugDocument(GetStep(), GetStep().GetSession().GetProfile().Model, rxGroups, relays);
 			}
 
 			/// <summary>
@@ -614,7 +614,7 @@ namespace Configuration
 				{
 					foreach (Zone item in GetBuffer())
 					{
-						if (item.Channels().FindChannel(GetSensor().GetChannelMap()[l, 1]) != null)
+						if (item.Channels().ChannelByNumber(GetSensor().GetChannelMap()[l, 1]) != null)
 						{
 							GetSensor().GetChannelMap()[l, 0] = item.Number();
 							break;
@@ -629,10 +629,10 @@ namespace Configuration
 			/// </summary>
 			private int ResolveButtonOperation(Density group, int id)
 			{
-				bool flag = ModelRegistry.HasFlag2(GetStep().GetSession().GetProfile().StatusFlags());
-				bool flag2 = ModelRegistry.HasFlag8(GetStep().GetSession().GetProfile().StatusFlags());
-				bool flag3 = ModelRegistry.HasFlag1(GetStep().GetSession().GetProfile().ModeFlags());
-				bool flag4 = GetStep().GetSession().GetProfile().Model().IsSimple();
+				bool flag = ModelRegistry.HasFlag2(GetStep().GetSession().GetProfile().StatusFlags);
+				bool flag2 = ModelRegistry.HasFlag8(GetStep().GetSession().GetProfile().StatusFlags);
+				bool flag3 = ModelRegistry.HasFlag1(GetStep().GetSession().GetProfile().ModeFlags);
+				bool flag4 = GetStep().GetSession().GetProfile().Model.IsSimple;
 				// The status and mode flags decide which optional operations are offered, in this
 				// order: hot mic, talkover, auto patch, and whether the model is simple.
 				List<ButtonOpreation> availableButtonOpreations = GetStep().GetContext().GetSweepResult().ButtonOperations(group, flag, flag2, flag3, flag4);
@@ -656,9 +656,9 @@ namespace Configuration
 
 			private void ValidateFeatures()
 			{
-				if (GetFilter().get_IntSetting1() < 0 || GetFilter().get_IntSetting1() > 30)
+				if (GetFilter().IntSetting1 < 0 || GetFilter().IntSetting1 > 30)
 				{
-					GetFilter().set_IntSetting1(0);
+					GetFilter().IntSetting1 = 0;
 				}
 			}
 
@@ -932,17 +932,17 @@ namespace Configuration
 						num++;
 					}
 				}
-				// If at least one zone is active, nothing changes. Otherwise zone number 0 is
-				// activated, if it exists.
+				// If at least one zone is active, nothing changes. Otherwise the lowest-numbered
+				// existing zone is activated.
 				if (num != 0)
 				{
 					return;
 				}
 				for (int i = 0; i < GetBuffer().MaxZones(); i++)
 				{
-					if (GetBuffer().ZoneByNumber(0) != null)
+					if (GetBuffer().ZoneByNumber(i) != null)
 					{
-						GetBuffer().ZoneByNumber(0).IsActive(true);
+						GetBuffer().ZoneByNumber(i).IsActive(true);
 						break;
 					}
 				}
@@ -1194,7 +1194,7 @@ namespace Configuration
 					return true;
 				}
 
-				public override bool AllowsGroupCall()
+				public override bool AllowsPriorityScan()
 				{
 					return true;
 				}
@@ -1209,7 +1209,7 @@ namespace Configuration
 					return true;
 				}
 
-				public override bool AllowsPrivateCall()
+				public override bool AllowsScan()
 				{
 					return true;
 				}
@@ -1244,7 +1244,7 @@ namespace Configuration
 					return true;
 				}
 
-				public override bool AllowsDualSlot()
+				public override bool AllowsGps()
 				{
 					return true;
 				}
@@ -1576,7 +1576,7 @@ namespace Configuration
 					return true;
 				}
 
-				public override bool IsLocked()
+				public override bool IsMirrored()
 				{
 					return true;
 				}
@@ -1586,7 +1586,7 @@ namespace Configuration
 					return true;
 				}
 
-				public override bool IsShadowed()
+				public override bool IsPinned()
 				{
 					return true;
 				}
@@ -1596,7 +1596,7 @@ namespace Configuration
 					return true;
 				}
 
-				public override bool IsPinned()
+				public override bool IsLinked()
 				{
 					return true;
 				}
@@ -1696,7 +1696,7 @@ namespace Configuration
 					return true;
 				}
 
-				public override bool IsMirrored()
+				public override bool IsWatched()
 				{
 					return true;
 				}
@@ -1741,7 +1741,7 @@ namespace Configuration
 					return true;
 				}
 
-				public override bool IsQuoted()
+				public override bool IsQueued()
 				{
 					return true;
 				}
@@ -1766,7 +1766,7 @@ namespace Configuration
 					return true;
 				}
 
-				public override bool IsPortable()
+				public override bool IsDelegated()
 				{
 					return true;
 				}
@@ -1776,7 +1776,7 @@ namespace Configuration
 					return true;
 				}
 
-				public override bool IsRestorable()
+				public override bool IsInherited()
 				{
 					return true;
 				}
@@ -1816,7 +1816,7 @@ namespace Configuration
 					return true;
 				}
 
-				public override bool IsFlagged()
+				public override bool IsLocked()
 				{
 					return true;
 				}
@@ -1831,12 +1831,12 @@ namespace Configuration
 					return true;
 				}
 
-				public override bool IsDeferred()
+				public override bool IsPublished()
 				{
 					return true;
 				}
 
-				public override bool IsTransient()
+				public override bool IsVerified()
 				{
 					return true;
 				}
@@ -1925,7 +1925,7 @@ namespace Configuration
 					return true;
 				}
 
-				public override bool AllowsGroupCall()
+				public override bool AllowsPriorityScan()
 				{
 					return true;
 				}
@@ -1940,7 +1940,7 @@ namespace Configuration
 					return true;
 				}
 
-				public override bool AllowsPrivateCall()
+				public override bool AllowsScan()
 				{
 					return true;
 				}
@@ -2015,17 +2015,17 @@ namespace Configuration
 					return true;
 				}
 
-				public override bool AllowsPriorityScan()
+				public override bool AllowsVox()
 				{
 					return true;
 				}
 
-				public override bool AllowsBluetooth()
+				public override bool AllowsWhisper()
 				{
 					return true;
 				}
 
-				public override bool AllowsRecordPlayback()
+				public override bool AllowsRxGroup()
 				{
 					return true;
 				}
@@ -2035,37 +2035,37 @@ namespace Configuration
 					return true;
 				}
 
-				public override bool AllowsTimeSlotSelect()
+				public override bool AllowsContact()
 				{
 					return true;
 				}
 
-				public override bool AllowsDtmf()
+				public override bool AllowsRevertChannel()
 				{
 					return true;
 				}
 
-				public override bool AllowsTwoTone()
+				public override bool AllowsRemoteMonitor()
 				{
 					return true;
 				}
 
-				public override bool AllowsFiveTone()
+				public override bool AllowsKeyLock()
 				{
 					return true;
 				}
 
-				public override bool AllowsCtcss()
+				public override bool AllowsBacklight()
 				{
 					return true;
 				}
 
-				public override bool AllowsDcs()
+				public override bool AllowsKeyTone()
 				{
 					return true;
 				}
 
-				public override bool AllowsFmRadio()
+				public override bool AllowsRadioCheck()
 				{
 					return true;
 				}
@@ -2080,7 +2080,37 @@ namespace Configuration
 					return true;
 				}
 
-				public override bool AllowsFlashlight()
+				public override bool AllowsRadioDisable()
+				{
+					return true;
+				}
+
+				public override bool AllowsPowerSave()
+				{
+					return true;
+				}
+
+				public override bool AllowsRadioEnable()
+				{
+					return true;
+				}
+
+				public override bool AllowsSquelch()
+				{
+					return true;
+				}
+
+				public override bool AllowsPriorityScan()
+				{
+					return true;
+				}
+
+				public override bool AllowsTimeout()
+				{
+					return true;
+				}
+
+				public override bool AllowsDualWatch()
 				{
 					return true;
 				}
@@ -2090,42 +2120,12 @@ namespace Configuration
 					return true;
 				}
 
-				public override bool AllowsPowerSwitch()
+				public override bool AllowsPassword()
 				{
 					return true;
 				}
 
-				public override bool AllowsKeyLock()
-				{
-					return true;
-				}
-
-				public override bool AllowsGroupCall()
-				{
-					return true;
-				}
-
-				public override bool AllowsScreenSaver()
-				{
-					return true;
-				}
-
-				public override bool AllowsWakeup()
-				{
-					return true;
-				}
-
-				public override bool AllowsPasswordLock()
-				{
-					return true;
-				}
-
-				public override bool AllowsTailTone()
-				{
-					return true;
-				}
-
-				public override bool AllowsBusyLock()
+				public override bool AllowsMenuTimer()
 				{
 					return true;
 				}
@@ -2135,7 +2135,7 @@ namespace Configuration
 					return true;
 				}
 
-				public override bool AllowsPrivateCall()
+				public override bool AllowsScan()
 				{
 					return true;
 				}
@@ -2198,7 +2198,7 @@ namespace Configuration
 					return true;
 				}
 
-				public override bool AllowsGroupCall()
+				public override bool AllowsPriorityScan()
 				{
 					return true;
 				}
@@ -2208,7 +2208,7 @@ namespace Configuration
 					return true;
 				}
 
-				public override bool AllowsDualSlot()
+				public override bool AllowsGps()
 				{
 					return true;
 				}
@@ -2218,7 +2218,7 @@ namespace Configuration
 					return true;
 				}
 
-				public override bool AllowsPrivateCall()
+				public override bool AllowsScan()
 				{
 					return true;
 				}
@@ -2261,12 +2261,12 @@ namespace Configuration
 					return true;
 				}
 
-				public override bool AllowsRemoteMonitor()
+				public override bool AllowsManDown()
 				{
 					return true;
 				}
 
-				public override bool AllowsRadioCheck()
+				public override bool AllowsZone()
 				{
 					return true;
 				}
@@ -2281,7 +2281,7 @@ namespace Configuration
 					return true;
 				}
 
-				public override bool AllowsRadioDisable()
+				public override bool AllowsRoaming()
 				{
 					return true;
 				}
@@ -2296,7 +2296,7 @@ namespace Configuration
 					return true;
 				}
 
-				public override bool AllowsRadioEnable()
+				public override bool AllowsRepeater()
 				{
 					return true;
 				}
@@ -2311,27 +2311,17 @@ namespace Configuration
 					return true;
 				}
 
-				public override bool AllowsStatusMessage()
+				public override bool AllowsPreamble()
 				{
 					return true;
 				}
 
-				public override bool AllowsGps()
+				public override bool AllowsEmphasis()
 				{
 					return true;
 				}
 
-				public override bool AllowsTextMessage()
-				{
-					return true;
-				}
-
-				public override bool AllowsManDown()
-				{
-					return true;
-				}
-
-				public override bool AllowsGroupCall()
+				public override bool AllowsCompander()
 				{
 					return true;
 				}
@@ -2341,22 +2331,32 @@ namespace Configuration
 					return true;
 				}
 
-				public override bool AllowsVox()
+				public override bool AllowsPriorityScan()
 				{
 					return true;
 				}
 
-				public override bool AllowsTalkaround()
+				public override bool AllowsSignaling()
 				{
 					return true;
 				}
 
-				public override bool AllowsRoaming()
+				public override bool AllowsTxInhibit()
 				{
 					return true;
 				}
 
-				public override bool AllowsWhisper()
+				public override bool AllowsBusyLock()
+				{
+					return true;
+				}
+
+				public override bool AllowsRxOnly()
+				{
+					return true;
+				}
+
+				public override bool AllowsTxAdmit()
 				{
 					return true;
 				}
@@ -2366,7 +2366,7 @@ namespace Configuration
 					return true;
 				}
 
-				public override bool AllowsPrivateCall()
+				public override bool AllowsScan()
 				{
 					return true;
 				}
@@ -2386,7 +2386,7 @@ namespace Configuration
 					return true;
 				}
 
-				public override CallCodeRules GetCallCodeRules()
+				public override CallCodeRules GetCodeRules()
 				{
 					return new NonDigitalNonNoneSettings();
 				}

@@ -447,6 +447,11 @@ namespace App.Options
             this.channels.Remove(channel);
         }
 
+        public List<Channel> GetChannels()
+        {
+            return this.channels;
+        }
+
         /// <summary>
         /// 得到指定ID的列表项
         /// </summary>

@@ -21,7 +21,7 @@ namespace App.Options
         /// </summary>
         internal static byte[] EncodeVersionedHeader(ModelSettings settings)
         {
-            if (settings.Model().IsDualBand())
+            if (settings.Model.UsesSplitRanges)
             {
                 return EncodeDualRangeHeader(settings);
             }
@@ -37,22 +37,22 @@ namespace App.Options
             int offset = 0;
             // The ASCII model code gets 8 bytes. A longer code runs over the flag bytes, and the
             // flag writes that follow overwrite it.
-            System.Text.Encoding.ASCII.GetBytes(settings.Model().GetCode()).CopyTo(buffer, offset);
+            System.Text.Encoding.ASCII.GetBytes(settings.Model.Code).CopyTo(buffer, offset);
             offset += 8;
-            buffer[offset] = settings.StatusFlags();
+            buffer[offset] = settings.StatusFlags;
             offset++;
-            buffer[offset] = settings.ModeFlags();
+            buffer[offset] = settings.ModeFlags;
             offset++;
             // Bytes 10-11 are left zero. Skipping them keeps the range at offset 12.
             offset += 2;
-            settings.Ranges()[0].ToBytes().CopyTo(buffer, offset);
+            settings.Ranges[0].EncodeBytes().CopyTo(buffer, offset);
             offset += 4;
             // Each Version component is cast to byte. An unset Build or Revision is -1, which is
             // stored as 0xFF.
-            buffer[offset] = (byte)settings.FirmwareVersion().Major;
-            buffer[offset + 1] = (byte)settings.FirmwareVersion().Minor;
-            buffer[offset + 2] = (byte)settings.FirmwareVersion().Build;
-            buffer[offset + 3] = (byte)settings.FirmwareVersion().Revision;
+            buffer[offset] = (byte)settings.FirmwareVersion.Major;
+            buffer[offset + 1] = (byte)settings.FirmwareVersion.Minor;
+            buffer[offset + 2] = (byte)settings.FirmwareVersion.Build;
+            buffer[offset + 3] = (byte)settings.FirmwareVersion.Revision;
             return buffer;
         }
         /// <summary>
@@ -63,21 +63,21 @@ namespace App.Options
         {
             byte[] buffer = new byte[24];
             int offset = 0;
-            System.Text.Encoding.ASCII.GetBytes(settings.Model().GetCode()).CopyTo(buffer, offset);
+            System.Text.Encoding.ASCII.GetBytes(settings.Model.Code).CopyTo(buffer, offset);
             offset += 8;
-            buffer[offset] = settings.StatusFlags();
+            buffer[offset] = settings.StatusFlags;
             offset++;
-            buffer[offset] = settings.ModeFlags();
+            buffer[offset] = settings.ModeFlags;
             offset++;
             offset += 2;
-            settings.Ranges()[0].ToBytes().CopyTo(buffer, offset);
+            settings.Ranges[0].EncodeBytes().CopyTo(buffer, offset);
             offset += 4;
-            settings.Ranges()[1].ToBytes().CopyTo(buffer, offset);
+            settings.Ranges[1].EncodeBytes().CopyTo(buffer, offset);
             offset += 4;
-            buffer[offset] = (byte)settings.FirmwareVersion().Major;
-            buffer[offset + 1] = (byte)settings.FirmwareVersion().Minor;
-            buffer[offset + 2] = (byte)settings.FirmwareVersion().Build;
-            buffer[offset + 3] = (byte)settings.FirmwareVersion().Revision;
+            buffer[offset] = (byte)settings.FirmwareVersion.Major;
+            buffer[offset + 1] = (byte)settings.FirmwareVersion.Minor;
+            buffer[offset + 2] = (byte)settings.FirmwareVersion.Build;
+            buffer[offset + 3] = (byte)settings.FirmwareVersion.Revision;
             return buffer;
         }
         /// <summary>
@@ -342,13 +342,13 @@ namespace App.Options
                 bitArray.CopyTo(bytes, 0);
                 buffer[offset] = bytes[0];
                 offset++;
-                // Offsets 45-46 hold the display index and value end. When not resizable, they
+                // Offsets 45-46 hold the display index and precision. When not resizable, they
                 // hold a fixed 0 and 5.
                 if (format.GetIsResizable())
                 {
                     buffer[offset] = (byte)format.GetDisplayIndex();
                     offset++;
-                    buffer[offset] = (byte)format.GetValueEnd();
+                    buffer[offset] = (byte)format.GetPrecision();
                     offset++;
                 }
                 else
@@ -381,17 +381,17 @@ namespace App.Options
                 offset++;
                 bitArray = new BitArray(8, false);
                 bitArray[0] = format.GetIsHidden();
-                // Bit 0 holds hidden, and bits 1-7 hold precision minus one. Precision 1 is stored
+                // Bit 0 holds hidden, and bits 1-7 hold value start minus one. Start 1 is stored
                 // as 0.
-                ByteConverter.SetBitsInArray(format.GetPrecision() - 1, 1, 7, ref bitArray);
+                ByteConverter.SetBitsInArray(format.GetValueStart() - 1, 1, 7, ref bitArray);
                 bitArray.CopyTo(bytes, 0);
                 buffer[offset] = bytes[0];
                 offset++;
-                // Offset 51 holds the value start only when hidden. The value is (start-500)/500,
+                // Offset 51 holds the value end only when hidden. The value is (end-500)/500,
                 // so 1500 becomes 2.
                 if (format.GetIsHidden())
                 {
-                    buffer[offset] = (byte)((format.GetValueStart() - 500) / 500);
+                    buffer[offset] = (byte)((format.GetValueEnd() - 500) / 500);
                     offset++;
                 }
                 else
@@ -443,32 +443,32 @@ namespace App.Options
                 offset++;
                 for (int i = 0; i < 4; i++)
                 {
-                    buffer[i * 2 + offset] = (byte)table.GetPrimaryChannels()[i].GetStart();
-                    buffer[i * 2 + offset + 1] = (byte)table.GetPrimaryChannels()[i].GetEnd();
+                    buffer[i * 2 + offset] = (byte)table.GetPrimaryChannels()[i].GetRangeStart();
+                    buffer[i * 2 + offset + 1] = (byte)table.GetPrimaryChannels()[i].GetRangeEnd();
                 }
                 offset += 8;
                 for (int i = 0; i < 6; i++)
                 {
-                    buffer[i * 2 + offset] = (byte)table.GetSecondaryChannels()[i].GetStart();
-                    buffer[i * 2 + offset + 1] = (byte)table.GetSecondaryChannels()[i].GetEnd();
+                    buffer[i * 2 + offset] = (byte)table.GetSecondaryChannels()[i].GetRangeStart();
+                    buffer[i * 2 + offset + 1] = (byte)table.GetSecondaryChannels()[i].GetRangeEnd();
                 }
                 offset += 12;
                 // Each entry is 6 bytes: kind at +0, +1 left zero, number at +2..+3, mode at +4
                 // and level at +5.
                 for (int i = 0; i < 6; i++)
                 {
-                    buffer[i * 6 + offset] = (byte)table.GetPrimaryEntries()[i].GetKind();
-                    ByteConverter.ShortToBytes((short)table.GetPrimaryEntries()[i].GetNumber()).CopyTo(buffer, i * 6 + offset + 2);
-                    buffer[i * 6 + offset + 4] = (byte)table.GetPrimaryEntries()[i].GetMode();
-                    buffer[i * 6 + offset + 5] = (byte)table.GetPrimaryEntries()[i].GetLevel();
+                    buffer[i * 6 + offset] = (byte)table.GetPrimaryEntries()[i].GetChannelMode();
+                    ByteConverter.ShortToBytes((short)table.GetPrimaryEntries()[i].GetChannelIndex()).CopyTo(buffer, i * 6 + offset + 2);
+                    buffer[i * 6 + offset + 4] = (byte)table.GetPrimaryEntries()[i].GetChannelType();
+                    buffer[i * 6 + offset + 5] = (byte)table.GetPrimaryEntries()[i].GetChannelPower();
                 }
                 offset += 36;
                 for (int i = 0; i < 10; i++)
                 {
-                    buffer[i * 6 + offset] = (byte)table.GetSecondaryEntries()[i].GetKind();
-                    ByteConverter.ShortToBytes((short)table.GetSecondaryEntries()[i].GetNumber()).CopyTo(buffer, i * 6 + offset + 2);
-                    buffer[i * 6 + offset + 4] = (byte)table.GetSecondaryEntries()[i].GetMode();
-                    buffer[i * 6 + offset + 5] = (byte)table.GetSecondaryEntries()[i].GetLevel();
+                    buffer[i * 6 + offset] = (byte)table.GetSecondaryEntries()[i].GetChannelMode();
+                    ByteConverter.ShortToBytes((short)table.GetSecondaryEntries()[i].GetChannelIndex()).CopyTo(buffer, i * 6 + offset + 2);
+                    buffer[i * 6 + offset + 4] = (byte)table.GetSecondaryEntries()[i].GetChannelType();
+                    buffer[i * 6 + offset + 5] = (byte)table.GetSecondaryEntries()[i].GetChannelPower();
                 }
                 offset += 60;
                 // Only column 1 of the channel map is written, as four 2-byte values.
@@ -499,30 +499,30 @@ namespace App.Options
                 offset++;
                 for (int i = 0; i < 3; i++)
                 {
-                    buffer[i * 2 + offset] = (byte)table.GetPrimaryChannels()[i].GetStart();
-                    buffer[i * 2 + offset + 1] = (byte)table.GetPrimaryChannels()[i].GetEnd();
+                    buffer[i * 2 + offset] = (byte)table.GetPrimaryChannels()[i].GetRangeStart();
+                    buffer[i * 2 + offset + 1] = (byte)table.GetPrimaryChannels()[i].GetRangeEnd();
                 }
                 offset += 6;
                 for (int i = 0; i < 5; i++)
                 {
-                    buffer[i * 2 + offset] = (byte)table.GetSecondaryChannels()[i].GetStart();
-                    buffer[i * 2 + offset + 1] = (byte)table.GetSecondaryChannels()[i].GetEnd();
+                    buffer[i * 2 + offset] = (byte)table.GetSecondaryChannels()[i].GetRangeStart();
+                    buffer[i * 2 + offset + 1] = (byte)table.GetSecondaryChannels()[i].GetRangeEnd();
                 }
                 offset += 10;
                 for (int i = 0; i < 6; i++)
                 {
-                    buffer[i * 6 + offset] = (byte)table.GetPrimaryEntries()[i].GetKind();
-                    ByteConverter.ShortToBytes((short)table.GetPrimaryEntries()[i].GetNumber()).CopyTo(buffer, i * 6 + offset + 2);
-                    buffer[i * 6 + offset + 4] = (byte)table.GetPrimaryEntries()[i].GetMode();
-                    buffer[i * 6 + offset + 5] = (byte)table.GetPrimaryEntries()[i].GetLevel();
+                    buffer[i * 6 + offset] = (byte)table.GetPrimaryEntries()[i].GetChannelMode();
+                    ByteConverter.ShortToBytes((short)table.GetPrimaryEntries()[i].GetChannelIndex()).CopyTo(buffer, i * 6 + offset + 2);
+                    buffer[i * 6 + offset + 4] = (byte)table.GetPrimaryEntries()[i].GetChannelType();
+                    buffer[i * 6 + offset + 5] = (byte)table.GetPrimaryEntries()[i].GetChannelPower();
                 }
                 offset += 36;
                 for (int i = 0; i < 10; i++)
                 {
-                    buffer[i * 6 + offset] = (byte)table.GetSecondaryEntries()[i].GetKind();
-                    ByteConverter.ShortToBytes((short)table.GetSecondaryEntries()[i].GetNumber()).CopyTo(buffer, i * 6 + offset + 2);
-                    buffer[i * 6 + offset + 4] = (byte)table.GetSecondaryEntries()[i].GetMode();
-                    buffer[i * 6 + offset + 5] = (byte)table.GetSecondaryEntries()[i].GetLevel();
+                    buffer[i * 6 + offset] = (byte)table.GetSecondaryEntries()[i].GetChannelMode();
+                    ByteConverter.ShortToBytes((short)table.GetSecondaryEntries()[i].GetChannelIndex()).CopyTo(buffer, i * 6 + offset + 2);
+                    buffer[i * 6 + offset + 4] = (byte)table.GetSecondaryEntries()[i].GetChannelType();
+                    buffer[i * 6 + offset + 5] = (byte)table.GetSecondaryEntries()[i].GetChannelPower();
                 }
                 offset += 60;
                 for (int i = 0; i < 4; i++)
@@ -682,157 +682,157 @@ namespace App.Options
         {
             byte[] buffer = new byte[41];
             int offset = 0;
-            buffer[offset] = (byte)features.get_IntSetting1();
+            buffer[offset] = (byte)features.IntSetting1;
             offset++;
-            buffer[offset] = (byte)features.get_IntSetting3();
+            buffer[offset] = (byte)features.IntSetting3;
             offset++;
-            buffer[offset] = (byte)features.get_IntSetting2();
+            buffer[offset] = (byte)features.IntSetting2;
             offset++;
             // 16-bit word at 3-4. IntSetting5 goes in bits 1-2 and IntSetting6 in bits 3-4, so
             // each holds 0-3.
             BitArray bitArray = new BitArray(16);
-            bitArray[0] = features.get_Flag1();
-            ByteConverter.SetBitsInArray(features.get_IntSetting5(), 1, 2, ref bitArray);
-            ByteConverter.SetBitsInArray(features.get_IntSetting6(), 3, 2, ref bitArray);
-            bitArray[5] = features.get_Flag78();
-            bitArray[8] = features.get_Flag2();
+            bitArray[0] = features.Flag1;
+            ByteConverter.SetBitsInArray(features.IntSetting5, 1, 2, ref bitArray);
+            ByteConverter.SetBitsInArray(features.IntSetting6, 3, 2, ref bitArray);
+            bitArray[5] = features.Flag78;
+            bitArray[8] = features.Flag2;
             ByteConverter.BitArrayToBytes(bitArray).CopyTo(buffer, offset);
             offset += 2;
             // Text occupies 5-10. Bytes 11-16 are skipped and stay zero.
-            if (!string.IsNullOrEmpty(features.get_TextSetting()))
+            if (!string.IsNullOrEmpty(features.TextSetting))
             {
-                System.Text.Encoding.ASCII.GetBytes(features.get_TextSetting()).CopyTo(buffer, offset);
+                System.Text.Encoding.ASCII.GetBytes(features.TextSetting).CopyTo(buffer, offset);
             }
             offset += 6;
             offset += 6;
             bitArray = new BitArray(8);
-            bitArray[0] = features.get_Flag3();
-            bitArray[1] = features.get_Flag4();
-            bitArray[2] = features.get_Flag5();
-            bitArray[3] = features.get_Flag24();
-            bitArray[4] = features.get_Flag10();
+            bitArray[0] = features.Flag3;
+            bitArray[1] = features.Flag4;
+            bitArray[2] = features.Flag5;
+            bitArray[3] = features.Flag24;
+            bitArray[4] = features.Flag10;
             ByteConverter.BitArrayToBytes(bitArray).CopyTo(buffer, offset);
             offset++;
             bitArray = new BitArray(16);
-            bitArray[0] = features.get_Flag23();
-            bitArray[1] = features.get_Flag12();
-            bitArray[2] = features.get_Flag6();
-            bitArray[3] = features.get_Flag13();
-            bitArray[5] = features.get_Flag7();
-            bitArray[6] = features.get_Flag25();
-            bitArray[7] = features.get_Flag28();
-            bitArray[8] = features.get_Flag27();
-            bitArray[9] = features.get_Flag26();
+            bitArray[0] = features.Flag23;
+            bitArray[1] = features.Flag12;
+            bitArray[2] = features.Flag6;
+            bitArray[3] = features.Flag13;
+            bitArray[5] = features.Flag7;
+            bitArray[6] = features.Flag25;
+            bitArray[7] = features.Flag28;
+            bitArray[8] = features.Flag27;
+            bitArray[9] = features.Flag26;
             ByteConverter.BitArrayToBytes(bitArray).CopyTo(buffer, offset);
             offset += 2;
             bitArray = new BitArray(8);
-            bitArray[0] = features.get_Flag16();
-            bitArray[1] = features.get_Flag17();
-            bitArray[2] = features.get_Flag18();
-            bitArray[3] = features.get_Flag19();
+            bitArray[0] = features.Flag16;
+            bitArray[1] = features.Flag17;
+            bitArray[2] = features.Flag18;
+            bitArray[3] = features.Flag19;
             ByteConverter.BitArrayToBytes(bitArray).CopyTo(buffer, offset);
             offset++;
             // Byte 21 is skipped.
             offset++;
             bitArray = new BitArray(8);
-            bitArray[0] = features.get_Flag38();
+            bitArray[0] = features.Flag38;
             ByteConverter.BitArrayToBytes(bitArray).CopyTo(buffer, offset);
             offset++;
             bitArray = new BitArray(8);
-            bitArray[0] = features.get_Flag29();
-            bitArray[1] = features.get_Flag30();
-            bitArray[2] = features.get_Flag31();
+            bitArray[0] = features.Flag29;
+            bitArray[1] = features.Flag30;
+            bitArray[2] = features.Flag31;
             ByteConverter.BitArrayToBytes(bitArray).CopyTo(buffer, offset);
             offset++;
             bitArray = new BitArray(8);
-            bitArray[0] = features.get_Flag39();
-            bitArray[1] = features.get_Flag40();
-            bitArray[2] = features.get_Flag41();
-            bitArray[3] = features.get_Flag42();
-            bitArray[4] = features.get_Flag43();
+            bitArray[0] = features.Flag39;
+            bitArray[1] = features.Flag40;
+            bitArray[2] = features.Flag41;
+            bitArray[3] = features.Flag42;
+            bitArray[4] = features.Flag43;
             ByteConverter.BitArrayToBytes(bitArray).CopyTo(buffer, offset);
             offset++;
             bitArray = new BitArray(16);
-            bitArray[0] = features.get_Flag44();
-            bitArray[1] = features.get_Flag45();
-            bitArray[2] = features.get_Flag46();
-            bitArray[3] = features.get_Flag47();
-            bitArray[4] = features.get_Flag48();
-            bitArray[5] = features.get_Flag49();
-            bitArray[8] = features.get_Flag51();
-            bitArray[9] = features.get_Flag52();
-            bitArray[10] = features.get_Flag53();
-            bitArray[11] = features.get_Flag54();
+            bitArray[0] = features.Flag44;
+            bitArray[1] = features.Flag45;
+            bitArray[2] = features.Flag46;
+            bitArray[3] = features.Flag47;
+            bitArray[4] = features.Flag48;
+            bitArray[5] = features.Flag49;
+            bitArray[8] = features.Flag51;
+            bitArray[9] = features.Flag52;
+            bitArray[10] = features.Flag53;
+            bitArray[11] = features.Flag54;
             ByteConverter.BitArrayToBytes(bitArray).CopyTo(buffer, offset);
             offset += 2;
             bitArray = new BitArray(8);
-            bitArray[0] = features.get_Flag65();
-            bitArray[1] = features.get_Flag66();
-            bitArray[2] = features.get_Flag67();
-            bitArray[3] = features.get_Flag68();
-            bitArray[4] = features.get_Flag69();
+            bitArray[0] = features.Flag65;
+            bitArray[1] = features.Flag66;
+            bitArray[2] = features.Flag67;
+            bitArray[3] = features.Flag68;
+            bitArray[4] = features.Flag69;
             ByteConverter.BitArrayToBytes(bitArray).CopyTo(buffer, offset);
             offset++;
             bitArray = new BitArray(8);
-            bitArray[0] = features.get_Flag55();
+            bitArray[0] = features.Flag55;
             ByteConverter.BitArrayToBytes(bitArray).CopyTo(buffer, offset);
             offset++;
             bitArray = new BitArray(8);
-            bitArray[0] = features.get_Flag56();
-            bitArray[1] = features.get_Flag57();
-            bitArray[2] = features.get_Flag58();
-            bitArray[3] = features.get_Flag59();
+            bitArray[0] = features.Flag56;
+            bitArray[1] = features.Flag57;
+            bitArray[2] = features.Flag58;
+            bitArray[3] = features.Flag59;
             ByteConverter.BitArrayToBytes(bitArray).CopyTo(buffer, offset);
             offset++;
             bitArray = new BitArray(8);
-            bitArray[0] = features.get_Flag60();
-            bitArray[1] = features.get_Flag61();
-            bitArray[2] = features.get_Flag62();
-            bitArray[3] = features.get_Flag63();
+            bitArray[0] = features.Flag60;
+            bitArray[1] = features.Flag61;
+            bitArray[2] = features.Flag62;
+            bitArray[3] = features.Flag63;
             ByteConverter.BitArrayToBytes(bitArray).CopyTo(buffer, offset);
             offset++;
             bitArray = new BitArray(8);
-            bitArray[0] = features.get_Flag64();
+            bitArray[0] = features.Flag64;
             ByteConverter.BitArrayToBytes(bitArray).CopyTo(buffer, offset);
             offset++;
             // 32-bit word starting at 32. Bit 16 and bits 18-23 stay clear.
             bitArray = new BitArray(32);
-            bitArray[0] = features.get_Flag70();
-            bitArray[1] = features.get_Flag71();
-            bitArray[2] = features.get_Flag73();
-            bitArray[3] = features.get_Flag74();
-            bitArray[4] = features.get_Flag83();
-            bitArray[5] = features.get_Flag76();
-            bitArray[6] = features.get_Flag77();
-            bitArray[7] = features.get_Flag85();
-            bitArray[8] = features.get_Flag81();
-            bitArray[9] = features.get_Flag82();
-            bitArray[10] = features.Flag105();
-            bitArray[11] = features.get_Flag90();
-            bitArray[12] = features.get_Flag86();
-            bitArray[13] = features.get_Flag89();
-            bitArray[14] = features.Flag106();
-            bitArray[15] = features.Flag107();
-            bitArray[17] = features.Flag108();
-            bitArray[24] = features.get_Flag72();
+            bitArray[0] = features.Flag70;
+            bitArray[1] = features.Flag71;
+            bitArray[2] = features.Flag73;
+            bitArray[3] = features.Flag74;
+            bitArray[4] = features.Flag83;
+            bitArray[5] = features.Flag76;
+            bitArray[6] = features.Flag77;
+            bitArray[7] = features.Flag85;
+            bitArray[8] = features.Flag81;
+            bitArray[9] = features.Flag82;
+            bitArray[10] = features.Flag105;
+            bitArray[11] = features.Flag90;
+            bitArray[12] = features.Flag86;
+            bitArray[13] = features.Flag89;
+            bitArray[14] = features.Flag106;
+            bitArray[15] = features.Flag107;
+            bitArray[17] = features.Flag108;
+            bitArray[24] = features.Flag72;
             ByteConverter.BitArrayToBytes(bitArray).CopyTo(buffer, offset);
             offset += 4;
             // Written as 4 bytes at 36, but the offset advances by 3.
             bitArray = new BitArray(32);
-            bitArray[0] = features.get_Flag92();
-            bitArray[2] = features.get_Flag75();
-            bitArray[3] = features.get_Flag93();
-            bitArray[4] = features.get_Flag94();
-            bitArray[5] = features.get_Flag96();
-            bitArray[6] = features.get_Flag95();
-            bitArray[8] = features.get_Flag84();
-            bitArray[9] = features.get_Flag99();
-            bitArray[16] = features.get_Flag101();
-            bitArray[17] = features.get_Flag102();
-            bitArray[19] = features.get_Flag100();
-            bitArray[20] = features.get_Flag104();
-            bitArray[21] = features.Flag109();
-            bitArray[27] = features.Flag110();
+            bitArray[0] = features.Flag92;
+            bitArray[2] = features.Flag75;
+            bitArray[3] = features.Flag93;
+            bitArray[4] = features.Flag94;
+            bitArray[5] = features.Flag96;
+            bitArray[6] = features.Flag95;
+            bitArray[8] = features.Flag84;
+            bitArray[9] = features.Flag99;
+            bitArray[16] = features.Flag101;
+            bitArray[17] = features.Flag102;
+            bitArray[19] = features.Flag100;
+            bitArray[20] = features.Flag104;
+            bitArray[21] = features.Flag109;
+            bitArray[27] = features.Flag110;
             ByteConverter.BitArrayToBytes(bitArray).CopyTo(buffer, offset);
             offset += 3;
             return buffer;
@@ -849,7 +849,7 @@ namespace App.Options
                 [0] = profile.GetLocked(),
                 [1] = profile.GetReadOnly(),
                 [2] = profile.GetShowNames(),
-                [3] = profile.GetShowIds()
+                [3] = profile.GetShowNumbers()
             }).CopyTo(buffer, offset);
             offset++;
             buffer[offset] = (byte)profile.GetNameLength();
@@ -1040,9 +1040,9 @@ namespace App.Options
                 offset = offset + 1 * 8;
                 // Channels are numbered from 1. Bit k and priority slot k (offset 44 + 2k) belong
                 // to channel k+1. A missing channel leaves both zero.
-                for (int k = 0; k < step.GetRule().GetMaxZoneChannels(); k++)
+                for (int k = 0; k < step.GetRule().GetLevel14(); k++)
                 {
-                    ChannelConfig temp = zone.Channels().FindByNumber(k + 1);
+                    ChannelConfig temp = zone.Channels().FindByIndex(k + 1);
                     if (temp != null)
                     {
                         bitArray[k] = true;
@@ -1083,7 +1083,7 @@ namespace App.Options
 
 
             bitArray[0] = channel.IsOpen();
-            bitArray[1] = channel.IsLinked();
+            bitArray[1] = channel.IsEnabled();
             bitArray[2] = channel.IsReadOnly();
             bitArray[3] = channel.IsHidden();
             bitArray[4] = channel.IsDirty();
@@ -1094,17 +1094,17 @@ namespace App.Options
             offset++;
             bitArray = new BitArray(8, false);
             // Grade goes in the low nibble and slot in the high nibble, each 0-15.
-            ByteConverter.SetBitsInArray(channel.Grade(), 0, 4, ref bitArray);
+            ByteConverter.SetBitsInArray(channel.Step(), 0, 4, ref bitArray);
             ByteConverter.SetBitsInArray(channel.Slot(), 4, 4, ref bitArray);
             bytes = ByteConverter.BitArrayToBytes(bitArray);
             bytes.CopyTo(buffer, offset);
             offset++;
             // Stored in millionths. For example, 145.5 becomes 145500000. A decimal-to-int cast
             // throws OverflowException above about 2147.48.
-            bytes = ByteConverter.IntToBytes((int)(channel.FirstValue() * new decimal(1000000)));
+            bytes = ByteConverter.IntToBytes((int)(channel.Amount() * new decimal(1000000)));
             bytes.CopyTo(buffer, offset);
             offset = offset + 4;
-            bytes = ByteConverter.IntToBytes((int)(channel.SecondValue() * new decimal(1000000)));
+            bytes = ByteConverter.IntToBytes((int)(channel.Limit() * new decimal(1000000)));
             bytes.CopyTo(buffer, offset);
             offset = offset + 4;
             int digitalFieldsLength = 12;
@@ -1186,18 +1186,18 @@ namespace App.Options
             bitArray = new BitArray(8, false);
             bitArray[0] = channel.IsBordered();
             ByteConverter.SetBitsInArray(channel.Opacity(), 2, 3, ref bitArray);
-            bitArray[5] = channel.IsFramed();
-            bitArray[6] = channel.IsPinned();
+            bitArray[5] = channel.IsShadowed();
+            bitArray[6] = channel.IsGlowing();
             bitArray[7] = channel.IsBlinking();
             ByteConverter.BitArrayToBytes(bitArray).CopyTo(buffer, offset);
             offset++;
-            buffer[offset] = (byte)channel.Level();
+            buffer[offset] = (byte)channel.Brightness();
             offset++;
             buffer[offset] = (byte)channel.Width();
             offset++;
             ByteConverter.ShortToBytes((short)channel.Height()).CopyTo(buffer, offset);
             offset += 2;
-            buffer[offset] = (byte)channel.Quota();
+            buffer[offset] = (byte)channel.Margin();
             offset++;
             return buffer;
         }
@@ -1214,10 +1214,10 @@ namespace App.Options
             ByteConverter.BitArrayToBytes(bitArray).CopyTo(buffer, offset);
             offset++;
             bitArray = new BitArray(8, false);
-            bitArray[0] = System.Convert.ToBoolean(channel.Hue());
+            bitArray[0] = System.Convert.ToBoolean(channel.IsQueued());
             ByteConverter.SetBitsInArray(channel.Tier(), 1, 2, ref bitArray);
             ByteConverter.SetBitsInArray(channel.Capacity(), 3, 2, ref bitArray);
-            ByteConverter.SetBitsInArray(channel.Span(), 5, 2, ref bitArray);
+            ByteConverter.SetBitsInArray(channel.Bucket(), 5, 2, ref bitArray);
             ByteConverter.BitArrayToBytes(bitArray).CopyTo(buffer, offset);
             offset++;
             offset += 2;
@@ -1372,45 +1372,45 @@ namespace App.Options
         internal static byte[] EncodeContactCompact(FeatureSettings features)
         {
             byte[] buffer = new byte[6];
-            buffer[0] = (byte)features.get_IntSetting1();
+            buffer[0] = (byte)features.IntSetting1;
             ByteConverter.BitArrayToBytes(new BitArray(40)
             {
-                [0] = features.get_Flag44(),
-                [1] = features.get_Flag7(),
-                [3] = features.get_Flag24(),
-                [4] = features.get_Flag25(),
-                [5] = features.get_Flag28(),
-                [6] = features.get_Flag27(),
-                [7] = features.get_Flag26(),
-                [8] = features.get_Flag30(),
-                [9] = features.get_Flag31(),
-                [10] = features.get_Flag66(),
-                [11] = features.get_Flag67(),
-                [12] = features.get_Flag68(),
-                [13] = features.get_Flag73(),
-                [14] = features.get_Flag74(),
-                [15] = features.get_Flag75(),
-                [16] = features.get_Flag76(),
-                [17] = features.get_Flag81(),
-                [18] = features.get_Flag82(),
-                [19] = features.get_Flag83(),
-                [20] = features.get_Flag84(),
-                [21] = features.get_Flag89(),
-                [22] = features.get_Flag85(),
-                [23] = features.get_Flag86(),
-                [24] = features.get_Flag92(),
-                [25] = features.get_Flag93(),
-                [26] = features.get_Flag94(),
-                [27] = features.get_Flag95(),
-                [28] = features.get_Flag96(),
-                [29] = features.get_Flag98(),
-                [30] = features.get_Flag97(),
-                [31] = features.get_Flag100(),
-                [32] = features.get_Flag101(),
-                [33] = features.get_Flag102(),
-                [34] = features.get_Flag103(),
-                [35] = features.get_Flag104(),
-                [36] = features.Flag105()
+                [0] = features.Flag44,
+                [1] = features.Flag7,
+                [3] = features.Flag24,
+                [4] = features.Flag25,
+                [5] = features.Flag28,
+                [6] = features.Flag27,
+                [7] = features.Flag26,
+                [8] = features.Flag30,
+                [9] = features.Flag31,
+                [10] = features.Flag66,
+                [11] = features.Flag67,
+                [12] = features.Flag68,
+                [13] = features.Flag73,
+                [14] = features.Flag74,
+                [15] = features.Flag75,
+                [16] = features.Flag76,
+                [17] = features.Flag81,
+                [18] = features.Flag82,
+                [19] = features.Flag83,
+                [20] = features.Flag84,
+                [21] = features.Flag89,
+                [22] = features.Flag85,
+                [23] = features.Flag86,
+                [24] = features.Flag92,
+                [25] = features.Flag93,
+                [26] = features.Flag94,
+                [27] = features.Flag95,
+                [28] = features.Flag96,
+                [29] = features.Flag98,
+                [30] = features.Flag97,
+                [31] = features.Flag100,
+                [32] = features.Flag101,
+                [33] = features.Flag102,
+                [34] = features.Flag103,
+                [35] = features.Flag104,
+                [36] = features.Flag105
             }).CopyTo(buffer, 1);
             return buffer;
         }
@@ -1429,9 +1429,9 @@ namespace App.Options
             BitArray bitArray = new BitArray(16, false);
             // The mask holds 16 bits. A rule allowing more than 16 channels throws once a 17th
             // channel exists.
-            for (int i = 0; i < step.GetRule().GetMaxZoneChannels(); i++)
+            for (int i = 0; i < step.GetRule().GetLevel14(); i++)
             {
-                ChannelConfig temp = zone.Channels().FindByNumber(i + 1);
+                ChannelConfig temp = zone.Channels().FindByIndex(i + 1);
                 if (temp != null)
                 {
                     bitArray[i] = true;
@@ -1452,7 +1452,7 @@ namespace App.Options
             byte[] buffer = new byte[12];
             buffer[0] = ByteConverter.BoolToByte(profile.GetLocked());
             buffer[1] = ByteConverter.BoolToByte(profile.GetReadOnly());
-            buffer[2] = ByteConverter.BoolToByte(profile.GetAutoSave());
+            buffer[2] = ByteConverter.BoolToByte(profile.GetAutoNumber());
             buffer[3] = (byte)profile.GetNameLength();
             buffer[4] = ByteConverter.BoolToByte(profile.GetSortByName());
             buffer[5] = (byte)profile.GetDisplayWidth();

@@ -43,17 +43,17 @@ namespace App.Options
                 if (model != null)
                 {
                     target = new ModelSettings(model);
-                    target.StatusFlags(data[8]);
-                    target.ModeFlags(data[9]);
-                    target.ControlFlags(data[10]);
-                    target.OptionFlags(data[11]);
+                    target.StatusFlags = data[8];
+                    target.ModeFlags = data[9];
+                    target.ControlFlags = data[10];
+                    target.OptionFlags = data[11];
                     int min = ByteConverter.ReadUInt16(data, 12);
                     int max = ByteConverter.ReadUInt16(data, 14);
-                    target.Ranges(new VoltageRange[]
+                    target.Ranges = new VoltageRange[]
                     {
                     new VoltageRange(min, max)
-                    });
-                    target.FirmwareVersion(new Version((int)data[16], (int)data[17], (int)data[18], (int)data[19]));
+                    };
+                    target.FirmwareVersion = new Version((int)data[16], (int)data[17], (int)data[18], (int)data[19]);
                     result = true;
                 }
                 else
@@ -82,20 +82,20 @@ namespace App.Options
                 if (model != null)
                 {
                     target = new ModelSettings(model);
-                    target.StatusFlags(data[8]);
-                    target.ModeFlags(data[9]);
-                    target.ControlFlags(data[10]);
-                    target.OptionFlags(data[11]);
+                    target.StatusFlags = data[8];
+                    target.ModeFlags = data[9];
+                    target.ControlFlags = data[10];
+                    target.OptionFlags = data[11];
                     int min = ByteConverter.ReadUInt16(data, 12);
                     int max = ByteConverter.ReadUInt16(data, 14);
                     int min2 = ByteConverter.ReadUInt16(data, 16);
                     int max2 = ByteConverter.ReadUInt16(data, 18);
-                    target.Ranges(new VoltageRange[]
+                    target.Ranges = new VoltageRange[]
                     {
                     new VoltageRange(min, max),
                     new VoltageRange(min2, max2)
-                    });
-                    target.FirmwareVersion(new Version((int)data[20], (int)data[21], (int)data[22], (int)data[23]));
+                    };
+                    target.FirmwareVersion = new Version((int)data[20], (int)data[21], (int)data[22], (int)data[23]);
                     result = true;
                 }
                 else
@@ -347,13 +347,13 @@ namespace App.Options
             target.SetDecimals((int)array[0]);
             start++;
             // The interval is stored in units of 5. For example, a byte of 6 gives 30.
-            target.SetInterval((int)(data[start])*5);
+            target.SetSortIndex((int)(data[start])*5);
             start++;
             BitArray = ByteConverter.ReadBitArray(data, start, 1);
             target.SetIsHidden(BitArray[0]);
             // Seven bits hold the start value stored minus one, so 0 gives 1 and 127 gives 128.
             target.SetValueStart(ByteConverter.GetBitsFromArray(BitArray, 1, 7) + 1);
-            Logger.WriteEntry(string.Format("decode voxLvl:{0}", target.GetVoxLevel()));
+            Logger.WriteEntry(string.Format("decode voxLvl:{0}", target.GetValueStart()));
             start++;
             // The end byte is stored minus one in units of 500. For example, 0 gives 500 and 3
             // gives 2000.
@@ -361,7 +361,7 @@ namespace App.Options
             start++;
             // Three bytes after the end value are skipped.
             start += 3;
-            target.SetCodeIndex((int)data[start]);
+            target.SetStepSize((int)data[start]);
             start++;
             target.SetGroupIndex((int)data[start]);
             start++;
@@ -391,32 +391,32 @@ namespace App.Options
             // secondary ranges take 12.
             for (int i = 0; i < 4; i++)
             {
-                target.GetPrimaryChannels()[i].SetStart((int)data[i * 2 + start]);
-                target.GetPrimaryChannels()[i].SetEnd((int)data[i * 2 + start + 1]);
+                target.GetPrimaryChannels()[i].SetRangeStart((int)data[i * 2 + start]);
+                target.GetPrimaryChannels()[i].SetRangeEnd((int)data[i * 2 + start + 1]);
             }
             start += 8;
             for (int i = 0; i < 6; i++)
             {
-                target.GetSecondaryChannels()[i].SetStart((int)data[i * 2 + start]);
-                target.GetSecondaryChannels()[i].SetEnd((int)data[i * 2 + start + 1]);
+                target.GetSecondaryChannels()[i].SetRangeStart((int)data[i * 2 + start]);
+                target.GetSecondaryChannels()[i].SetRangeEnd((int)data[i * 2 + start + 1]);
             }
             start += 12;
             // Each entry takes 6 bytes: severity, one skipped byte, a 16-bit value, direction,
             // then count.
             for (int i = 0; i < 6; i++)
             {
-                target.GetPrimaryEntries()[i].SetSeverity((Severity)((int)data[i * 6 + start]));
-                target.GetPrimaryEntries()[i].SetValue((int)ByteConverter.ReadUInt16(data, i * 6 + start + 2));
-                target.GetPrimaryEntries()[i].SetDirection((Direction)((int)data[i * 6 + start + 4]));
-                target.GetPrimaryEntries()[i].SetCount((int)data[i * 6 + start + 5]);
+                target.GetPrimaryEntries()[i].SetChannelMode((Severity)((int)data[i * 6 + start]));
+                target.GetPrimaryEntries()[i].SetChannelIndex((int)ByteConverter.ReadUInt16(data, i * 6 + start + 2));
+                target.GetPrimaryEntries()[i].SetChannelType((Direction)((int)data[i * 6 + start + 4]));
+                target.GetPrimaryEntries()[i].SetChannelPower((int)data[i * 6 + start + 5]);
             }
             start += 36;
             for (int i = 0; i < 10; i++)
             {
-                target.GetSecondaryEntries()[i].SetSeverity((Severity)((int)data[i * 6 + start]));
-                target.GetSecondaryEntries()[i].SetValue((int)ByteConverter.ReadUInt16(data, i * 6 + start + 2));
-                target.GetSecondaryEntries()[i].SetDirection((Direction)((int)data[i * 6 + start + 4]));
-                target.GetSecondaryEntries()[i].SetCount((int)data[i * 6 + start + 5]);
+                target.GetSecondaryEntries()[i].SetChannelMode((Severity)((int)data[i * 6 + start]));
+                target.GetSecondaryEntries()[i].SetChannelIndex((int)ByteConverter.ReadUInt16(data, i * 6 + start + 2));
+                target.GetSecondaryEntries()[i].SetChannelType((Direction)((int)data[i * 6 + start + 4]));
+                target.GetSecondaryEntries()[i].SetChannelPower((int)data[i * 6 + start + 5]);
             }
             start += 60;
             for (int i = 0; i < 4; i++)
@@ -440,30 +440,30 @@ namespace App.Options
             start++;
             for (int i = 0; i < 3; i++)
             {
-                target.GetPrimaryChannels()[i].SetStart((int)data[i * 2 + start]);
-                target.GetPrimaryChannels()[i].SetEnd((int)data[i * 2 + start + 1]);
+                target.GetPrimaryChannels()[i].SetRangeStart((int)data[i * 2 + start]);
+                target.GetPrimaryChannels()[i].SetRangeEnd((int)data[i * 2 + start + 1]);
             }
             start += 6;
             for (int i = 0; i < 5; i++)
             {
-                target.GetSecondaryChannels()[i].SetStart((int)data[i * 2 + start]);
-                target.GetSecondaryChannels()[i].SetEnd((int)data[i * 2 + start + 1]);
+                target.GetSecondaryChannels()[i].SetRangeStart((int)data[i * 2 + start]);
+                target.GetSecondaryChannels()[i].SetRangeEnd((int)data[i * 2 + start + 1]);
             }
             start += 10;
             for (int i = 0; i < 6; i++)
             {
-                target.GetPrimaryEntries()[i].SetSeverity((Severity)((int)data[i * 6 + start]));
-                target.GetPrimaryEntries()[i].SetValue((int)ByteConverter.ReadUInt16(data, i * 6 + start + 2));
-                target.GetPrimaryEntries()[i].SetDirection((Direction)((int)data[i * 6 + start + 4]));
-                target.GetPrimaryEntries()[i].SetCount((int)data[i * 6 + start + 5]);
+                target.GetPrimaryEntries()[i].SetChannelMode((Severity)((int)data[i * 6 + start]));
+                target.GetPrimaryEntries()[i].SetChannelIndex((int)ByteConverter.ReadUInt16(data, i * 6 + start + 2));
+                target.GetPrimaryEntries()[i].SetChannelType((Direction)((int)data[i * 6 + start + 4]));
+                target.GetPrimaryEntries()[i].SetChannelPower((int)data[i * 6 + start + 5]);
             }
             start += 36;
             for (int i = 0; i < 10; i++)
             {
-                target.GetSecondaryEntries()[i].SetSeverity((Severity)((int)data[i * 6 + start]));
-                target.GetSecondaryEntries()[i].SetValue((int)ByteConverter.ReadUInt16(data, i * 6 + start + 2));
-                target.GetSecondaryEntries()[i].SetDirection((Direction)((int)data[i * 6 + start + 4]));
-                target.GetSecondaryEntries()[i].SetCount((int)data[i * 6 + start + 5]);
+                target.GetSecondaryEntries()[i].SetChannelMode((Severity)((int)data[i * 6 + start]));
+                target.GetSecondaryEntries()[i].SetChannelIndex((int)ByteConverter.ReadUInt16(data, i * 6 + start + 2));
+                target.GetSecondaryEntries()[i].SetChannelType((Direction)((int)data[i * 6 + start + 4]));
+                target.GetSecondaryEntries()[i].SetChannelPower((int)data[i * 6 + start + 5]);
             }
             start += 60;
             for (int i = 0; i < 4; i++)
@@ -575,19 +575,19 @@ namespace App.Options
         internal static bool Decode(byte[] data, FeatureSettings target)
         {
             int start = 0;
-            target.set_IntSetting1((int)data[start]);
+            target.IntSetting1 = (int)data[start];
             start++;
-            target.set_IntSetting3((int)data[start]);
+            target.IntSetting3 = (int)data[start];
             start++;
-            target.set_IntSetting2((int)data[start]);
+            target.IntSetting2 = (int)data[start];
             start++;
             BitArray bitArray = ByteConverter.ReadBitArray(data, start, 2);
             start += 2;
-            target.set_Flag1(bitArray[0]);
-            target.set_IntSetting5(ByteConverter.GetBitsFromArray(bitArray, 1, 2));
-            target.set_IntSetting6(ByteConverter.GetBitsFromArray(bitArray, 3, 2));
-            target.set_Flag78(bitArray[5]);
-            target.set_Flag2(bitArray[8]);
+            target.Flag1 = bitArray[0];
+            target.IntSetting5 = ByteConverter.GetBitsFromArray(bitArray, 1, 2);
+            target.IntSetting6 = ByteConverter.GetBitsFromArray(bitArray, 3, 2);
+            target.Flag78 = bitArray[5];
+            target.Flag2 = bitArray[8];
             byte[] array = new byte[6];
             Buffer.BlockCopy(data, start, array, 0, 6);
             start += 6;
@@ -595,11 +595,11 @@ namespace App.Options
             // characters.
             if (array[0] + array[1] + array[2] + array[3] + array[4] + array[5] == 0)
             {
-                target.set_TextSetting(null);
+                target.TextSetting = null;
             }
             else
             {
-                target.set_TextSetting(Encoding.ASCII.GetString(array));
+                target.TextSetting = Encoding.ASCII.GetString(array);
             }
             // The second 6-byte field is copied but never assigned to target. It is read only to
             // advance the offset.
@@ -607,112 +607,112 @@ namespace App.Options
             start += 6;
             bitArray = ByteConverter.ReadBitArray(data, start, 3);
             start += 3;
-            target.set_Flag3(bitArray[0]);
-            target.set_Flag4(bitArray[1]);
-            target.set_Flag5(bitArray[2]);
-            target.set_Flag24(bitArray[3]);
-            target.set_Flag10(bitArray[4]);
-            target.set_Flag23(bitArray[8]);
-            target.set_Flag12(bitArray[9]);
-            target.set_Flag6(bitArray[10]);
-            target.set_Flag13(bitArray[11]);
-            target.set_Flag7(bitArray[13]);
-            target.set_Flag25(bitArray[14]);
-            target.set_Flag28(bitArray[15]);
-            target.set_Flag27(bitArray[16]);
-            target.set_Flag26(bitArray[17]);
+            target.Flag3 = bitArray[0];
+            target.Flag4 = bitArray[1];
+            target.Flag5 = bitArray[2];
+            target.Flag24 = bitArray[3];
+            target.Flag10 = bitArray[4];
+            target.Flag23 = bitArray[8];
+            target.Flag12 = bitArray[9];
+            target.Flag6 = bitArray[10];
+            target.Flag13 = bitArray[11];
+            target.Flag7 = bitArray[13];
+            target.Flag25 = bitArray[14];
+            target.Flag28 = bitArray[15];
+            target.Flag27 = bitArray[16];
+            target.Flag26 = bitArray[17];
             bitArray = ByteConverter.ReadBitArray(data, start, 1);
             start++;
-            target.set_Flag16(bitArray[0]);
-            target.set_Flag17(bitArray[1]);
-            target.set_Flag18(bitArray[2]);
-            target.set_Flag19(bitArray[3]);
+            target.Flag16 = bitArray[0];
+            target.Flag17 = bitArray[1];
+            target.Flag18 = bitArray[2];
+            target.Flag19 = bitArray[3];
             // This byte is skipped.
             start++;
             bitArray = ByteConverter.ReadBitArray(data, start, 1);
             start++;
-            target.set_Flag38(bitArray[0]);
+            target.Flag38 = bitArray[0];
             bitArray = ByteConverter.ReadBitArray(data, start, 1);
             start++;
-            target.set_Flag29(bitArray[0]);
-            target.set_Flag30(bitArray[1]);
-            target.set_Flag31(bitArray[2]);
+            target.Flag29 = bitArray[0];
+            target.Flag30 = bitArray[1];
+            target.Flag31 = bitArray[2];
             bitArray = ByteConverter.ReadBitArray(data, start, 1);
             start++;
-            target.set_Flag39(bitArray[0]);
-            target.set_Flag40(bitArray[1]);
-            target.set_Flag41(bitArray[2]);
-            target.set_Flag42(bitArray[3]);
-            target.set_Flag43(bitArray[4]);
+            target.Flag39 = bitArray[0];
+            target.Flag40 = bitArray[1];
+            target.Flag41 = bitArray[2];
+            target.Flag42 = bitArray[3];
+            target.Flag43 = bitArray[4];
             bitArray = ByteConverter.ReadBitArray(data, start, 2);
             start += 2;
-            target.set_Flag44(bitArray[0]);
-            target.set_Flag45(bitArray[1]);
-            target.set_Flag46(bitArray[2]);
-            target.set_Flag47(bitArray[3]);
-            target.set_Flag48(bitArray[4]);
-            target.set_Flag49(bitArray[5]);
-            target.set_Flag51(bitArray[8]);
-            target.set_Flag52(bitArray[9]);
-            target.set_Flag53(bitArray[10]);
-            target.set_Flag54(bitArray[11]);
+            target.Flag44 = bitArray[0];
+            target.Flag45 = bitArray[1];
+            target.Flag46 = bitArray[2];
+            target.Flag47 = bitArray[3];
+            target.Flag48 = bitArray[4];
+            target.Flag49 = bitArray[5];
+            target.Flag51 = bitArray[8];
+            target.Flag52 = bitArray[9];
+            target.Flag53 = bitArray[10];
+            target.Flag54 = bitArray[11];
             bitArray = ByteConverter.ReadBitArray(data, start, 1);
             start++;
-            target.set_Flag65(bitArray[0]);
-            target.set_Flag66(bitArray[1]);
-            target.set_Flag67(bitArray[2]);
-            target.set_Flag68(bitArray[3]);
-            target.set_Flag69(bitArray[4]);
+            target.Flag65 = bitArray[0];
+            target.Flag66 = bitArray[1];
+            target.Flag67 = bitArray[2];
+            target.Flag68 = bitArray[3];
+            target.Flag69 = bitArray[4];
             bitArray = ByteConverter.ReadBitArray(data, start, 3);
             start += 3;
-            target.set_Flag55(bitArray[0]);
-            target.set_Flag56(bitArray[8]);
-            target.set_Flag57(bitArray[9]);
-            target.set_Flag58(bitArray[10]);
-            target.set_Flag59(bitArray[11]);
-            target.set_Flag60(bitArray[16]);
-            target.set_Flag61(bitArray[17]);
-            target.set_Flag62(bitArray[18]);
-            target.set_Flag63(bitArray[19]);
+            target.Flag55 = bitArray[0];
+            target.Flag56 = bitArray[8];
+            target.Flag57 = bitArray[9];
+            target.Flag58 = bitArray[10];
+            target.Flag59 = bitArray[11];
+            target.Flag60 = bitArray[16];
+            target.Flag61 = bitArray[17];
+            target.Flag62 = bitArray[18];
+            target.Flag63 = bitArray[19];
             bitArray = ByteConverter.ReadBitArray(data, start, 1);
             start++;
-            target.set_Flag64(bitArray[0]);
+            target.Flag64 = bitArray[0];
             bitArray = ByteConverter.ReadBitArray(data, start, 4);
             start += 4;
-            target.set_Flag70(bitArray[0]);
-            target.set_Flag71(bitArray[1]);
-            target.set_Flag73(bitArray[2]);
-            target.set_Flag74(bitArray[3]);
-            target.set_Flag83(bitArray[4]);
-            target.set_Flag76(bitArray[5]);
-            target.set_Flag77(bitArray[6]);
-            target.set_Flag85(bitArray[7]);
-            target.set_Flag81(bitArray[8]);
-            target.set_Flag82(bitArray[9]);
-            target.set_Flag105(bitArray[10]);
-            target.set_Flag90(bitArray[11]);
-            target.set_Flag86(bitArray[12]);
-            target.set_Flag89(bitArray[13]);
-            target.set_Flag106(bitArray[14]);
-            target.set_Flag107(bitArray[15]);
-            target.set_Flag108(bitArray[17]);
-            target.set_Flag72(bitArray[24]);
+            target.Flag70 = bitArray[0];
+            target.Flag71 = bitArray[1];
+            target.Flag73 = bitArray[2];
+            target.Flag74 = bitArray[3];
+            target.Flag83 = bitArray[4];
+            target.Flag76 = bitArray[5];
+            target.Flag77 = bitArray[6];
+            target.Flag85 = bitArray[7];
+            target.Flag81 = bitArray[8];
+            target.Flag82 = bitArray[9];
+            target.Flag105 = bitArray[10];
+            target.Flag90 = bitArray[11];
+            target.Flag86 = bitArray[12];
+            target.Flag89 = bitArray[13];
+            target.Flag106 = bitArray[14];
+            target.Flag107 = bitArray[15];
+            target.Flag108 = bitArray[17];
+            target.Flag72 = bitArray[24];
             bitArray = ByteConverter.ReadBitArray(data, start, 4);
             start += 4;
-            target.set_Flag92(bitArray[0]);
-            target.set_Flag75(bitArray[2]);
-            target.set_Flag93(bitArray[3]);
-            target.set_Flag94(bitArray[4]);
-            target.set_Flag96(bitArray[5]);
-            target.set_Flag95(bitArray[6]);
-            target.set_Flag84(bitArray[8]);
-            target.set_Flag99(bitArray[9]);
-            target.set_Flag101(bitArray[16]);
-            target.set_Flag102(bitArray[17]);
-            target.set_Flag100(bitArray[19]);
-            target.set_Flag104(bitArray[20]);
-            target.set_Flag109(bitArray[21]);
-            target.set_Flag110(bitArray[27]);
+            target.Flag92 = bitArray[0];
+            target.Flag75 = bitArray[2];
+            target.Flag93 = bitArray[3];
+            target.Flag94 = bitArray[4];
+            target.Flag96 = bitArray[5];
+            target.Flag95 = bitArray[6];
+            target.Flag84 = bitArray[8];
+            target.Flag99 = bitArray[9];
+            target.Flag101 = bitArray[16];
+            target.Flag102 = bitArray[17];
+            target.Flag100 = bitArray[19];
+            target.Flag104 = bitArray[20];
+            target.Flag109 = bitArray[21];
+            target.Flag110 = bitArray[27];
             return true;
         }
         internal static bool Decode(byte[] data, ChannelProfile target)
@@ -912,9 +912,9 @@ namespace App.Options
                         channel = new ChannelConfig();
                         channel.Priority(number);
                         channel.MinLevel(i + 1);
-                        zone.Channels().Add(channel);
+                        zone.Channels().AddChannel(channel);
                     }
-                    else if (!zone.Channels().TryAdd(number))
+                    else if (zone.Channels().HasNumber(number))
                     {
                         return false;
                     }
@@ -1014,7 +1014,7 @@ namespace App.Options
                 start += size;
             }
             // Duration is stored in units of 15. For example, a byte of 4 gives 60.
-            channel.Duration((int)(data[start])*(int)15);
+            channel.Timeout((int)(data[start])*(int)15);
             start++;
             channel.Retries((int)data[start]);
             start++;
@@ -1023,11 +1023,11 @@ namespace App.Options
             {
                 if (zone.Number() == groupID)
                 {
-                    ChannelConfig existing = zone.Channels().Find(allIndex);
+                    ChannelConfig existing = zone.Channels().FindByNumber(allIndex);
                     // Find is assumed to succeed. If the zone lacks this channel, existing is null
                     // and the call throws.
                     channel.MinLevel(existing.MinLevel());
-                    zone.Channels().Replace(existing, channel);
+                    zone.Channels().ReplaceChannel(existing, channel);
                     break;
                 }
             }
@@ -1043,11 +1043,11 @@ namespace App.Options
             start++;
             BitArray bitArray = ByteConverter.ReadBitArray(data, start, 1);
             start++;
-            target.Mode(ByteConverter.GetBitsFromArray(bitArray, 0, 2));
+            target.Score(ByteConverter.GetBitsFromArray(bitArray, 0, 2));
             target.Weight(ByteConverter.GetBitsFromArray(bitArray, 2, 2));
             target.IsTriggered(bitArray[4]);
             target.Index(ByteConverter.GetBitsFromArray(bitArray, 5, 2));
-            target.IsMarked(bitArray[7]);
+            target.IsArmed(bitArray[7]);
             bitArray = ByteConverter.ReadBitArray(data, start, 1);
             start++;
             target.Rank(ByteConverter.GetBitsFromArray(bitArray, 0, 2));
@@ -1064,11 +1064,11 @@ namespace App.Options
             start++;
             bitArray = ByteConverter.ReadBitArray(data, start, 1);
             start++;
-            target.IsFlagged(bitArray[2]);
+            target.IsStriped(bitArray[2]);
             bitArray = ByteConverter.ReadBitArray(data, start, 1);
             start++;
-            target.IsPinned(bitArray[0]);
-            target.Ratio(ByteConverter.GetBitsFromArray(bitArray, 2, 3));
+            target.IsBordered(bitArray[0]);
+            target.Opacity(ByteConverter.GetBitsFromArray(bitArray, 2, 3));
             target.IsShadowed(bitArray[5]);
             target.IsGlowing(bitArray[6]);
             target.IsBlinking(bitArray[7]);
@@ -1095,7 +1095,7 @@ namespace App.Options
             target.IsQueued(bitArray[0]);
             target.Tier(ByteConverter.GetBitsFromArray(bitArray, 1, 2));
             target.Capacity(ByteConverter.GetBitsFromArray(bitArray, 3, 2));
-            target.Phase(ByteConverter.GetBitsFromArray(bitArray, 5, 2));
+            target.Bucket(ByteConverter.GetBitsFromArray(bitArray, 5, 2));
             start += 2;
             target.Title(CallCodeRules.DecodeCode(data, start));
             start += 2;
@@ -1265,44 +1265,44 @@ namespace App.Options
         /// </summary>
         internal static bool DecodeAlt(byte[] data, FeatureSettings target)
         {
-            target.set_IntSetting1((int)data[0]);
+            target.IntSetting1 = (int)data[0];
             BitArray bitArray = ByteConverter.ReadBitArray(data, 1, 5);
-            target.set_Flag44(bitArray[0]);
-            target.set_Flag7(bitArray[1]);
-            target.set_Flag24(bitArray[3]);
-            target.set_Flag25(bitArray[4]);
-            target.set_Flag28(bitArray[5]);
-            target.set_Flag27(bitArray[6]);
-            target.set_Flag26(bitArray[7]);
-            target.set_Flag30(bitArray[8]);
-            target.set_Flag31(bitArray[9]);
-            target.set_Flag66(bitArray[10]);
-            target.set_Flag67(bitArray[11]);
-            target.set_Flag68(bitArray[12]);
-            target.set_Flag73(bitArray[13]);
-            target.set_Flag74(bitArray[14]);
-            target.set_Flag75(bitArray[15]);
-            target.set_Flag76(bitArray[16]);
-            target.set_Flag81(bitArray[17]);
-            target.set_Flag82(bitArray[18]);
-            target.set_Flag83(bitArray[19]);
-            target.set_Flag84(bitArray[20]);
-            target.set_Flag89(bitArray[21]);
-            target.set_Flag85(bitArray[22]);
-            target.set_Flag86(bitArray[23]);
-            target.set_Flag92(bitArray[24]);
-            target.set_Flag93(bitArray[25]);
-            target.set_Flag94(bitArray[26]);
-            target.set_Flag95(bitArray[27]);
-            target.set_Flag96(bitArray[28]);
-            target.set_Flag98(bitArray[29]);
-            target.set_Flag97(bitArray[30]);
-            target.set_Flag100(bitArray[31]);
-            target.set_Flag101(bitArray[32]);
-            target.set_Flag102(bitArray[33]);
-            target.set_Flag103(bitArray[34]);
-            target.set_Flag104(bitArray[35]);
-            target.set_Flag105(bitArray[36]);
+            target.Flag44 = bitArray[0];
+            target.Flag7 = bitArray[1];
+            target.Flag24 = bitArray[3];
+            target.Flag25 = bitArray[4];
+            target.Flag28 = bitArray[5];
+            target.Flag27 = bitArray[6];
+            target.Flag26 = bitArray[7];
+            target.Flag30 = bitArray[8];
+            target.Flag31 = bitArray[9];
+            target.Flag66 = bitArray[10];
+            target.Flag67 = bitArray[11];
+            target.Flag68 = bitArray[12];
+            target.Flag73 = bitArray[13];
+            target.Flag74 = bitArray[14];
+            target.Flag75 = bitArray[15];
+            target.Flag76 = bitArray[16];
+            target.Flag81 = bitArray[17];
+            target.Flag82 = bitArray[18];
+            target.Flag83 = bitArray[19];
+            target.Flag84 = bitArray[20];
+            target.Flag89 = bitArray[21];
+            target.Flag85 = bitArray[22];
+            target.Flag86 = bitArray[23];
+            target.Flag92 = bitArray[24];
+            target.Flag93 = bitArray[25];
+            target.Flag94 = bitArray[26];
+            target.Flag95 = bitArray[27];
+            target.Flag96 = bitArray[28];
+            target.Flag98 = bitArray[29];
+            target.Flag97 = bitArray[30];
+            target.Flag100 = bitArray[31];
+            target.Flag101 = bitArray[32];
+            target.Flag102 = bitArray[33];
+            target.Flag103 = bitArray[34];
+            target.Flag104 = bitArray[35];
+            target.Flag105 = bitArray[36];
             return true;
         }
         /// <summary>
@@ -1323,7 +1323,7 @@ namespace App.Options
             target.SetRetryCount((int)data[9]);
             target.SetRetryDelay((int)data[10]);
             BitArray bitArray = ByteConverter.ReadBitArray(data, 11, 1);
-            target.SetAlertLevel(ByteConverter.GetBitsFromArray(bitArray, 0, 4));
+            target.SetScanLimit(ByteConverter.GetBitsFromArray(bitArray, 0, 4));
             target.SetPollInterval(ByteConverter.GetBitsFromArray(bitArray, 4, 2));
             target.SetBufferDepth(ByteConverter.GetBitsFromArray(bitArray, 6, 2));
             return true;
@@ -1372,9 +1372,9 @@ namespace App.Options
                         channel.Priority(number);
                         // MinLevel is 1-based. Slot 0 of the mask gives level 1.
                         channel.MinLevel(i + 1);
-                        zone.Channels().Add(channel);
+                        zone.Channels().AddChannel(channel);
                     }
-                    else if (!zone.Channels().TryAdd(number))
+                    else if (zone.Channels().HasNumber(number))
                     {
                         // A duplicate channel in the zone makes the whole record fail. Channels
                         // added earlier in the loop stay in the zone.

@@ -3,8 +3,8 @@ using System.Text;
 
 namespace App.Options
 {
-    enum Compression { None, Fast, Best }
-    enum Anchor { TopEdge = 0, BottomEdge = 1, LeftEdge = 2, RightEdge = 3 }
+    enum Compression { None, Fast, Best, Basic = 0, Enhanced = 1, Advanced = 2, Arc4 = Enhanced, Aes = Advanced }
+    enum Anchor { TopEdge = 0, BottomEdge = 1, LeftEdge = 2, RightEdge = 3, SingleReCall = 0, GroupReCall = 1, AllCall = 2, Whisper = 3, Digital = SingleReCall, Analog = GroupReCall, DigitalAnalog = AllCall, AnalogDigital = Whisper, digital = Digital, analog = Analog, Default = Digital, Start = Digital }
 
     /// <summary>
     /// Turns each parsed catalog entry into an EntryBuilder on the shared HeaderReader. The first

@@ -260,7 +260,7 @@ namespace RENDARENProject.BaseClass.Datas
         public int CompareTo(object obj)
         {
             // Rows of different channel types are ordered by channel type. Within one type, names
-            // are split by NameParser.bbk and ordered by the matched part. When the matched parts
+            // are split by NameParser.IsStartWithDigit and ordered by the matched part. When the matched parts
             // are equal, the prefix is parsed as an integer, which throws if it is not numeric. A
             // non-Address argument sorts before this one.
             Address cpareto = obj as Address;
@@ -270,9 +270,9 @@ namespace RENDARENProject.BaseClass.Datas
                 {
                     string strmatchThis;
                     string strthisprefix;
-                    strthisprefix = NameParser.bbk(this.Name, out strmatchThis);
+                    strthisprefix = NameParser.IsStartWithDigit(this.Name, out strmatchThis);
                     string strprefixth, strmatchth;
-                    strprefixth = NameParser.bbk(cpareto.Name, out strmatchth);
+                    strprefixth = NameParser.IsStartWithDigit(cpareto.Name, out strmatchth);
                     if (strmatchThis == strmatchth)
                     {
                         int ithorder = Convert.ToInt32(strthisprefix);

@@ -92,6 +92,13 @@ namespace Microsoft.Office.Interop.Excel
         }
 	}
     /// <summary>
+    /// The workbook as Workbooks.Open returns it: the _Workbook members under the coclass's name.
+    /// </summary>
+    [ComImport, Guid("000208DA-0000-0000-C000-000000000046"), TypeIdentifier]
+    public interface Workbook : _Workbook
+    {
+    }
+    /// <summary>
     /// DefaultMember names the indexer so late-bound access to Workbooks keeps working.
     /// </summary>
     [TypeIdentifier, ComImport, DefaultMember("_Default"), Guid("000208DB-0000-0000-C000-000000000046")]
