@@ -508,7 +508,8 @@ namespace App
                 fs.Seek(_firmwareOffset, SeekOrigin.Begin);
                 _readOffset = 0;
                 _evenOutPut.Invoke("write file");
-                _usbUpdateWorker.RunWorkerAsync();
+                // Started on the UI thread, so that ProgressChanged sets the progress bar there.
+                this.Invoke(new MethodInvoker(_usbUpdateWorker.RunWorkerAsync));
                 return true;
             }
             catch (Exception ex)
