@@ -75,8 +75,8 @@ namespace App
         }
 
         /// <summary>
-        /// The session's update notification: the open page validates, so that it saves what is
-        /// on screen.
+        /// The session's update notification: the focus leaves the open page, so that the box
+        /// being edited and then the page validate and the page saves what is on screen.
         /// </summary>
         private void CommitPage()
         {
@@ -87,6 +87,7 @@ namespace App
             }
             if (IsHandleCreated)
             {
+                tree.Focus();
                 ValidateChildren();
             }
         }
@@ -113,7 +114,7 @@ namespace App
             AddSection(1283, "menu", () => new MenuSettingsPage(ref step));
             AddSection(1025, "attach", () => new AttachSettingsPage(ref step));
             AddSection(2598, "alerts", () => new AlertConfigPage(ref step));
-            if (context.GetTraceSet().IsAccessAllowed())
+            if (context.GetSweepResult().ConferenceFlags().IsEnabled())
             {
                 AddSection(1310, "gps", () => new GpsSettingsPage(ref step));
             }
@@ -136,7 +137,7 @@ namespace App
                 AddItem(groups, item.Name, "group", () => new GroupListPage(ref step), page => ((GroupListPage)page).Group = item);
             }
             AddSection(1293, "scan", () => new ScanSettingsPage(ref step));
-            if (context.GetNoteSetAlt().IsAccessAllowed())
+            if (context.GetSweepResult().TransferFlags().IsEnabled())
             {
                 TreeNode roam = AddSection(1328, "roam", () => new RoamListPanel(ref step));
                 foreach (RoamChannel channel in session.GetPattern().ToList())
@@ -156,7 +157,7 @@ namespace App
             foreach (EncryptDataList keys in new EncryptDataList[] { session.GetLowerLimit(), session.GetUpperLimit(), session.GetMarginLimit() })
             {
                 EncryptDataList item = keys;
-                AddItem(encrypt, KeyListName(item), "keys", () => new EncryptKeyPanel(ref step), page =>
+                AddItem(encrypt, KeyListName(item), "keylist", () => new EncryptKeyPanel(ref step), page =>
                 {
                     ((EncryptKeyPanel)page).KeyStore = step.GetSession().GetGauge();
                     ((EncryptKeyPanel)page).DataStore = item;

@@ -316,7 +316,7 @@ namespace App
 					array = Packet.Build(Opcode.Zone, fields.NameLength(), array);
 					array = Packet.Frame(Markers.FrameByte(), array);
 					list.AddRange(array);
-					if (step.GetContext().GetTraceSet().IsAccessAllowed())
+					if (step.GetContext().GetSweepResult().ConferenceFlags().IsEnabled())
 					{
 						array = FrameEncoder.EncodeGpsPacket(fields.Index(), step.GetSession().GetScale());
 						array = Packet.Build(Opcode.Gps, fields.Index(), array);
@@ -385,7 +385,7 @@ namespace App
 						array = Packet.Frame(Markers.FrameByte(), array);
 						list.AddRange(array);
 					}
-					if (step.GetContext().GetNoteSetAlt().IsAccessAllowed())
+					if (step.GetContext().GetSweepResult().TransferFlags().IsEnabled())
 					{
 						foreach (RoamChannel value8 in step.GetSession().GetPattern().ToList())
 						{
