@@ -110,6 +110,12 @@ namespace App
                     return RecordDecoder.Decode(version, data, session.GetBuffer(), session.GetProfile().Model.UsesSplitRanges);
                 case Opcode.ScanList:
                     return RecordDecoder.Decode(version, data, session.GetCursor());
+                case Opcode.Features:
+                    return RecordDecoder.Decode(version, data, session.GetFilter());
+                case Opcode.TimeZone:
+                    return RecordDecoder.Decode(version, data, session.GetTrace());
+                case Opcode.Beacon:
+                    return RecordDecoder.Decode(version, data, session.GetMask());
                 case Opcode.RoamChannel:
                     return RecordDecoder.Decode(version, data, session.GetPattern());
             }

@@ -385,6 +385,18 @@ namespace App
 						array = Packet.Frame(Markers.FrameByte(), array);
 						list.AddRange(array);
 					}
+					array = FrameEncoder.EncodeContactPacket(fields.ReservedFieldB(), step.GetSession().GetFilter());
+					array = Packet.Build(Opcode.Features, fields.ReservedFieldB(), array);
+					array = Packet.Frame(Markers.FrameByte(), array);
+					list.AddRange(array);
+					array = FrameEncoder.EncodeTimeZonePacket(fields.Priority(), step.GetSession().GetTrace());
+					array = Packet.Build(Opcode.TimeZone, fields.Priority(), array);
+					array = Packet.Frame(Markers.FrameByte(), array);
+					list.AddRange(array);
+					array = FrameEncoder.EncodeBeaconPacket(fields.Timeslot(), step.GetSession().GetMask());
+					array = Packet.Build(Opcode.Beacon, fields.Timeslot(), array);
+					array = Packet.Frame(Markers.FrameByte(), array);
+					list.AddRange(array);
 					if (step.GetContext().GetSweepResult().TransferFlags().IsEnabled())
 					{
 						foreach (RoamChannel value8 in step.GetSession().GetPattern().ToList())
