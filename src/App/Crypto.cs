@@ -70,9 +70,14 @@ namespace App
             switch ((Opcode)frame[4])
             {
                 case Opcode.Label:
+                    // An all-zero record is a configuration that had no display code: the one the
+                    // session holds stays.
                     byte[] label = new byte[16];
                     Array.Copy(data, label, label.Length);
-                    session.GetProfile().Label = ByteConverter.BytesToHexString(label);
+                    if (Array.Exists(label, b => b != 0))
+                    {
+                        session.GetProfile().Label = ByteConverter.BytesToHexString(label);
+                    }
                     return version == 0;
                 case Opcode.Settings:
                     return RecordDecoder.Decode(version, data, session.GetHeader());

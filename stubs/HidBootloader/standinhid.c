@@ -3,8 +3,9 @@
  * user32.dll) that App.NativeMethods and App.ConsoleHelper import, and for the radio's HID
  * bootloader (VID_A5A5&PID_5A5A) that UsbUpdateControl updates. Mono loads it through the
  * <dllmap> lines of src/App.config. The device is present only when the environment variable
- * STANDIN_HID names an existing folder; the image it receives is written there (firmware.bin),
- * with one line per step in bootloader.log.
+ * STANDIN_HID names an existing folder. The data bytes of a write, as many as the write command
+ * announces, are written there as firmware.bin; bootloader.log gets one line per step. A step
+ * (flash-size, version, erase, write, data) named in the file "refuse" there is refused.
  *
  * Mono's FileStream accepts only handles that Mono opened itself, so CreateFile has Mono open
  * /dev/null (System.IO.MonoIO.Open, through the runtime's embedding API) and puts one end of a
@@ -12,12 +13,11 @@
  *
  * Reports, host to device (60 bytes): [0] 1 command / 2 data, [2] command, [4] index, [5] flag,
  * [7] word count, [8..] words (little-endian); data reports carry [2] byte count, bytes from [4].
- * Device to host (InputLength bytes): [0] 1, [2] command, [4] kind (0xA7 read, 0xA0 done),
+ * Device to host (32 bytes): [0] 1, [2] command, [4] kind (0xA7 read, 0xA0 done),
  * [7] word count + 1, [8..11] status (0 = ok), [12..] words.
  */
 #define _GNU_SOURCE
 #include <dlfcn.h>
-#include <errno.h>
 #include <pthread.h>
 #include <stdarg.h>
 #include <stdint.h>
@@ -106,7 +106,7 @@ static void log_step(const char *fmt, ...)
 	fclose(f);
 }
 
-/* A step named in the file "refuse" in the folder is answered with status 1 instead of 0. */
+/* A refused step is answered with status 1 instead of 0. */
 static int refused(const char *step)
 {
 	const char *dir = device_folder();
@@ -231,17 +231,21 @@ static intptr_t mono_open_dev_null(void)
 	fn_ptr get_corlib = (fn_ptr)dlsym(RTLD_DEFAULT, "mono_get_corlib");
 	fn_ptr desc_new = (fn_ptr)dlsym(RTLD_DEFAULT, "mono_method_desc_new");
 	fn_ptr desc_search = (fn_ptr)dlsym(RTLD_DEFAULT, "mono_method_desc_search_in_image");
+	fn_ptr desc_free = (fn_ptr)dlsym(RTLD_DEFAULT, "mono_method_desc_free");
 	fn_ptr string_new = (fn_ptr)dlsym(RTLD_DEFAULT, "mono_string_new");
 	fn_ptr runtime_invoke = (fn_ptr)dlsym(RTLD_DEFAULT, "mono_runtime_invoke");
 	fn_ptr object_unbox = (fn_ptr)dlsym(RTLD_DEFAULT, "mono_object_unbox");
 	void *desc, *method, *result, *args[6];
 	int32_t mode = 3, access = 3, share = 3, options = 0, error = 0;
 
-	if (!domain_get || !get_corlib || !desc_new || !desc_search || !string_new || !runtime_invoke || !object_unbox)
+	if (!domain_get || !get_corlib || !desc_new || !desc_search || !desc_free || !string_new || !runtime_invoke
+	    || !object_unbox)
 		return -1;
 	desc = desc_new("System.IO.MonoIO:Open(string,System.IO.FileMode,System.IO.FileAccess,"
 			"System.IO.FileShare,System.IO.FileOptions,System.IO.MonoIOError&)", 1);
 	method = desc ? desc_search(desc, get_corlib()) : NULL;
+	if (desc)
+		desc_free(desc);
 	if (method == NULL)
 		return -1;
 	args[0] = string_new(domain_get(), "/dev/null");
@@ -269,10 +273,8 @@ EXPORT void *SetupDiGetClassDevs(const uint8_t *guid, uint32_t enumerator, void 
 EXPORT int32_t SetupDiEnumDeviceInterfaces(void *set, void *info, const uint8_t *guid, uint32_t index,
 					   DeviceInterfaceData *data)
 {
-	if (index != 0 || device_folder() == NULL || memcmp(guid, HidGuid, 16) != 0) {
-		errno = ENOENT;
+	if (index != 0 || device_folder() == NULL || memcmp(guid, HidGuid, 16) != 0)
 		return 0;
-	}
 	memcpy(data->InterfaceClassGuid, HidGuid, 16);
 	data->Flags = 1;
 	return 1;
@@ -284,10 +286,8 @@ EXPORT int32_t SetupDiGetDeviceInterfaceDetail(void *set, DeviceInterfaceData *d
 	int32_t size = 4 + (int32_t)sizeof DevicePath;
 	if (required != NULL)
 		*required = size;
-	if (detail == NULL || detail_size < size) {
-		errno = ENOBUFS;
+	if (detail == NULL || detail_size < size)
 		return 0;
-	}
 	memcpy(detail + 4, DevicePath, sizeof DevicePath);
 	return 1;
 }
@@ -304,10 +304,8 @@ EXPORT intptr_t CreateFile(const char *name, uint32_t access, uint32_t share, ui
 	intptr_t handle;
 	pthread_t thread;
 
-	if (name == NULL || device_folder() == NULL || strcasecmp(name, DevicePath) != 0) {
-		errno = ENOENT;
+	if (name == NULL || device_folder() == NULL || strcasecmp(name, DevicePath) != 0)
 		return -1;
-	}
 	if (socketpair(AF_UNIX, SOCK_SEQPACKET, 0, sv) != 0)
 		return -1;
 	handle = mono_open_dev_null();

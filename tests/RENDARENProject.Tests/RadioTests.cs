@@ -86,6 +86,7 @@ namespace RENDARENProject.Tests
             {
                 MeasurementStep written = CodecTests.NewStep(ModelRegistry.FindByName(code), true);
                 written.GetSession().GetHeader().SetLeftWidth(100);
+                written.GetSession().GetProfile().Label = "00112233445566778899AABBCCDDEEFF";
                 foreach (Zone zone in written.GetSession().GetBuffer())
                 {
                     zone.Name("Site");
@@ -105,6 +106,7 @@ namespace RENDARENProject.Tests
                 Assert.True(Run(read));
                 MeasurementStep received = (MeasurementStep)typeof(OperationDialog).GetField("receivedStep", Private).GetValue(read);
                 Assert.Equal(new Version(1, 2, 3, 4), received.GetSession().GetProfile().FirmwareVersion);
+                Assert.Equal("00112233445566778899AABBCCDDEEFF", received.GetSession().GetProfile().Label);
                 Assert.Equal(records, DocumentManager.SerializeDocument(received));
             }
         }
