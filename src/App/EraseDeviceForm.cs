@@ -168,8 +168,8 @@ namespace App
 		}
 
 		/// <summary>
-		/// Only a done erase is told here, with the text the import uses for done (5641); every
-		/// failure was told in WorkerDoWork, a refused erase with the write's failure text (5633).
+		/// Only a done erase is told here, with the program's first message (done); every failure
+		/// was told in WorkerDoWork, a refused erase with the write's failure text (5633).
 		/// </summary>
 		private void WorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
@@ -180,7 +180,7 @@ namespace App
 			progressBar1.Style = ProgressBarStyle.Blocks;
 
 			if ((bool)e.Result) {
-				MessageHelper.ShowMessage(this, Localization.Translate(5641));
+				MessageHelper.ShowMessage(this, Localization.Translate(MessageHelper.MessageCode5632));
 			}
 		}
 
