@@ -5,9 +5,10 @@ set -uo pipefail
 cd "$(dirname "$0")/.."
 bash stubs/HidBootloader/build.sh || exit 1
 dotnet build tests/RENDARENProject.Tests/RENDARENProject.Tests.csproj -c Release -nologo -v q || exit 1
-runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+packages=$(dotnet nuget locals global-packages -l | sed "s/^global-packages: //")
+runner="${packages%/}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 log=$(mktemp)
-MONO_IOMAP=all xvfb-run -a mono "$runner" tests/RENDARENProject.Tests/bin/Release/net48/RENDARENProject.Tests.dll -noshadow -noappdomain -parallel none 2>&1 | tee "$log"
+MONO_IOMAP=all timeout 1200 xvfb-run -a mono "$runner" tests/RENDARENProject.Tests/bin/Release/net48/RENDARENProject.Tests.dll -noshadow -noappdomain -parallel none 2>&1 | tee "$log"
 summary=$(grep -oE "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+" "$log" | tail -1)
 rm -f "$log"
 if [ -z "$summary" ]; then

@@ -152,6 +152,7 @@ namespace App.Options
                         pEncryptData.KeyID = nID + 1;
 
                         pEncryptData.Name = nName;
+                        pEncryptData.Owner = this;
                         this.InnerList.Add(pEncryptData);
                         return true;
                     }
