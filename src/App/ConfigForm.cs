@@ -23,14 +23,15 @@ namespace App
         private TreeView tree;
 
         /// <summary>
-        /// What a node shows: the key of its page, how to make the page, and the item to set on
-        /// it once it is shown.
+        /// What a node shows: the key of its page, how to make the page, what to set on it once it
+        /// is shown, and the zone or channel it stands for, if any.
         /// </summary>
         private class PageNode
         {
             public string Key;
             public Func<Control> Create;
             public Action<Control> Bind;
+            public object Item;
         }
 
         /// <summary>
@@ -180,7 +181,7 @@ namespace App
         private void AddZoneNode(TreeNode zones, Zone zone)
         {
             TreeNode node = AddItem(zones, zone.Name(), "zone", CreateZonePage, page => ((ChannelPanel)page).Zone = zone);
-            node.Tag = new object[] { node.Tag, zone };
+            ((PageNode)node.Tag).Item = zone;
             foreach (ChannelConfig channel in zone.Channels())
             {
                 AddChannelNode(node, channel);
@@ -210,7 +211,7 @@ namespace App
         {
             Anchor kind = channel.Kind();
             TreeNode node = AddItem(zoneNode, channel.Label(), "channel" + kind, () => CreateChannelPage(kind), page => ((ChannelPage)page).ChannelData = channel);
-            node.Tag = new object[] { node.Tag, channel };
+            ((PageNode)node.Tag).Item = channel;
         }
 
         private Control CreateChannelPage(Anchor kind)
@@ -277,18 +278,11 @@ namespace App
             return node;
         }
 
-        private static PageNode PageOf(TreeNode node)
-        {
-            object[] pair = node.Tag as object[];
-            return (PageNode)(pair != null ? pair[0] : node.Tag);
-        }
-
         private static TreeNode FindNode(TreeNodeCollection nodes, object item)
         {
             foreach (TreeNode node in nodes)
             {
-                object[] pair = node.Tag as object[];
-                if (pair != null && pair[1] == item)
+                if (((PageNode)node.Tag).Item == item)
                 {
                     return node;
                 }
@@ -344,7 +338,7 @@ namespace App
         /// </summary>
         private void Tree_AfterSelect(object sender, TreeViewEventArgs e)
         {
-            PageNode node = PageOf(e.Node);
+            PageNode node = (PageNode)e.Node.Tag;
             Control page;
             if (!pages.TryGetValue(node.Key, out page))
             {

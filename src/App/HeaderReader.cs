@@ -74,12 +74,10 @@ namespace App
         }
 
         /// <summary>
-        /// Reads the header's "Name: value" lines; the charset comes from
-        /// "Content-Type: text/plain; charset=...".
+        /// Takes the charset from the header's "Content-Type: text/plain; charset=..." line.
         /// </summary>
         public void SetupMetaData(string header)
         {
-            this.metaData.Clear();
             foreach (string line in header.Split('\n'))
             {
                 int colon = line.IndexOf(':');
@@ -89,7 +87,6 @@ namespace App
                 }
                 string name = line.Substring(0, colon).Trim();
                 string value = line.Substring(colon + 1).Trim();
-                this.metaData[name] = value;
                 if (name == "Content-Type")
                 {
                     int index = value.IndexOf("charset=");
@@ -114,8 +111,6 @@ namespace App
         private string charset;
 
         private string comment;
-
-        private Dictionary<string, string> metaData = new Dictionary<string, string>();
 
         private List<EntryBuilder> descriptors = new List<EntryBuilder>();
 
