@@ -537,8 +537,8 @@ namespace App
 
 		/// <summary>
 		/// A null args value means the form was just opened, so the count includes it and the
-		/// window list is shown with more than one child. On a real close the closing form is still
-		/// counted, so more than two children are needed.
+		/// window list is shown with more than one child. On a real close only the children other
+		/// than the closing form are counted, as it may still be among them or not.
 		/// </summary>
 		private static void OnChildFormClosed(object sender, FormClosedEventArgs args)
 		{
@@ -559,7 +559,7 @@ namespace App
 				}
 				else
 				{
-					if (configForm.MdiParent.MdiChildren.Length > 2)
+					if (configForm.MdiParent.MdiChildren.Count(child => child != configForm) > 1)
 					{
 						configForm.MdiParent.MainMenuStrip.MdiWindowListItem.Enabled = true;
 						configForm.MdiParent.MainMenuStrip.MdiWindowListItem.Visible = true;
@@ -650,13 +650,13 @@ namespace App
 					foreach (Form form in parent.MdiChildren)
 					{
 						ConfigForm configForm2 = form as ConfigForm;
-						if (configForm2.FilePath() == path)
+						if (configForm2 != null && configForm2.FilePath() == path)
 						{
 							ConfigForm configForm3 = form as ConfigForm;
 							// If the same path is already open with the same model, ranges and
 							// session content, that window is reused and its password is updated,
 							// and no second window opens.
-							if (configForm3.Project().GetSession().GetProfile().Model.Code == step.GetSession().GetProfile().Model.Code && configForm3.Project().GetSession().GetProfile().Ranges.Equals(step.GetSession().GetProfile().Ranges) && configForm3.Project().GetSession().MatchesSession(step.GetSession()))
+							if (configForm3.Project().GetSession().GetProfile().Model.Code == step.GetSession().GetProfile().Model.Code && configForm3.Project().GetSession().GetProfile().Ranges.SequenceEqual(step.GetSession().GetProfile().Ranges) && configForm3.Project().GetSession().MatchesSession(step.GetSession()))
 							{
 								configForm3.Project().GetSession().GetHeader().SetFooterText(step.GetSession().GetHeader().GetFooterText());
 								configForm3.Select();
