@@ -172,7 +172,7 @@ namespace Alerts
 				this.clockOptions.SetSpacing((int)this.numPTTCount.Value);
 				this.clockOptions.SetRows((int)this.numCenterID.Value);
 				this.clockOptions.SetLabel(this.txtCommand.Text);
-				this.clockOptions.SetTimeZone(this.cbxTimeZone.SelectedItem as TimeZoneInfo);
+				this.clockOptions.SetTimeZone(this.cbxTimeZone.SelectedItem as TimeZoneInfo ?? this.clockOptions.GetTimeZone());
 				// Stores the zone's index in the system time-zone list, or -1 when the zone is not
 				// in that list.
 				this.clockOptions.SetPriority(this.timeZones.IndexOf(this.clockOptions.GetTimeZone()));

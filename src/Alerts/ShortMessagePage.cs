@@ -73,6 +73,8 @@ namespace Alerts
 			}
 			if (base.IsHandleCreated)
 			{
+				// No cell is left in edit, whose text would be stored over the message it shows.
+				this.dgvShortMessage.CurrentCell = null;
 				int num = 0;
 				while (num < this.step.GetRule().GetLevel03())
 				{

@@ -413,7 +413,7 @@ namespace Alerts
 				channel = zone.Channels().CreateChannel();
 				channel.Priority(dgvZone.CurrentCell.RowIndex);
 				channel.MinLevel(dgvZone.CurrentCell.RowIndex + 1);
-				channel.Label((dgvZone.CurrentCell.RowIndex + 1).ToString(zone.Collection().NumberFormat()));
+				channel.Label((dgvZone.CurrentCell.RowIndex + 1).ToString(zone.Collection().NameFormat()));
 				// The event is raised and the view refreshed only when the collection accepts the
 				// channel.
 				if (zone.Channels().AddChannel(channel))
@@ -464,7 +464,7 @@ namespace Alerts
 			channel = zone.Channels().CreateChannel();
 			channel.Priority(rowIndex);
 			channel.MinLevel(rowIndex + 1);
-			channel.Label((rowIndex + 1).ToString(zone.Collection().NumberFormat()));
+			channel.Label((rowIndex + 1).ToString(zone.Collection().NameFormat()));
 			zone.Channels().AddChannel(channel);
 			if (!zone.Channels().AddChannel(channel))
 			{

@@ -155,7 +155,7 @@ namespace App
                 AddItem(alerts, item.Name, "redalert", () => new DigitalRedAlertPage(ref step), page => ((DigitalRedAlertPage)page).UpdateAlert(item));
             }
             TreeNode encrypt = AddSection(4353, "encrypt", () => new EncryptSettingsPanel(ref step));
-            foreach (EncryptDataList keys in new EncryptDataList[] { session.GetLowerLimit(), session.GetUpperLimit(), session.GetMarginLimit() })
+            foreach (EncryptDataList keys in new EncryptDataList[] { session.GetLowerLimit(), session.GetMarginLimit() })
             {
                 EncryptDataList item = keys;
                 AddItem(encrypt, KeyListName(item), "keylist", () => new EncryptKeyPanel(ref step), page =>
@@ -247,15 +247,7 @@ namespace App
 
         private static string KeyListName(EncryptDataList keys)
         {
-            switch (keys.GetSettings())
-            {
-                case Compression.Arc4:
-                    return "ARC4 " + Localization.Translate(3704);
-                case Compression.Aes:
-                    return "AES " + Localization.Translate(3704);
-                default:
-                    return Localization.Translate(3707) + " " + Localization.Translate(3706);
-            }
+            return (keys.GetSettings() == Compression.Arc4 ? "ARC4 " : "AES ") + Localization.Translate(3704);
         }
 
         private TreeNode AddSection(int textId, string key, Func<Control> create, Action<Control> bind = null)

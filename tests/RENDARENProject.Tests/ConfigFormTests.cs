@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Reflection;
 using System.Windows.Forms;
 using Alerts;
@@ -38,8 +40,53 @@ namespace RENDARENProject.Tests
             }
         }
 
+        private static readonly Dictionary<string, Type> PageKinds = new Dictionary<string, Type>
+        {
+            { "device", typeof(DeviceInfoPage) }, { "general", typeof(GeneralSettingsPage) },
+            { "keys", typeof(ButtonSettingsPage) }, { "menu", typeof(MenuSettingsPage) },
+            { "attach", typeof(AttachSettingsPage) }, { "alerts", typeof(AlertConfigPage) },
+            { "gps", typeof(GpsSettingsPage) }, { "messages", typeof(ShortMessagePage) },
+            { "zones", typeof(ChannelRootPanel) }, { "zone", typeof(ChannelPanel) },
+            { "channel", typeof(ChannelPage) }, { "rxgroups", typeof(BlankPage) },
+            { "rxgroup", typeof(RxGroupPanel) }, { "groups", typeof(BlankPage) },
+            { "group", typeof(GroupListPage) }, { "scan", typeof(ScanSettingsPage) },
+            { "roam", typeof(RoamListPanel) }, { "roamchannel", typeof(RoamListPage) },
+            { "signaling", typeof(SignalingPanel) }, { "redalerts", typeof(BlankPage) },
+            { "redalert", typeof(DigitalRedAlertPage) }, { "encrypt", typeof(EncryptSettingsPanel) },
+            { "keylist", typeof(EncryptKeyPanel) },
+        };
+
+        private static T Tag<T>(TreeNode node, string name)
+        {
+            return (T)node.Tag.GetType().GetField(name).GetValue(node.Tag);
+        }
+
         /// <summary>
-        /// Every node of a new document's window shows its page, for each model.
+        /// Selects the node and returns the one page that shows.
+        /// </summary>
+        private static Control Show(ConfigForm form, TreeNode node)
+        {
+            Tree(form).SelectedNode = node;
+            Application.DoEvents();
+            List<Control> shown = new List<Control>();
+            foreach (Control page in Field<SplitContainer>(form, "splitContainer").Panel2.Controls)
+            {
+                if (page.Visible)
+                {
+                    shown.Add(page);
+                }
+            }
+            return Assert.Single(shown);
+        }
+
+        private static Control Show(ConfigForm form, string key)
+        {
+            return Show(form, new List<TreeNode>(All(Tree(form).Nodes)).Find(node => Tag<string>(node, "Key") == key));
+        }
+
+        /// <summary>
+        /// Every node of a new document's window shows the page its key names, a zone's or a
+        /// channel's bound to it, for each model.
         /// </summary>
         [Theory]
         [MemberData(nameof(CodecTests.Models), MemberType = typeof(CodecTests))]
@@ -53,8 +100,14 @@ namespace RENDARENProject.Tests
                 Assert.True(nodes.Count > 20);
                 foreach (TreeNode node in nodes)
                 {
-                    Tree(form).SelectedNode = node;
-                    Application.DoEvents();
+                    string key = Tag<string>(node, "Key");
+                    Control page = Show(form, node);
+                    Assert.IsType(PageKinds[key.StartsWith("channel") ? "channel" : key], page);
+                    object item = Tag<object>(node, "Item");
+                    if (item != null)
+                    {
+                        Assert.Same(item, page is ChannelPanel ? (object)((ChannelPanel)page).Zone : ((ChannelPage)page).ChannelData);
+                    }
                 }
                 step.GetSession().RaiseUpdated();
             }
@@ -71,28 +124,12 @@ namespace RENDARENProject.Tests
 
         private static ChannelPage ShowFirstChannel(ConfigForm form)
         {
-            TreeNode zones = null;
-            foreach (TreeNode node in Tree(form).Nodes)
-            {
-                if (node.Text == Localization.Translate(3344))
-                {
-                    zones = node;
-                }
-            }
-            Tree(form).SelectedNode = zones.Nodes[0].Nodes[0];
-            foreach (Control page in Field<SplitContainer>(form, "splitContainer").Panel2.Controls)
-            {
-                if (page.Visible)
-                {
-                    return (ChannelPage)page;
-                }
-            }
-            return null;
+            return (ChannelPage)Show(form, new List<TreeNode>(All(Tree(form).Nodes)).Find(node => Tag<object>(node, "Item") is ChannelConfig));
         }
 
         /// <summary>
-        /// File > New as DocumentManager.CreateDocument does it, then a channel's frequency typed on
-        /// its page and committed as the main window commits before Save or Write.
+        /// A channel's frequency typed on its page and committed as the main window commits before
+        /// Save or Write.
         /// </summary>
         [Fact]
         public void ChannelEditLandsInTheSession()
@@ -138,6 +175,82 @@ namespace RENDARENProject.Tests
                 rx.Text = "abc";
                 step.GetSession().RaiseUpdated();
                 Assert.Equal(400m, channel.Amount());
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+    
+        /// <summary>
+        /// A zone picked on the GPS page, and one that its list cannot show, come back from the
+        /// document's records with their offsets.
+        /// </summary>
+        [Fact]
+        public void TimeZoneSurvivesThePageAndTheFile()
+        {
+            ReadOnlyCollection<TimeZoneInfo> zones = TimeZoneInfo.GetSystemTimeZones();
+            TimeZoneInfo unlisted = TimeZoneInfo.CreateCustomTimeZone("Unlisted", TimeSpan.FromHours(-7.5), "Unlisted", "Unlisted");
+            foreach (TimeZoneInfo zone in new TimeZoneInfo[] { zones[zones.Count - 1], unlisted })
+            {
+                MeasurementStep step = CodecTests.NewStep(ModelRegistry.Dm9600, true);
+                step.GetSession().GetTrace().SetTimeZone(zone);
+                ConfigForm form = Open(step);
+                try
+                {
+                    Show(form, "gps");
+                    step.GetSession().RaiseUpdated();
+                }
+                finally
+                {
+                    form.Close();
+                }
+                MeasurementStep read = CodecTests.NewStep(ModelRegistry.Dm9600, false);
+                foreach (byte[] frame in CodecTests.Frames(DocumentManager.SerializeDocument(step)))
+                {
+                    Crypto.ApplyRecord(frame, read.GetSession());
+                }
+                Assert.Equal(zone.BaseUtcOffset, read.GetSession().GetTrace().GetTimeZone().BaseUtcOffset);
+                Assert.Equal(zone == unlisted ? "UTC-07:30:00" : zone.Id, read.GetSession().GetTrace().GetTimeZone().Id);
+            }
+        }
+
+        [Fact]
+        public void MessagesPageKeepsTheFirstMessage()
+        {
+            MeasurementStep step = CodecTests.NewStep(ModelRegistry.Dm9600, true);
+            step.GetSession().GetTable().GetMessage(0).Text = "one";
+            step.GetSession().GetTable().GetMessage(1).Text = "two";
+            ConfigForm form = Open(step);
+            try
+            {
+                Show(form, "messages");
+                step.GetSession().RaiseUpdated();
+                Assert.Equal("one", step.GetSession().GetTable().GetMessage(0).Text);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        /// <summary>
+        /// A channel added on an empty row of the zone page is named like the zone's other
+        /// channels.
+        /// </summary>
+        [Fact]
+        public void ChannelAddedOnTheZonePageTakesTheChannelName()
+        {
+            MeasurementStep step = CodecTests.NewStep(ModelRegistry.Dm9600, true);
+            ConfigForm form = Open(step);
+            try
+            {
+                ChannelPanel page = (ChannelPanel)Show(form, "zone");
+                DataGridView grid = Field<DataGridView>(page, "dgvZone");
+                int row = page.Zone.Channels().Count + 1;
+                grid.CurrentCell = grid[0, row];
+                typeof(ChannelPanel).GetMethod("menuAdd_Click", Private).Invoke(page, new object[] { null, EventArgs.Empty });
+                Assert.Equal((row + 1).ToString(page.Zone.Collection().NameFormat()), page.Zone.Channels().FindByIndex(row + 1).Label());
             }
             finally
             {

@@ -47,5 +47,21 @@ namespace RENDARENProject.Tests
             Assert.True(second.TrySetName("Depot"));
             Assert.False(second.TrySetId(first.ID));
         }
+
+        /// <summary>
+        /// On a dual-band model (400-480 and 136-174) a frequency inside either band stays, one
+        /// outside both goes to the nearest band edge.
+        /// </summary>
+        [Fact]
+        public void DualBandClampKeepsBothBands()
+        {
+            ModelSettings profile = CodecTests.NewStep(ModelRegistry.Pd880uv, true).GetSession().GetProfile();
+            Assert.Equal(450m, profile.Clamp(450m));
+            Assert.Equal(150m, profile.Clamp(150m));
+            Assert.Equal(174m, profile.Clamp(200m));
+            Assert.Equal(400m, profile.Clamp(300m));
+            Assert.Equal(480m, profile.Clamp(900m));
+            Assert.Equal(136m, profile.Clamp(100m));
+        }
     }
 }

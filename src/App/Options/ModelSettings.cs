@@ -104,25 +104,21 @@ namespace App.Options
 
         public decimal Clamp(decimal value)
         {
-            // Above the first range's maximum, the result is the second range's maximum, so Ranges
-            // must hold at least two entries here.
-            if (value > (decimal)this.Ranges[0].MaxValue)
+            // A value inside any range stays as it is; otherwise it moves to the nearest edge.
+            decimal result = value;
+            foreach (VoltageRange range in this.Ranges)
             {
-                return (decimal)this.Ranges[1].MaxValue;
+                decimal edge = value;
+                if (!range.TryClamp(ref edge))
+                {
+                    return value;
+                }
+                if (result == value || Math.Abs(edge - value) < Math.Abs(result - value))
+                {
+                    result = edge;
+                }
             }
-            // The lower bound is checked against Ranges[1].MinValue but the result is
-            // Ranges[0].MinValue.
-            if (value < (decimal)this.Ranges[1].MinValue)
-            {
-                return (decimal)this.Ranges[0].MinValue;
-            }
-            // Any value reaching this test is already at or below Ranges[0].MaxValue, so this
-            // branch is never taken.
-            if (value > (decimal)this.Ranges[0].MaxValue && value < (decimal)this.Ranges[1].MinValue)
-            {
-                return (decimal)this.Ranges[0].MaxValue;
-            }
-            return value;
+            return result;
         }
     }
 }

@@ -1171,6 +1171,20 @@ namespace App.Options
             BitArray BitArray = ByteConverter.ReadBitArray(data, 0, 4);
             // Priority is bits 16-23 of the 32-bit field, i.e. the third byte.
             target.SetPriority(ByteConverter.GetBitsFromArray(BitArray, 16, 8));
+            // The zone is the one of the stored offset at that index of the system list, whose
+            // low byte alone is stored; a zone not in the list comes back as one of its offset.
+            TimeSpan offset = new TimeSpan(ByteConverter.GetBitsFromArray(BitArray, 0, 8), ByteConverter.GetBitsFromArray(BitArray, 8, 8), 0);
+            offset = BitArray[24] ? offset : offset.Negate();
+            System.Collections.ObjectModel.ReadOnlyCollection<TimeZoneInfo> zones = TimeZoneInfo.GetSystemTimeZones();
+            target.SetTimeZone(TimeZoneInfo.CreateCustomTimeZone("UTC" + offset, offset, "UTC" + offset, "UTC" + offset));
+            for (int i = target.GetPriority(); i < zones.Count; i += 256)
+            {
+                if (zones[i].BaseUtcOffset == offset)
+                {
+                    target.SetTimeZone(zones[i]);
+                    break;
+                }
+            }
             // Bit 25 off gives style 0. When bit 25 is on, bit 26 picks style 2 over style 1.
             if (BitArray[25])
             {
