@@ -1,7 +1,7 @@
 namespace Alerts
 {
     /// <summary>
-    /// Capability rules that each model's feature set supplies; a member is abstract where every model overrides it.
+    /// Capability flags, all true here; a model's feature set may override them.
     /// </summary>
     internal class DefaultPolicy
     {

@@ -1,6 +1,6 @@
 /*
  * The stand-in for the Windows HID/SetupAPI entry points (hid.dll, setupapi.dll, kernel32.dll,
- * user32.dll) that App.NativeMethods and App.ConsoleHelper import, and for the radio's HID
+ * user32.dll) that the firmware update calls, and for the radio's HID
  * bootloader (VID_A5A5&PID_5A5A) that UsbUpdateControl updates. Mono loads it through the
  * <dllmap> lines of src/App.config. The device is present only when the environment variable
  * STANDIN_HID names an existing folder. The data bytes of a write, as many as the write command
@@ -8,7 +8,8 @@
  * (flash-size, version, erase, write, data) named in the file "refuse" there is refused.
  *
  * Mono's FileStream accepts only handles that Mono opened itself, so CreateFile has Mono open
- * /dev/null (System.IO.MonoIO.Open, through the runtime's embedding API) and puts one end of a
+ * /dev/null (System.IO.MonoIO.Open, through the runtime's embedding API, inside a region where the
+ * calling thread may run managed code again) and puts one end of a
  * SOCK_SEQPACKET socket pair on that descriptor; a thread serves the other end as the bootloader.
  *
  * Reports, host to device (60 bytes): [0] 1 command / 2 data, [2] command, [4] index, [5] flag,
@@ -235,29 +236,34 @@ static intptr_t mono_open_dev_null(void)
 	fn_ptr string_new = (fn_ptr)dlsym(RTLD_DEFAULT, "mono_string_new");
 	fn_ptr runtime_invoke = (fn_ptr)dlsym(RTLD_DEFAULT, "mono_runtime_invoke");
 	fn_ptr object_unbox = (fn_ptr)dlsym(RTLD_DEFAULT, "mono_object_unbox");
-	void *desc, *method, *result, *args[6];
+	fn_ptr enter_unsafe = (fn_ptr)dlsym(RTLD_DEFAULT, "mono_threads_enter_gc_unsafe_region");
+	fn_ptr exit_unsafe = (fn_ptr)dlsym(RTLD_DEFAULT, "mono_threads_exit_gc_unsafe_region");
+	intptr_t handle;
+	void *desc, *method, *result = NULL, *args[6], *cookie, *stackdata;
 	int32_t mode = 3, access = 3, share = 3, options = 0, error = 0;
 
 	if (!domain_get || !get_corlib || !desc_new || !desc_search || !desc_free || !string_new || !runtime_invoke
-	    || !object_unbox)
+	    || !object_unbox || !enter_unsafe || !exit_unsafe)
 		return -1;
+	/* A P/Invoke runs outside the runtime; its embedding API must be called from inside. */
+	cookie = enter_unsafe(&stackdata);
 	desc = desc_new("System.IO.MonoIO:Open(string,System.IO.FileMode,System.IO.FileAccess,"
 			"System.IO.FileShare,System.IO.FileOptions,System.IO.MonoIOError&)", 1);
 	method = desc ? desc_search(desc, get_corlib()) : NULL;
 	if (desc)
 		desc_free(desc);
-	if (method == NULL)
-		return -1;
-	args[0] = string_new(domain_get(), "/dev/null");
-	args[1] = &mode;
-	args[2] = &access;
-	args[3] = &share;
-	args[4] = &options;
-	args[5] = &error;
-	result = runtime_invoke(method, NULL, args, NULL);
-	if (result == NULL || error != 0)
-		return -1;
-	return *(intptr_t *)object_unbox(result);
+	if (method != NULL) {
+		args[0] = string_new(domain_get(), "/dev/null");
+		args[1] = &mode;
+		args[2] = &access;
+		args[3] = &share;
+		args[4] = &options;
+		args[5] = &error;
+		result = runtime_invoke(method, NULL, args, NULL);
+	}
+	handle = result == NULL || error != 0 ? -1 : *(intptr_t *)object_unbox(result);
+	exit_unsafe(cookie, &stackdata);
+	return handle;
 }
 
 EXPORT void HidD_GetHidGuid(uint8_t *guid)
@@ -353,14 +359,4 @@ EXPORT int32_t HidD_FreePreparsedData(void *data)
 EXPORT void *RegisterDeviceNotification(void *recipient, void *filter, uint32_t flags)
 {
 	return &notification;
-}
-
-EXPORT int32_t AllocConsole(void)
-{
-	return 1;
-}
-
-EXPORT int32_t FreeConsole(void)
-{
-	return 1;
 }
