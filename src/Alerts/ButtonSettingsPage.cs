@@ -629,6 +629,16 @@ namespace Alerts
             Layer callType = Layer.None;
             Direction operation = Direction.Call;
             List<OneTouchCallOpreation> list = null;
+            if (!minimalRules.AllowsTransfer())
+            {
+                targetAddresses = new List<Address>();
+                targetAddresses.Add(defaultAddress);
+                List<Address> oneTouchCallItems = addresses.GetOneTouchCallItems(flag);
+                if (oneTouchCallItems != null)
+                {
+                    targetAddresses.AddRange(oneTouchCallItems);
+                }
+            }
             for (int i = 0; i < dgvKeyOneTouchCall.RowCount; i++)
             {
                 DataGridViewComboBoxCell dataGridViewComboBoxCell = (DataGridViewComboBoxCell)dgvKeyOneTouchCall.Rows[i].Cells[0];
@@ -656,8 +666,8 @@ namespace Alerts
                     dataGridViewComboBoxCell4.Style = disabledCellStyle;
                     continue;
                 }
-                // targetAddresses is filled by LoadOneTouchGrid. The keyboard grid binds the same
-                // list, so it sees whatever that load last built.
+                // targetAddresses is filled by LoadOneTouchGrid, or above when that grid is not
+                // loaded. The keyboard grid binds the same list.
                 dataGridViewComboBoxCell2.DataSource = targetAddresses;
                 dataGridViewComboBoxCell2.DisplayMember = "Name";
                 dataGridViewComboBoxCell2.ValueMember = "ID";
