@@ -90,7 +90,7 @@ namespace Alerts
 				string name = (res.Priority() + 1).ToString(Owner().Collection().NameFormat());
 				if (OwnerZones().ContainsChannelName(name))
 				{
-					res.Label(MakeUniqueName(res.Label()));
+					res.Label(MakeUniqueName(name));
 				}
 				else
 				{
