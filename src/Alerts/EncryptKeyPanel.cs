@@ -290,6 +290,7 @@ namespace Alerts
                     {
                         if (string.IsNullOrEmpty(text))
                         {
+                            dataGridView1.CurrentRow.Cells[1].Value = previousValue;
                             break;
                         }
                         if (int.TryParse(text, out var result))
