@@ -121,7 +121,7 @@ namespace Alerts
 				Address address = this.step.GetSession().GetAddresses().FindById(App.Options.Anchor.Default, this.group.GetAddressAt(i));
 				// The address must resolve, already carry this group's ID, and be present in the
 				// available list before it is moved.
-				if (address != null && address.GroupID.Equals(this.group.ID) && this.availableAddresses.Contains(address))
+				if (address != null && address.GroupID.Contains(this.group.ID) && this.availableAddresses.Contains(address))
 				{
 					this.memberAddresses.Add(address);
 					this.availableAddresses.Remove(address);
