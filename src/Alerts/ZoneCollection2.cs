@@ -184,7 +184,7 @@ namespace Alerts
 				string name = (res.Number() + 1).ToString(NumberFormat());
 				if (HasZoneName(name))
 				{
-					res.Name(MakeUniqueZoneName(res.Name()));
+					res.Name(MakeUniqueZoneName(name));
 				}
 				else
 				{
