@@ -215,7 +215,10 @@ namespace App
 			this.numWorkAloneWarnTime.Value = this.scanSettings.GetScanInterval();
 			// SelectedIndex must be -1 or less than the item count. A combo box whose row was
 			// hidden has no items, so it only accepts -1.
-			this.cbxWorkAloneResponseOption.SelectedIndex = this.scanSettings.GetScanRetries();
+			if (this.rules.AllowsRedial())
+			{
+				this.cbxWorkAloneResponseOption.SelectedIndex = this.scanSettings.GetScanRetries();
+			}
 			this.chkUpend.Checked = this.scanSettings.GetContinuousMode();
 			this.numEnterDelay.Value = this.scanSettings.GetChannelCount();
 			this.numExitDelay.Value = this.scanSettings.GetSignalThreshold();
