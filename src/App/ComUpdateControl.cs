@@ -337,8 +337,8 @@ namespace App
                     attempt++;
                     byte[] reply;
                     // Only the two-byte acknowledgement is read first. The status packet can come
-                    // later, so the inner loop keeps reading until responseTimer's Tick sets
-                    // timedOut, which happens after its 1000 ms interval.
+                    // later, so the inner loop keeps reading until responseTimer's 1000 ms interval
+                    // has elapsed, measured on this thread, or timedOut is set.
                     if (link.Write2(request) == true && link.ReadBlock(out reply, 2) == true)
                     {
                         if (reply[0] == 0x5A && reply[1] == 0xA1)
@@ -349,6 +349,7 @@ namespace App
                             // otherwise a flag left over from an earlier wait would end the loop
                             // at once.
                             this.timedOut = false;
+                            int waitStart = Environment.TickCount;
                             do
                             {
                                 if (link.Read2(out reply) == true)
@@ -369,7 +370,7 @@ namespace App
                                     }
                                     return true;
                                 }
-                            } while (this.timedOut == false);
+                            } while (this.timedOut == false && unchecked(Environment.TickCount - waitStart) < responseTimer.Interval);
                         }
                         else
                         {
