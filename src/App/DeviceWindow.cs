@@ -611,7 +611,11 @@ namespace App
 			if (e.KeyCode == Keys.Return)
 			{
 				// Clamps to 256..1000: 50 becomes 256, 2000 becomes 1000, 512 stays.
-				int num = int.Parse(this.frameSizeTextBox.Text);
+				int num;
+				if (!int.TryParse(this.frameSizeTextBox.Text, out num))
+				{
+					return;
+				}
 				if (num < 256)
 				{
 					num = 256;
