@@ -507,9 +507,9 @@ namespace App
                 menuSaveFile.Enabled = true;
                 menuSaveAsFile.Enabled = true;
                 menuSaveFileEx.Enabled = true;
-                menuWrite.Enabled = true;
+                menuWrite.Enabled = menuFontPack.Enabled;
                 btnSaveFile.Enabled = true;
-                btnWrite.Enabled = true;
+                btnWrite.Enabled = menuFontPack.Enabled;
                 return;
             }
             menuSaveFile.Enabled = false;
