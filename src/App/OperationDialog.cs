@@ -606,7 +606,7 @@ namespace App
 
 		private void WorkIdCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
-			bool bResult = (bool)e.Result;
+			bool bResult = e.Error == null && e.Result is bool && (bool)e.Result;
 			string SNWkID = "fail";
 			if (bResult) {
 				SNWkID = "succ";
