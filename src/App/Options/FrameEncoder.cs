@@ -1252,9 +1252,9 @@ namespace App.Options
             offset++;
             for (int j = 0; j < scan.GetMemberCount(); j++)
             {
-                // Only the low byte of each member is stored, at stride 2, so at most 16 members
+                // Each member is stored as two bytes, at stride 2, so at most 16 members
                 // fit in 2-33.
-                buffer[offset + j * 2] = (byte)scan.GetMemberAt(j);
+                ByteConverter.ShortToBytes((short)scan.GetMemberAt(j)).CopyTo(buffer, offset + j * 2);
             }
             offset += 32;
             byte[] bytes = ByteConverter.ShortToBytes((short)scan.GetRxChannelId());
