@@ -135,6 +135,11 @@ namespace App
             cbx2.Visible = false;    // cbx2.invisible
             cbx1.Visible = true;     // cbx1.visible
             selectedFile = cbx2.Text;
+            FileSelectedHandler handler = fileSelected;
+            if (handler != null)
+            {
+                handler(selectedFile);
+            }
         }
 
         private void cbx2_DropDownClosed(object e, EventArgs m)
