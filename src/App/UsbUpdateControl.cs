@@ -381,7 +381,7 @@ namespace App
                             {
                                 // Little-endian 32-bit block size from Payload[0..3]; e.g. bytes
                                 // 00 04 00 00 give 0x400 = 1024.
-                                _flashBlockSize = (data.Payload[3] * 256 + data.Payload[2]) * 256 + (data.Payload[1] * 256 + data.Payload[0]);
+                                _flashBlockSize = ((data.Payload[3] * 256 + data.Payload[2]) * 256 + data.Payload[1]) * 256 + data.Payload[0];
                                 ReadTargetVersion();
                             }
                             else if (usbUpdateState == 1)
@@ -445,6 +445,11 @@ namespace App
                         // erase, then write, then streaming.
                         if (_openFirmwareFile())
                             UpdateProcess();
+                        else
+                        {
+                            tmrUpadteTimer.Stop();
+                            btn_Start.Enabled = true;
+                        }
                     }
                     else
                     {
