@@ -109,10 +109,11 @@ namespace App
                         null))
                     {
                         // The device path string starts 4 bytes in, right after the size field.
-                        // The int cast truncates the pointer on 64-bit processes.
-                        DevicePath = Marshal.PtrToStringAuto((IntPtr)((int)detailDataBuffer + 4));
+                        // The pointer is widened to 64 bits before the offset is added.
+                        DevicePath = Marshal.PtrToStringAuto(new IntPtr(detailDataBuffer.ToInt64() + 4));
                         if (IsAcceptableVIDPID(DevicePath))
                         {
+                            SetDevicePath(DevicePath);
                             // Freed on both the success and the fall-through path so no buffer
                             // leaks per interface.
                             Marshal.FreeHGlobal(detailDataBuffer);
@@ -156,8 +157,8 @@ namespace App
 
             if (m_USBHandle.IsInvalid == false)
             {
-                // A second stream is opened on the same path besides the handle from GetHandle.
-                m_FileStream = new FileStream(pDevPath, FileMode.Open);
+                // The stream wraps the handle from GetHandle.
+                m_FileStream = new FileStream(m_USBHandle, FileAccess.ReadWrite);
                 m_w = new BinaryWriter(m_FileStream);
                 m_r = new BinaryReader(m_FileStream);
                 return true;
