@@ -166,8 +166,12 @@ namespace App
             }
             this.SetIsValid(false);
             // The order is the hex number between ':' and the first comma, e.g. ":1A,…" gives 26.
-            // With no comma, num is -1 and Substring throws.
+            // With no comma, the entry stays invalid.
             int num = val.IndexOf(',');
+            if (num < 0)
+            {
+                return;
+            }
             int val2;
             if (int.TryParse(val.Substring(1, num - 1), NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out val2))
             {
