@@ -360,6 +360,7 @@ namespace Configuration
 				this.SetReader(source.GetReader());
 				this.SetFilter(source.GetFilter());
 				this.SetUnit(source.GetUnit());
+				this.SetChannel(source.GetChannel());
 				this.SetAddresses(source.GetAddresses());
 				this.SetAddressGroups(source.GetAddressGroups());
 				this.SetMarker(source.GetMarker());

@@ -481,6 +481,7 @@ namespace Configuration
 				SetReader(model.GetReader());
 				SetFilter(model.GetFilter());
 				SetUnit(model.GetUnit());
+				SetChannel(model.GetChannel());
 				SetAddresses(model.GetAddresses());
 				SetAddressGroups(model.GetAddressGroups());
 				SetMarker(model.GetMarker());
