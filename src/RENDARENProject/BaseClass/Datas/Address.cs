@@ -239,12 +239,15 @@ namespace RENDARENProject.BaseClass.Datas
         /// <returns></returns>
         public object Clone()
         {
-            // Only the call type, number and name are copied. Channel type, ID and groups stay at
-            // their defaults, so an all-call clone is stored with its non-analog number.
+            // The channel type, call type, number, ID, name and groups are copied. The channel type
+            // is set first so an all-call clone keeps its fixed number.
             Address item = new Address();
+            item.SetChannelType(GetChannelType());
             item.SetCallType(GetCallType());
             item.Number = Number;
+            item.ID = ID;
             item.Name = Name;
+            item.GroupID = GroupID == null ? null : new List<int>(GroupID);
             return item;
         }
 
