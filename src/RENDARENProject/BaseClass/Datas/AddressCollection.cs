@@ -264,9 +264,13 @@ namespace RENDARENProject.BaseClass.Datas
                         }
                     }
                     address.ID = iD;
-                    // The number is always derived from the ID and is unique whenever the ID is,
-                    // except for all-call rows, whose setter keeps the fixed value.
-                    address.Number = iD + 1;
+                    // The number is derived from the ID and is unique whenever the ID is, except
+                    // for analog group rows, which keep their group number, and all-call rows,
+                    // whose setter keeps the fixed value.
+                    if (!(address.GetChannelType() == Anchor.analog && address.GetCallType() == Layer.group))
+                    {
+                        address.Number = iD + 1;
+                    }
                     address.Name = name;
                     // The row records its owner only when it is added; Remove leaves the owner in
                     // place.
