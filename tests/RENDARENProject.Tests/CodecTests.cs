@@ -59,6 +59,24 @@ namespace RENDARENProject.Tests
             Assert.Equal(records, DocumentManager.SerializeDocument(read));
         }
 
+        /// <summary>
+        /// A scan list member above 255 comes back from the records whole.
+        /// </summary>
+        [Fact]
+        public void ScanListMemberAboveByteSurvivesTheRecords()
+        {
+            MeasurementStep written = NewStep(ModelRegistry.Pd880, true);
+            ScanChannel scan = new ScanChannel();
+            Assert.True(written.GetSession().GetCursor().Add(scan));
+            scan.AddMember(300);
+            MeasurementStep read = NewStep(ModelRegistry.Pd880, false);
+            foreach (byte[] frame in Frames(DocumentManager.SerializeDocument(written)))
+            {
+                Assert.True(Crypto.ApplyRecord(frame, read.GetSession()), "record " + frame[4]);
+            }
+            Assert.Equal(300, read.GetSession().GetCursor().FindByNumber(scan.GetId()).GetMemberAt(1));
+        }
+
         [Fact]
         public void CallCodeRulesListAndNormalizeCodes()
         {

@@ -100,7 +100,7 @@ namespace RENDARENProject.Tests
 
         /// <summary>
         /// A file opened twice beside the font-pack window: the second open brings back the
-        /// window of the first.
+        /// window of the first, and Write stays off while the font-pack window is open.
         /// </summary>
         [Fact]
         public void OpenFileTwiceBesideTheFontWindowKeepsOneWindow()
@@ -117,6 +117,8 @@ namespace RENDARENProject.Tests
                 Assert.Equal(1, load.Invoke(null, new object[] { main, data, path }));
                 Assert.Equal(1, load.Invoke(null, new object[] { main, data, path }));
                 Assert.Single(main.MdiChildren.OfType<ConfigForm>());
+                Application.DoEvents();
+                Assert.False(((ToolStripMenuItem)typeof(MainForm).GetField("menuWrite", Private).GetValue(main)).Enabled);
             }
             finally
             {

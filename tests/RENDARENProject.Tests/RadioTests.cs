@@ -87,6 +87,8 @@ namespace RENDARENProject.Tests
                 MeasurementStep written = CodecTests.NewStep(ModelRegistry.FindByName(code), true);
                 written.GetSession().GetHeader().SetLeftWidth(100);
                 written.GetSession().GetProfile().Label = "00112233445566778899AABBCCDDEEFF";
+                bool workAlone = !written.GetSession().GetChannel().GetScanEnabled();
+                written.GetSession().GetChannel().SetScanEnabled(workAlone);
                 foreach (Zone zone in written.GetSession().GetBuffer())
                 {
                     zone.Name("Site");
@@ -108,6 +110,12 @@ namespace RENDARENProject.Tests
                 Assert.Equal(new Version(1, 2, 3, 4), received.GetSession().GetProfile().FirmwareVersion);
                 Assert.Equal("00112233445566778899AABBCCDDEEFF", received.GetSession().GetProfile().Label);
                 Assert.Equal(records, DocumentManager.SerializeDocument(received));
+
+                MeasurementStep open = CodecTests.NewStep(ModelRegistry.FindByName(code), true);
+                OperationDialog into = Dialog(BoolFlag.ReadData, open, "1234");
+                Assert.True(Run(into));
+                typeof(OperationDialog).GetMethod("WorkerCompleted", Private).Invoke(into, new object[] { null, new RunWorkerCompletedEventArgs(true, null, false) });
+                Assert.Equal(workAlone, open.GetSession().GetChannel().GetScanEnabled());
             }
         }
 

@@ -34,6 +34,30 @@ namespace RENDARENProject.Tests
             }
         }
 
+        /// <summary>
+        /// A new zone or channel whose number-derived name is taken keeps that name with a suffix.
+        /// </summary>
+        [Fact]
+        public void NewZoneAndChannelStepAsideFromATakenName()
+        {
+            MeasurementStep step = CodecTests.NewStep(ModelRegistry.Pd880, true);
+            ZoneCollection2 zones = step.GetSession().GetBuffer();
+            Zone zone = null;
+            foreach (Zone item in zones)
+            {
+                zone = item;
+            }
+            string name = zones.CreateZone().Name();
+            zone.Name(name);
+            Assert.StartsWith(name + "_", zones.CreateZone().Name());
+            name = zone.Channels().CreateChannel().Label();
+            foreach (ChannelConfig channel in zone.Channels())
+            {
+                channel.Label(name);
+            }
+            Assert.StartsWith(name + "_", zone.Channels().CreateChannel().Label());
+        }
+
         [Fact]
         public void KeyNamesAndIdsStayUniqueInTheirList()
         {
