@@ -1674,7 +1674,7 @@ namespace Alerts
             }
         }
 
-        private List<ZoneItem> GetZoneItems(ZoneCollection2 zones, int m, bool x = false)
+        private List<ZoneItem> GetZoneItems(ZoneCollection zones, int m, bool x = false)
         {
             List<ZoneItem> list = new List<ZoneItem>
             {

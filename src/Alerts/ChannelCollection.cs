@@ -9,7 +9,7 @@ namespace Alerts
 {
 	/// <summary>
 	/// Holds the channels of one zone. Priority and Label stay unique across all zones of the
-	/// owning ZoneCollection2, but the MinLevel slot is unique only within this zone.
+	/// owning ZoneCollection, but the MinLevel slot is unique only within this zone.
 	/// </summary>
 	[System.Reflection.DefaultMember("Item")]
 	internal class ChannelCollection : System.Collections.CollectionBase
@@ -32,9 +32,9 @@ namespace Alerts
 		/// Null when no owner zone is set.
 		/// </summary>
 		[System.Runtime.CompilerServices.SpecialName]
-		public ZoneCollection2 OwnerZones()
+		public ZoneCollection OwnerZones()
 		{
-			ZoneCollection2 result;
+			ZoneCollection result;
 			if (Owner() == null)
 			{
 				result = null;
@@ -71,7 +71,7 @@ namespace Alerts
 		}
 
 		/// <summary>
-		/// A zone outside any ZoneCollection2 gets a bare channel with no number or name. A full
+		/// A zone outside any ZoneCollection gets a bare channel with no number or name. A full
 		/// zone, where HasRoom is false, gets null. The channel is not added here.
 		/// </summary>
 		public virtual ChannelConfig CreateChannel()

@@ -218,7 +218,7 @@ namespace Alerts
 		/// collection. A null at any step gives null rather than throwing.
 		/// </summary>
 		[System.Runtime.CompilerServices.SpecialName]
-		public ZoneCollection2 ActiveDetail()
+		public ZoneCollection ActiveDetail()
 		{
 			if (this.ActiveCategory() == null)
 			{

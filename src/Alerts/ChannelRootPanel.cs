@@ -19,7 +19,7 @@ namespace Alerts
         /// </summary>
         bool _loading = false;
 
-        ZoneCollection2 _zoneList;               // 区域列表
+        ZoneCollection _zoneList;               // 区域列表
         MeasurementStep _mainForm;               // 主窗口引用
         List<RENDARENProject.BaseClass.Datas.ZoneItem> _nowList;    // 当前界面显示的临时列表
 

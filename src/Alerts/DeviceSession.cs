@@ -48,7 +48,7 @@ namespace Alerts
 
 		private RxGroupCollection marker;
 
-		private ZoneCollection2 buffer;
+		private ZoneCollection buffer;
 
 		private ListOptions scale;
 
@@ -153,7 +153,7 @@ namespace Alerts
 			return this.marker;
 		}
 
-		internal virtual ZoneCollection2 GetBuffer()
+		internal virtual ZoneCollection GetBuffer()
 		{
 			return this.buffer;
 		}
@@ -272,7 +272,7 @@ namespace Alerts
 			this.marker = e;
 		}
 
-		internal virtual void SetBuffer(ZoneCollection2 e)
+		internal virtual void SetBuffer(ZoneCollection e)
 		{
 			this.buffer = e;
 		}

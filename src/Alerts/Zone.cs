@@ -3,7 +3,7 @@ using System;
 namespace Alerts
 {
 	/// <summary>
-	/// A named, numbered zone that owns its ChannelCollection. Collection is the ZoneCollection2
+	/// A named, numbered zone that owns its ChannelCollection. Collection is the ZoneCollection
 	/// holding it, or null.
 	/// </summary>
 	internal class Zone : ICloneable, IComparable
@@ -16,7 +16,7 @@ namespace Alerts
 
 		private ChannelCollection channels;
 
-		private ZoneCollection2 collection;
+		private ZoneCollection collection;
 
 		[System.Runtime.CompilerServices.SpecialName]
 		public int Number()
@@ -73,13 +73,13 @@ namespace Alerts
 		}
 
 		[System.Runtime.CompilerServices.SpecialName]
-		public ZoneCollection2 Collection()
+		public ZoneCollection Collection()
 		{
 			return collection;
 		}
 
 		[System.Runtime.CompilerServices.SpecialName]
-		public void Collection(ZoneCollection2 e)
+		public void Collection(ZoneCollection e)
 		{
 			collection = e;
 		}

@@ -240,7 +240,7 @@ namespace Configuration
 				this.addresses = new DeviceConfiguration.ConfigurationData.AddressList(Localization.Translate(1287), step.GetRule().GetLevel07(), step.GetRule().GetLevel08());
 				this.SetAddressGroups(new AddressGroupCollection(Localization.Translate(2154), 1, 1024));
 				this.SetMarker(new RxGroupCollection(Localization.Translate(1289), step.GetRule().GetLevel09(), step.GetRule().GetLevel10()));
-				this.SetBuffer(new ZoneCollection2(this.GetStep(), Localization.Translate(1291), Localization.Translate(1292)));
+				this.SetBuffer(new ZoneCollection(this.GetStep(), Localization.Translate(1291), Localization.Translate(1292)));
 				this.SetScale(new ListOptions());
 				this.SetCursor(new EntryCollection(Localization.Translate(1294), step.GetRule().GetLevel15(), step.GetRule().GetLevel16()));
 				this.SetMask(new ScanOptions());

@@ -368,7 +368,7 @@ namespace Configuration
 				oneTouchCalls = new OneTouchCallList(Localization.Translate(1287), owner.GetRule().GetLevel07(), owner.GetRule().GetLevel08());
 				SetAddressGroups(new AddressGroupCollection(Localization.Translate(2154), 1, 1024));
 				SetMarker(new RxGroupCollection(Localization.Translate(1289), owner.GetRule().GetLevel09(), owner.GetRule().GetLevel10()));
-				SetBuffer(new ZoneCollection2(GetStep(), Localization.Translate(1291), Localization.Translate(1292)));
+				SetBuffer(new ZoneCollection(GetStep(), Localization.Translate(1291), Localization.Translate(1292)));
 				SetScale(new ListOptions());
 				SetCursor(new EntryCollection(Localization.Translate(1294), owner.GetRule().GetLevel15(), owner.GetRule().GetLevel16()));
 				SetMask(new ScanOptions());

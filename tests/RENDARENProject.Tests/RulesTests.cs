@@ -41,7 +41,7 @@ namespace RENDARENProject.Tests
         public void NewZoneAndChannelStepAsideFromATakenName()
         {
             MeasurementStep step = CodecTests.NewStep(ModelRegistry.Pd880, true);
-            ZoneCollection2 zones = step.GetSession().GetBuffer();
+            ZoneCollection zones = step.GetSession().GetBuffer();
             Zone zone = null;
             foreach (Zone item in zones)
             {

@@ -173,7 +173,7 @@ namespace App.Options
             return version == 0 && RecordDecoder.Decode(data, target);
         }
 
-        internal static bool Decode(byte version, byte[] data, ZoneCollection2 target)
+        internal static bool Decode(byte version, byte[] data, ZoneCollection target)
         {
             bool result;
             if (version != 0)
@@ -187,7 +187,7 @@ namespace App.Options
             return result;
         }
 
-        internal static bool Decode(byte version, byte[] data, ZoneCollection2 target, bool bounded)
+        internal static bool Decode(byte version, byte[] data, ZoneCollection target, bool bounded)
         {
             return version == 0 && RecordDecoder.Decode(data, target, bounded);
         }
@@ -882,7 +882,7 @@ namespace App.Options
         /// Zone layout for version 0: a 16-bit number, 2 skipped bytes, a 32-byte name, a 64-bit
         /// membership mask and 64 16-bit channel numbers.
         /// </summary>
-        internal static bool Decode(byte[] data, ZoneCollection2 target)
+        internal static bool Decode(byte[] data, ZoneCollection target)
         {
             int start = 0;
             int number = ByteConverter.ReadUInt16(data, start);
@@ -927,7 +927,7 @@ namespace App.Options
         /// Decodes one channel and replaces the entry with the same Priority in the zone matching
         /// groupID. If no zone matches, the decoded channel is dropped.
         /// </summary>
-        internal static bool Decode(byte[] data, ZoneCollection2 target, bool bounded)
+        internal static bool Decode(byte[] data, ZoneCollection target, bool bounded)
         {
             ChannelConfig channel = new ChannelConfig();
             channel.Bounded(bounded);
@@ -1346,7 +1346,7 @@ namespace App.Options
         /// Compact zone layout used for version 1: a one-byte zone number, a 32-byte name at offset
         /// 1, a 16-bit mask and 16 one-byte channel numbers.
         /// </summary>
-        internal static bool DecodeAlt(byte[] data, ZoneCollection2 target)
+        internal static bool DecodeAlt(byte[] data, ZoneCollection target)
         {
             int number = (int)data[0];
             Zone zone = target.ZoneByNumber(number);

@@ -13,7 +13,7 @@ namespace Alerts
 	/// Label are unique across all zones. Every limit reads 0 without an owner.
 	/// </summary>
 	[System.Reflection.DefaultMember("Item")]
-	internal class ZoneCollection2 : System.Collections.CollectionBase
+	internal class ZoneCollection : System.Collections.CollectionBase
 	{
 		private MeasurementStep owner;
 
@@ -159,7 +159,7 @@ namespace Alerts
 		/// m formats zone names derived from Number, and x formats channel names derived from
 		/// Priority.
 		/// </summary>
-		internal ZoneCollection2(MeasurementStep e, string m, string x)
+		internal ZoneCollection(MeasurementStep e, string m, string x)
 		{
 			if (e == null)
 			{
