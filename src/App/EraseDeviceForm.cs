@@ -147,7 +147,7 @@ namespace App
 						if (mobileIdentity == null) {
 							NameParser.CloseSession(usbInterface);
 							MessageHelper.ShowMessage(this, Localization.Translate(5638));
-						} else if (!ModelRegistry.HasName(mobileIdentity.Model.Code)) {
+						} else if (!ModelRegistry.HasCode(mobileIdentity.Model.Code)) {
 							NameParser.CloseSession(usbInterface);
 							MessageHelper.ShowMessage(this, Localization.Translate(5668));
 						} else {

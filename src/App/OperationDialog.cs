@@ -296,7 +296,7 @@ namespace App
 						if (NameParser.OpenReadSession(usbInterface)) {
 							ModelSettings mobileIdentity = NameParser.ReadIdentity(usbInterface);
 							if (mobileIdentity != null) {
-								if (!ModelRegistry.HasName(mobileIdentity.Model.Code)) {
+								if (!ModelRegistry.HasCode(mobileIdentity.Model.Code)) {
 									NameParser.CloseSession(usbInterface);
 									MessageHelper.ShowMessage(this, Localization.Translate(5668));
 								} else {
@@ -314,14 +314,14 @@ namespace App
 							if (NameParser.OpenSession(usbInterface)) {
 								ModelSettings mobileIndentity = NameParser.ReadIdentity(usbInterface);
 								if (mobileIndentity != null) {
-									if (!ModelRegistry.HasName(mobileIndentity.Model.Code)) {
+									if (!ModelRegistry.HasCode(mobileIndentity.Model.Code)) {
 										NameParser.CloseSession(usbInterface);
 										MessageHelper.ShowMessage(this, Localization.Translate(5668));
 										return;
 									}
 									// The radio's model code must match the open project's model
 									// code, otherwise the session is closed.
-									if (!ModelRegistry.NamesEqual(mobileIndentity.Model.Code, 
+									if (!ModelRegistry.CodesEqual(mobileIndentity.Model.Code, 
 										configForm.Project().GetSession().GetProfile().Model.Code)) {
 										//====回读的数据的机型不匹配
 										NameParser.CloseSession(usbInterface);
@@ -341,7 +341,7 @@ namespace App
 						}
 						if (NameParser.OpenWriteSession(usbInterface)) {
 							ModelSettings mobileIndentity = NameParser.ReadIdentity(usbInterface);
-							if (!ModelRegistry.NamesEqual(mobileIndentity.Model.Code,
+							if (!ModelRegistry.CodesEqual(mobileIndentity.Model.Code,
 								configForm.Project().GetSession().GetProfile().Model.Code)) {
 								//====回读的数据的机型不匹配
 								NameParser.CloseSession(usbInterface);
@@ -408,7 +408,7 @@ namespace App
 		private bool ReceiveFromDevice(ModelSettings mobileIdentity)
 		{
 			try {
-				DeviceModel mobile = ModelRegistry.FindByName(mobileIdentity.Model.Code);
+				DeviceModel mobile = ModelRegistry.FindByCode(mobileIdentity.Model.Code);
 
 				bool accepted = false;
 				if (mobile.UsesSplitRanges) {
@@ -567,12 +567,12 @@ namespace App
 				if (NameParser.OpenSession(usbInterface)) {
 					ModelSettings mobileIdentity = NameParser.ReadIdentity(usbInterface);
 					if (mobileIdentity != null) {
-						if (!ModelRegistry.HasName(mobileIdentity.Model.Code)) {
+						if (!ModelRegistry.HasCode(mobileIdentity.Model.Code)) {
 							NameParser.CloseSession(usbInterface);
 							MessageHelper.ShowMessage(this, Localization.Translate(5668));
 							return;
 						} else {
-							if (!ModelRegistry.NamesEqual(mobileIdentity.Model.Code,
+							if (!ModelRegistry.CodesEqual(mobileIdentity.Model.Code,
 								configForm.Project().GetSession().GetProfile().Model.Code)) {
 								//====回读的数据的机型不匹配
 								NameParser.CloseSession(usbInterface);

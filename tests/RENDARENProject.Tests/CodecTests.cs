@@ -48,7 +48,7 @@ namespace RENDARENProject.Tests
         [MemberData(nameof(Models))]
         public void DefaultConfigurationSurvivesEncodeAndDecode(string code)
         {
-            DeviceModel model = ModelRegistry.FindByName(code);
+            DeviceModel model = ModelRegistry.FindByCode(code);
             MeasurementStep written = NewStep(model, true);
             byte[] records = DocumentManager.SerializeDocument(written);
             MeasurementStep read = NewStep(model, false);

@@ -92,7 +92,7 @@ namespace RENDARENProject.Tests
         [MemberData(nameof(CodecTests.Models), MemberType = typeof(CodecTests))]
         public void EveryNodeShowsItsPage(string code)
         {
-            MeasurementStep step = CodecTests.NewStep(ModelRegistry.FindByName(code), true);
+            MeasurementStep step = CodecTests.NewStep(ModelRegistry.FindByCode(code), true);
             ConfigForm form = Open(step);
             try
             {

@@ -12,7 +12,7 @@ namespace RENDARENProject.Tests
     {
         private static MeasurementStep EditedStep(string code, string password)
         {
-            MeasurementStep step = CodecTests.NewStep(ModelRegistry.FindByName(code), true);
+            MeasurementStep step = CodecTests.NewStep(ModelRegistry.FindByCode(code), true);
             step.GetSession().GetHeader().SetFooterText(password);
             step.GetSession().GetHeader().SetLeftWidth(4321);
             foreach (Zone zone in step.GetSession().GetBuffer())

@@ -84,7 +84,7 @@ namespace RENDARENProject.Tests
         {
             using (StandinRadioFolder radio = new StandinRadioFolder(code, ranges, "1234"))
             {
-                MeasurementStep written = CodecTests.NewStep(ModelRegistry.FindByName(code), true);
+                MeasurementStep written = CodecTests.NewStep(ModelRegistry.FindByCode(code), true);
                 written.GetSession().GetHeader().SetLeftWidth(100);
                 written.GetSession().GetProfile().Label = "00112233445566778899AABBCCDDEEFF";
                 bool workAlone = !written.GetSession().GetChannel().GetScanEnabled();
@@ -111,7 +111,7 @@ namespace RENDARENProject.Tests
                 Assert.Equal("00112233445566778899AABBCCDDEEFF", received.GetSession().GetProfile().Label);
                 Assert.Equal(records, DocumentManager.SerializeDocument(received));
 
-                MeasurementStep open = CodecTests.NewStep(ModelRegistry.FindByName(code), true);
+                MeasurementStep open = CodecTests.NewStep(ModelRegistry.FindByCode(code), true);
                 OperationDialog into = Dialog(BoolFlag.ReadData, open, "1234");
                 Assert.True(Run(into));
                 typeof(OperationDialog).GetMethod("WorkerCompleted", Private).Invoke(into, new object[] { null, new RunWorkerCompletedEventArgs(true, null, false) });

@@ -21,10 +21,8 @@ namespace App.Options
         /// <summary>
         /// 是否可以添加新的列表项
         /// </summary>
-        public bool IsFull()
+        public bool CanAdd()
         {
-            // Despite its name this returns true while there is still room, and Add relies on that
-            // meaning.
             if (this.InnerList != null && this.InnerList.Count < this.capacity)
             {
                 return true;
@@ -64,7 +62,7 @@ namespace App.Options
             // false without adding anything.
             try
             {
-                if (this.IsFull())
+                if (this.CanAdd())
                 {
                     // A duplicate ID is replaced by the lowest unused ID from 0 upward. If all
                     // 0..capacity-1 are taken, the loop ends with id equal to capacity.

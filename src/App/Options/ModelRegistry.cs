@@ -107,10 +107,10 @@ namespace App.Options
         }
 
         /// <summary>
-        /// Despite its name, this matches on Code, with an ordinal, case-sensitive comparison.
+        /// Matches on Code, with an ordinal, case-sensitive comparison.
         /// Returns null when nothing matches.
         /// </summary>
-        internal static DeviceModel FindByName(string code)
+        internal static DeviceModel FindByCode(string code)
         {
             DeviceModel[] array = ModelRegistry.AllModels;
             for (int i = 0; i < array.Length; i++)
@@ -124,13 +124,13 @@ namespace App.Options
             return null;
         }
 
-        internal static bool NamesEqual(string first, string second)
+        internal static bool CodesEqual(string first, string second)
         {
             // Throws if first is null.
             return first.Equals(second);
         }
 
-        internal static bool HasName(string code)
+        internal static bool HasCode(string code)
         {
             DeviceModel[] array = ModelRegistry.AllModels;
             for (int i = 0; i < array.Length; i++)

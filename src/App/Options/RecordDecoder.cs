@@ -39,7 +39,7 @@ namespace App.Options
             {
                 // An unknown model name yields false and a null target. A short buffer throws and
                 // is turned into the same result by the catch.
-                DeviceModel model = ModelRegistry.FindByName(Encoding.ASCII.GetString(data, 0, 8));
+                DeviceModel model = ModelRegistry.FindByCode(Encoding.ASCII.GetString(data, 0, 8));
                 if (model != null)
                 {
                     target = new ModelSettings(model);
@@ -78,7 +78,7 @@ namespace App.Options
             bool result;
             try
             {
-                DeviceModel model = ModelRegistry.FindByName(Encoding.ASCII.GetString(data, 0, 8));
+                DeviceModel model = ModelRegistry.FindByCode(Encoding.ASCII.GetString(data, 0, 8));
                 if (model != null)
                 {
                     target = new ModelSettings(model);
