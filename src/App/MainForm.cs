@@ -582,7 +582,7 @@ namespace App
 
         private void Update_Click(object sender, EventArgs e)
         {
-            MainForm2 form = new MainForm2();
+            FirmwareUpdateForm form = new FirmwareUpdateForm();
             form.ShowDialog();
         }
 

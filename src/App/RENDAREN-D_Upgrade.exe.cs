@@ -85,7 +85,7 @@ namespace App
 
 namespace App
 {
-    internal class MainForm2 : Form
+    internal class FirmwareUpdateForm : Form
     {
         private string tempDir;
         private string filePath;
@@ -97,12 +97,12 @@ namespace App
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
         private PortSelector portSelector;
         private UsbUpdateControl usbUpdate;
-        public MainForm2()
+        public FirmwareUpdateForm()
         {
             InitializeComponent();
         }
 
-        void MainForm2_Load(object e, System.EventArgs m)
+        void FirmwareUpdateForm_Load(object e, System.EventArgs m)
         {
             this.Text = Localization.Translate(549);
 
@@ -111,7 +111,7 @@ namespace App
             LoadFiles();
         }
 
-        void MainForm2_FormClosed(object e, System.Windows.Forms.FormClosedEventArgs m)
+        void FirmwareUpdateForm_FormClosed(object e, System.Windows.Forms.FormClosedEventArgs m)
         {
         }
 
@@ -360,8 +360,8 @@ namespace App
             this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Upgrade Tool";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.MainForm2_FormClosed);
-            this.Load += new System.EventHandler(this.MainForm2_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FirmwareUpdateForm_FormClosed);
+            this.Load += new System.EventHandler(this.FirmwareUpdateForm_Load);
             this.tableLayoutPanel1.ResumeLayout(false);
             this.ResumeLayout(false);
         }

@@ -24,13 +24,13 @@ namespace RENDARENProject.Tests
         {
             Environment.SetEnvironmentVariable("STANDIN_HID", device);
             List<string> messages = new List<string>();
-            MainForm2 form = new MainForm2();
+            FirmwareUpdateForm form = new FirmwareUpdateForm();
             try
             {
                 form.Show();
                 Application.DoEvents();
-                ((PortSelector)typeof(MainForm2).GetField("portSelector", Private).GetValue(form)).SetSelectedFile(file);
-                UsbUpdateControl update = (UsbUpdateControl)typeof(MainForm2).GetField("usbUpdate", Private).GetValue(form);
+                ((PortSelector)typeof(FirmwareUpdateForm).GetField("portSelector", Private).GetValue(form)).SetSelectedFile(file);
+                UsbUpdateControl update = (UsbUpdateControl)typeof(FirmwareUpdateForm).GetField("usbUpdate", Private).GetValue(form);
                 Button start = (Button)typeof(UsbUpdateControl).GetField("btn_Start", Private).GetValue(update);
                 Assert.True(start.Enabled);
                 using (Timer timer = new Timer())
