@@ -14,10 +14,10 @@ namespace App.Options
 	internal static class ByteConverter
     {
         /// <summary>
-        /// Output is big-endian when this is true, whatever the host byte order; every reader and
+        /// Output is little-endian when this is true, whatever the host byte order; every reader and
         /// writer below checks this flag.
         /// </summary>
-        private static bool bigEndian=true;
+        private static bool littleEndian=true;
         /// <summary>
         /// 相关编码
         /// </summary>
@@ -34,22 +34,22 @@ namespace App.Options
         private static void ApplyByteOrder(ref byte[] data)
         {
             // BitConverter follows the host order, so the bytes are reversed only when the host
-            // order differs from the wanted one; on a little-endian PC with bigEndian true they
-            // are reversed.
-            if (bigEndian != BitConverter.IsLittleEndian)
+            // order differs from the wanted one; on a little-endian PC with littleEndian true they
+            // stay as they are.
+            if (littleEndian != BitConverter.IsLittleEndian)
             {
                 Array.Reverse(data);
             }
         }
 
         /// <summary>
-        /// 将数据以大端转换
+        /// 将数据以小端转换
         /// </summary>
         /// <param name="value">数据</param>
-        /// <returns>大端排序后的数组</returns>
+        /// <returns>小端排序后的数组</returns>
         public static byte[] ShortToBytes(Int16 value)
         {
-            // Example: 0x1234 becomes {0x12, 0x34} when bigEndian is true.
+            // Example: 0x1234 becomes {0x34, 0x12} when littleEndian is true.
             byte[] bytes = BitConverter.GetBytes(value);
             ApplyByteOrder(ref bytes);
             return bytes;
@@ -58,7 +58,7 @@ namespace App.Options
         /// 将32位的数据转换为字节数组
         /// </summary>
         /// <param name="value">32位数据</param>
-        /// <returns>大端排序后的字节数组</returns>
+        /// <returns>小端排序后的字节数组</returns>
         public static byte[] IntToBytes(int value)
         {
             byte[] bytes = BitConverter.GetBytes(value);
@@ -88,7 +88,7 @@ namespace App.Options
         /// </summary>
         /// <param name="value">需要转换的数值</param>
         /// <param name="length">转换后的字节长度</param>
-        /// <returns>转换后的字节数组，大端排列模式</returns>
+        /// <returns>转换后的字节数组，小端排列模式</returns>
         public static byte[] IntToBytesWithLength(int value, int length)
         {
             byte[] result = new byte[length];
@@ -99,9 +99,9 @@ namespace App.Options
                 // value, because C# masks an int shift count to its low five bits.
                 result[i] = (byte)((value >> i * 8) & 0xff);
             }
-            // The reversal runs when bigEndian is false, the opposite of ApplyByteOrder, so with
-            // bigEndian true the result stays least-significant-first.
-            if (bigEndian != true)
+            // The reversal runs when littleEndian is false, as in ApplyByteOrder, so with
+            // littleEndian true the result stays least-significant-first.
+            if (littleEndian != true)
             {
                 Array.Reverse(result);
             }
@@ -209,8 +209,8 @@ namespace App.Options
             byte[] bytes = new byte[(bits.Count + 7) / 8];
             // BitArray.CopyTo puts bit 0 in the lowest bit of the first byte.
             bits.CopyTo(bytes, 0);
-            // Like IntToBytesWithLength, this reverses only when bigEndian is false.
-            if (bigEndian != true)
+            // Like IntToBytesWithLength, this reverses only when littleEndian is false.
+            if (littleEndian != true)
             {
                 Array.Reverse(bytes);
             }
@@ -322,7 +322,7 @@ namespace App.Options
                 byte[] padded = new byte[4];
                 if (length < 4)
                 {
-                    // Example: bytes {0x12, 0x34} reversed to {0x34, 0x12} and padded give 0x1234.
+                    // Example: bytes {0x34, 0x12} padded give 0x1234.
                     Array.Copy(buffer, 0, padded, 0, length);
                 }
                 else
@@ -351,9 +351,9 @@ namespace App.Options
             }
             byte[] buffer = new byte[length];
             Array.Copy(data, index, buffer, 0, length);
-            // The bytes are reversed only when bigEndian is false, so by default the byte order is
+            // The bytes are reversed only when littleEndian is false, so by default the byte order is
             // kept and bit 0 is the low bit of the first byte.
-            if (bigEndian != true)
+            if (littleEndian != true)
             {
                 Array.Reverse(buffer);
             }
