@@ -508,7 +508,7 @@ namespace Alerts
         {
             // Settings and addresses are fetched before the thread check, so a call from another
             // thread loads them before marshalling to the UI thread.
-            settings = step.GetSession().GetSensor();
+            settings = step.GetSession().GetZoneTable();
             addresses = step.GetSession().GetAddresses();
             if (InvokeRequired)
             {
@@ -551,16 +551,16 @@ namespace Alerts
                 // Setting DataSource fires SelectedIndexChanged. The handler returns early when
                 // the selected item is not a ZoneItem, so the order of the member assignments does
                 // not break it.
-                cbxZone1.DataSource = GetZoneItems(step.GetSession().GetBuffer(), 0, true);
+                cbxZone1.DataSource = GetZoneItems(step.GetSession().GetZones(), 0, true);
                 cbxZone1.DisplayMember = "Name";
                 cbxZone1.ValueMember = "ID";
-                cbxZone2.DataSource = GetZoneItems(step.GetSession().GetBuffer(), 0, true);
+                cbxZone2.DataSource = GetZoneItems(step.GetSession().GetZones(), 0, true);
                 cbxZone2.DisplayMember = "Name";
                 cbxZone2.ValueMember = "ID";
-                cbxZone3.DataSource = GetZoneItems(step.GetSession().GetBuffer(), 0, true);
+                cbxZone3.DataSource = GetZoneItems(step.GetSession().GetZones(), 0, true);
                 cbxZone3.DisplayMember = "Name";
                 cbxZone3.ValueMember = "ID";
-                cbxZone4.DataSource = GetZoneItems(step.GetSession().GetBuffer(), 0, true);
+                cbxZone4.DataSource = GetZoneItems(step.GetSession().GetZones(), 0, true);
                 cbxZone4.DisplayMember = "Name";
                 cbxZone4.ValueMember = "ID";
                 // Each zone is selected before its channel. Selecting the zone fires
@@ -580,7 +580,7 @@ namespace Alerts
         private void LoadOneTouchGrid()
         {
             activeGrid = dgvOneTouchCall;
-            shortMessages = step.GetSession().GetTable().GetNonEmptyMessages();
+            shortMessages = step.GetSession().GetMessageBank().GetNonEmptyMessages();
             bool flag = shortMessages.Count > 0;
             if (targetAddresses == null)
             {
@@ -621,7 +621,7 @@ namespace Alerts
 
         private void LoadKeyboardGrid()
         {
-            shortMessages = step.GetSession().GetTable().GetNonEmptyMessages();
+            shortMessages = step.GetSession().GetMessageBank().GetNonEmptyMessages();
             bool flag = shortMessages.Count > 0;
             privateOperations = operationRules.OneTouchOperations(Layer.Private, flag);
             groupOperations = operationRules.OneTouchOperations(Layer.Group, flag);
@@ -1689,7 +1689,7 @@ namespace Alerts
         {
             List<ChannelItem> list = new List<ChannelItem>();
             // The ZoneItem ID is used as the zone number for the lookup.
-            Zone value = step.GetSession().GetBuffer().ZoneByNumber(zoneNumber);
+            Zone value = step.GetSession().GetZones().ZoneByNumber(zoneNumber);
             list.AddRange(value.Channels().ToChannelItems());
             return list;
         }

@@ -661,7 +661,7 @@ namespace Alerts
 			this.LoadCommonValues();
 			// The session's encryption support is read on every bind, before the mode-specific
 			// loaders use it.
-			this._encryptionSupported = this._host.GetSession().GetGauge().GetFlag();
+			this._encryptionSupported = this._host.GetSession().GetFlagHolder().GetFlag();
 			if (this.ChannelMode == App.Options.Anchor.Digital)
 			{
 				this.LoadDigitalValues();
@@ -762,7 +762,7 @@ namespace Alerts
 		{
 			this._rxGroups.Clear();
 			this._rxGroups.Add(this._noneRxGroup);
-			this._rxGroups.AddRange(this._host.GetSession().GetMarker().ToList());
+			this._rxGroups.AddRange(this._host.GetSession().GetRxGroups().ToList());
 			BindComboBox(this.cbxRxGroupList, this._rxGroups, this._channel.Width());
 		}
 
@@ -778,7 +778,7 @@ namespace Alerts
 		{
 			this._redAlerts.Clear();
 			this._redAlerts.Add(this._noneRedAlert);
-			this._redAlerts.AddRange(this._host.GetSession().GetUnit().GetAlerts());
+			this._redAlerts.AddRange(this._host.GetSession().GetChannelProfile().GetAlerts());
 			BindComboBox(this.cbxRedAlertSystem, this._redAlerts, this._channel.Margin());
 		}
 
@@ -787,7 +787,7 @@ namespace Alerts
 			this._channelItems.Clear();
 			this._channelItems.Add(ChannelItem.NoneChannel);
 			this._channelItems.Add(ChannelItem.SelectedChannel);
-			this._channelItems.AddRange(this._host.GetSession().GetBuffer().ToChannelItems());
+			this._channelItems.AddRange(this._host.GetSession().GetZones().ToChannelItems());
 			BindComboBox(this.cbxGPSRevert, this._channelItems, this._channel.Padding());
 		}
 
@@ -795,7 +795,7 @@ namespace Alerts
 		{
 			this._rxSignalingSystems.Clear();
 			this._rxSignalingSystems.Add(this._noneChannel);
-			this._rxSignalingSystems.AddRange(this._host.GetSession().GetUnit().GetChannels());
+			this._rxSignalingSystems.AddRange(this._host.GetSession().GetChannelProfile().GetChannels());
 			BindComboBox(this.cbxRxSignalingSystem, this._rxSignalingSystems, this._channel.Sequence());
 			// The handler is called directly so chkDataPL's enabled state follows the loaded
 			// value, even if SelectedValueChanged did not fire.
@@ -806,7 +806,7 @@ namespace Alerts
 		{
 			this._txSignalingSystems.Clear();
 			this._txSignalingSystems.Add(this._noneChannel);
-			this._txSignalingSystems.AddRange(this._host.GetSession().GetUnit().GetChannels());
+			this._txSignalingSystems.AddRange(this._host.GetSession().GetChannelProfile().GetChannels());
 			BindComboBox(this.cbxTxSignalingSystem, this._txSignalingSystems, this._channel.Batch());
 		}
 
@@ -1249,7 +1249,7 @@ namespace Alerts
 				List<ScanChannel> scanChannels = null;
 				if (this._localLayout.AllowsConference())
 				{
-					scanChannels = this._host.GetSession().GetCursor().ToList();
+					scanChannels = this._host.GetSession().GetScanLists().ToList();
 				}
 				// The none item is always first, so the index-0 fallback below selects it.
 				this._scanRoamItems.Add(ScanRoamItem.None);
@@ -1258,7 +1258,7 @@ namespace Alerts
 				{
 					if (!this._digitalProfile.AllowsSpeedDial() || this.chkIPConnect.Checked)
 					{
-						roamChannels = this._host.GetSession().GetPattern().ToList();
+						roamChannels = this._host.GetSession().GetRoamChannels().ToList();
 					}
 				}
 				this._scanRoamItems.AddRange(ScanRoamItem.CreateItems(scanChannels, roamChannels));
@@ -2438,7 +2438,7 @@ namespace Alerts
 			{
 				// Unchecking IP connect removes this channel from every roam channel that lists
 				// it. This changes the session's roam data immediately, not on save.
-				foreach (RoamChannel roamChannel in this._host.GetSession().GetPattern())
+				foreach (RoamChannel roamChannel in this._host.GetSession().GetRoamChannels())
 				{
 					if (roamChannel.ContainsMember(this._channel.Priority()))
 					{
@@ -2461,11 +2461,11 @@ namespace Alerts
 			{
 				// Index 0 (ARC4) lists the first key set and any other index lists the second. The
 				// stored key id is then reselected, falling back to the first key.
-				this.cbxEncryptLst_BindingSource.DataSource = this._host.GetSession().GetLowerLimit();
+				this.cbxEncryptLst_BindingSource.DataSource = this._host.GetSession().GetArc4Keys();
 			}
 			else
 			{
-				this.cbxEncryptLst_BindingSource.DataSource = this._host.GetSession().GetMarginLimit();
+				this.cbxEncryptLst_BindingSource.DataSource = this._host.GetSession().GetAesKeys();
 			}
 			// The binding source is reassigned and reset so the combo picks up the swapped key
 			// list.

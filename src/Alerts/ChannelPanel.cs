@@ -362,7 +362,7 @@ namespace Alerts
 					menuJumpTo.Visible = true;
 					menuAdd.Enabled = false;
 					menuAdd.Visible = false;
-					if (step.GetSession().GetBuffer().IsShared(zone))
+					if (step.GetSession().GetZones().IsShared(zone))
 					{
 						menuRemove.Enabled = true;
 						menuRemove.Visible = true;
@@ -429,7 +429,7 @@ namespace Alerts
 		/// </summary>
 		private void menuRemove_Click(object sender, EventArgs e)
 		{
-			if (step.GetSession().GetBuffer().IsShared(zone))
+			if (step.GetSession().GetZones().IsShared(zone))
 			{
 				ChannelConfig value = zone.Channels().FindByIndex(dgvZone.CurrentCell.RowIndex + 1);
 				if (value != null)

@@ -111,7 +111,7 @@ namespace Alerts
         public void LoadZones()
         {
             // A null zone collection leaves the grid as it was.
-            _zoneList = _mainForm.GetSession().GetBuffer();
+            _zoneList = _mainForm.GetSession().GetZones();
             if (_zoneList == null) return;
 
             if (InvokeRequired)

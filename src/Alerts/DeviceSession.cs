@@ -22,43 +22,43 @@ namespace Alerts
 
 		private ColumnFormat header;
 
-		private ZoneTable sensor;
+		private ZoneTable zoneTable;
 
-		private GeneralSettings reader;
+		private GeneralSettings generalSettings;
 
-		private MessageBank table;
+		private MessageBank messageBank;
 
-		private FeatureSettings filter;
+		private FeatureSettings featureSettings;
 
-		private ChannelProfile unit;
+		private ChannelProfile channelProfile;
 
-		private ScanSettings channel;
+		private ScanSettings scanSettings;
 
 		private AddressCollection addresses;
 
 		private AddressGroupCollection addressGroups;
 
-		private FlagHolder gauge;
+		private FlagHolder flagHolder;
 
-		private EncryptDataList upperLimit;
+		private EncryptDataList basicKeys;
 
-		private EncryptDataList lowerLimit;
+		private EncryptDataList arc4Keys;
 
-		private EncryptDataList marginLimit;
+		private EncryptDataList aesKeys;
 
-		private RxGroupCollection marker;
+		private RxGroupCollection rxGroups;
 
-		private ZoneCollection buffer;
+		private ZoneCollection zones;
 
-		private ListOptions scale;
+		private ListOptions listOptions;
 
-		private EntryCollection cursor;
+		private EntryCollection scanLists;
 
-		private ClockOptions trace;
+		private ClockOptions clockOptions;
 
-		private ScanOptions mask;
+		private ScanOptions scanOptions;
 
-		private RoamChannelList pattern;
+		private RoamChannelList roamChannels;
 
 		/// <summary>
 		/// Both notifications hold zero or more handlers; null means nobody is subscribed.
@@ -88,34 +88,34 @@ namespace Alerts
 			return this.header;
 		}
 
-		internal virtual ZoneTable GetSensor()
+		internal virtual ZoneTable GetZoneTable()
 		{
-			return this.sensor;
+			return this.zoneTable;
 		}
 
-		internal virtual GeneralSettings GetReader()
+		internal virtual GeneralSettings GetGeneralSettings()
 		{
-			return this.reader;
+			return this.generalSettings;
 		}
 
-		internal virtual MessageBank GetTable()
+		internal virtual MessageBank GetMessageBank()
 		{
-			return this.table;
+			return this.messageBank;
 		}
 
-		internal virtual FeatureSettings GetFilter()
+		internal virtual FeatureSettings GetFeatureSettings()
 		{
-			return this.filter;
+			return this.featureSettings;
 		}
 
-		internal virtual ChannelProfile GetUnit()
+		internal virtual ChannelProfile GetChannelProfile()
 		{
-			return this.unit;
+			return this.channelProfile;
 		}
 
-		internal virtual ScanSettings GetChannel()
+		internal virtual ScanSettings GetScanSettings()
 		{
-			return this.channel;
+			return this.scanSettings;
 		}
 
 		public virtual AddressCollection GetAddresses()
@@ -128,59 +128,59 @@ namespace Alerts
 			return this.addressGroups;
 		}
 
-		internal virtual FlagHolder GetGauge()
+		internal virtual FlagHolder GetFlagHolder()
 		{
-			return this.gauge;
+			return this.flagHolder;
 		}
 
-		internal virtual EncryptDataList GetUpperLimit()
+		internal virtual EncryptDataList GetBasicKeys()
 		{
-			return this.upperLimit;
+			return this.basicKeys;
 		}
 
-		internal virtual EncryptDataList GetLowerLimit()
+		internal virtual EncryptDataList GetArc4Keys()
 		{
-			return this.lowerLimit;
+			return this.arc4Keys;
 		}
 
-		internal virtual EncryptDataList GetMarginLimit()
+		internal virtual EncryptDataList GetAesKeys()
 		{
-			return this.marginLimit;
+			return this.aesKeys;
 		}
 
-		internal virtual RxGroupCollection GetMarker()
+		internal virtual RxGroupCollection GetRxGroups()
 		{
-			return this.marker;
+			return this.rxGroups;
 		}
 
-		internal virtual ZoneCollection GetBuffer()
+		internal virtual ZoneCollection GetZones()
 		{
-			return this.buffer;
+			return this.zones;
 		}
 
-		internal virtual ListOptions GetScale()
+		internal virtual ListOptions GetListOptions()
 		{
-			return this.scale;
+			return this.listOptions;
 		}
 
-		internal virtual EntryCollection GetCursor()
+		internal virtual EntryCollection GetScanLists()
 		{
-			return this.cursor;
+			return this.scanLists;
 		}
 
-		internal virtual ClockOptions GetTrace()
+		internal virtual ClockOptions GetClockOptions()
 		{
-			return this.trace;
+			return this.clockOptions;
 		}
 
-		internal virtual ScanOptions GetMask()
+		internal virtual ScanOptions GetScanOptions()
 		{
-			return this.mask;
+			return this.scanOptions;
 		}
 
-		internal virtual RoamChannelList GetPattern()
+		internal virtual RoamChannelList GetRoamChannels()
 		{
-			return this.pattern;
+			return this.roamChannels;
 		}
 
 		/// <summary>
@@ -207,34 +207,34 @@ namespace Alerts
 			this.header = e;
 		}
 
-		internal virtual void SetSensor(ZoneTable e)
+		internal virtual void SetZoneTable(ZoneTable e)
 		{
-			this.sensor = e;
+			this.zoneTable = e;
 		}
 
-		internal virtual void SetReader(GeneralSettings e)
+		internal virtual void SetGeneralSettings(GeneralSettings e)
 		{
-			this.reader = e;
+			this.generalSettings = e;
 		}
 
-		internal virtual void SetTable(MessageBank e)
+		internal virtual void SetMessageBank(MessageBank e)
 		{
-			this.table = e;
+			this.messageBank = e;
 		}
 
-		internal virtual void SetFilter(FeatureSettings e)
+		internal virtual void SetFeatureSettings(FeatureSettings e)
 		{
-			this.filter = e;
+			this.featureSettings = e;
 		}
 
-		internal virtual void SetUnit(ChannelProfile e)
+		internal virtual void SetChannelProfile(ChannelProfile e)
 		{
-			this.unit = e;
+			this.channelProfile = e;
 		}
 
-		internal virtual void SetChannel(ScanSettings e)
+		internal virtual void SetScanSettings(ScanSettings e)
 		{
-			this.channel = e;
+			this.scanSettings = e;
 		}
 
 		public virtual void SetAddresses(AddressCollection e)
@@ -247,59 +247,59 @@ namespace Alerts
 			this.addressGroups = e;
 		}
 
-		internal virtual void SetGauge(FlagHolder e)
+		internal virtual void SetFlagHolder(FlagHolder e)
 		{
-			this.gauge = e;
+			this.flagHolder = e;
 		}
 
-		internal virtual void SetUpperLimit(EncryptDataList e)
+		internal virtual void SetBasicKeys(EncryptDataList e)
 		{
-			this.upperLimit = e;
+			this.basicKeys = e;
 		}
 
-		internal virtual void SetLowerLimit(EncryptDataList e)
+		internal virtual void SetArc4Keys(EncryptDataList e)
 		{
-			this.lowerLimit = e;
+			this.arc4Keys = e;
 		}
 
-		internal virtual void SetMarginLimit(EncryptDataList e)
+		internal virtual void SetAesKeys(EncryptDataList e)
 		{
-			this.marginLimit = e;
+			this.aesKeys = e;
 		}
 
-		internal virtual void SetMarker(RxGroupCollection e)
+		internal virtual void SetRxGroups(RxGroupCollection e)
 		{
-			this.marker = e;
+			this.rxGroups = e;
 		}
 
-		internal virtual void SetBuffer(ZoneCollection e)
+		internal virtual void SetZones(ZoneCollection e)
 		{
-			this.buffer = e;
+			this.zones = e;
 		}
 
-		internal virtual void SetScale(ListOptions e)
+		internal virtual void SetListOptions(ListOptions e)
 		{
-			this.scale = e;
+			this.listOptions = e;
 		}
 
-		internal virtual void SetCursor(EntryCollection e)
+		internal virtual void SetScanLists(EntryCollection e)
 		{
-			this.cursor = e;
+			this.scanLists = e;
 		}
 
-		internal virtual void SetTrace(ClockOptions e)
+		internal virtual void SetClockOptions(ClockOptions e)
 		{
-			this.trace = e;
+			this.clockOptions = e;
 		}
 
-		internal virtual void SetMask(ScanOptions e)
+		internal virtual void SetScanOptions(ScanOptions e)
 		{
-			this.mask = e;
+			this.scanOptions = e;
 		}
 
-		internal virtual void SetPattern(RoamChannelList e)
+		internal virtual void SetRoamChannels(RoamChannelList e)
 		{
-			this.pattern = e;
+			this.roamChannels = e;
 		}
 
 		/// <summary>

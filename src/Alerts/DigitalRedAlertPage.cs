@@ -42,8 +42,8 @@ namespace Alerts
         {
             // Channel lists are re-read on every call so the revert-channel choices follow channel
             // edits made since the page was last shown.
-            mAllDigitalChannels = mCurrRENDARENForm.GetSession().GetBuffer().ToAddressedChannelItems(mCurrRENDARENForm.GetSession().GetAddresses());
-            bHasCurrChannel = mCurrRENDARENForm.GetSession().GetBuffer().AllChannelsInAddresses(mCurrRENDARENForm.GetSession().GetAddresses());
+            mAllDigitalChannels = mCurrRENDARENForm.GetSession().GetZones().ToAddressedChannelItems(mCurrRENDARENForm.GetSession().GetAddresses());
+            bHasCurrChannel = mCurrRENDARENForm.GetSession().GetZones().AllChannelsInAddresses(mCurrRENDARENForm.GetSession().GetAddresses());
             if (mAllDigitalChannels != null && mAllDigitalChannels.Count > 0)
             {
                 bHasDigitalChannels = true;

@@ -80,7 +80,7 @@ namespace Alerts
         {
             // Fetched again on every load, so a reload picks up the session's current flag object.
             // A null flag leaves the checkbox as it is.
-            encryptFlag = step.GetSession().GetGauge();
+            encryptFlag = step.GetSession().GetFlagHolder();
             if (encryptFlag != null)
             {
                 if (this.InvokeRequired)

@@ -133,7 +133,7 @@ namespace Alerts
 		{
 			// Options are fetched before the thread check. When they are null, nothing is loaded
 			// and SaveSettings also writes nothing.
-			this.clockOptions = this.step.GetSession().GetTrace();
+			this.clockOptions = this.step.GetSession().GetClockOptions();
 			if (this.clockOptions != null)
 			{
 				if (base.InvokeRequired)

@@ -581,7 +581,7 @@ namespace Alerts
         /// </summary>
         private void LoadSettings()
         {
-            this.settings = this.step.GetSession().GetFilter();
+            this.settings = this.step.GetSession().GetFeatureSettings();
             this.modelFlags = this.step.GetSession().GetProfile().StatusFlags;
             this.optionFlags = this.step.GetSession().GetProfile().ModeFlags;
             if (base.InvokeRequired)

@@ -146,7 +146,7 @@ namespace Alerts
 		{
 			// The list is rebuilt from the full channel table, and members are then moved out of
 			// it.
-			this.availableChannels = this.step.GetSession().GetBuffer().ToDigitalChannelItems();
+			this.availableChannels = this.step.GetSession().GetZones().ToDigitalChannelItems();
 			this.memberChannels.Clear();
 			this.memberChannels.Add(ChannelItem.SelectedChannel);
 			for (int i = 0; i < this.roamChannel.GetMemberCount(); i++)
@@ -155,7 +155,7 @@ namespace Alerts
 				// at the head of the list.
 				if (this.roamChannel.GetMemberAt(i) != ChannelConfig.ReservedCodeA())
 				{
-					ChannelConfig channelConfig = this.step.GetSession().GetBuffer().ChannelByNumber(this.roamChannel.GetMemberAt(i));
+					ChannelConfig channelConfig = this.step.GetSession().GetZones().ChannelByNumber(this.roamChannel.GetMemberAt(i));
 					if (channelConfig != null)
 					{
 						ChannelItem channelItem = new ChannelItem(channelConfig.Priority(), channelConfig.Label());

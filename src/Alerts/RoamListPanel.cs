@@ -100,7 +100,7 @@ namespace Alerts
 		{
 			// This runs before the thread check, so a marshalled call fetches the options a second
 			// time on the UI thread.
-			this.scanOptions = this.step.GetSession().GetMask();
+			this.scanOptions = this.step.GetSession().GetScanOptions();
 			if (this.InvokeRequired)
 			{
 				MethodInvoker method = new MethodInvoker(this.LoadSettings);

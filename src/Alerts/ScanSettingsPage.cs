@@ -74,7 +74,7 @@ namespace Alerts
 		{
 			// The options reference is refreshed before the thread hop, so SaveData sees the
 			// current session's options even if the handle is not yet created.
-			this.listOptions = this.step.GetSession().GetScale();
+			this.listOptions = this.step.GetSession().GetListOptions();
 			if (this.InvokeRequired)
 			{
 				MethodInvoker method = new MethodInvoker(this.LoadData);

@@ -64,7 +64,7 @@ namespace Alerts
 		}
 		private void LoadData()
 		{
-			this.messageBank = this.step.GetSession().GetTable();
+			this.messageBank = this.step.GetSession().GetMessageBank();
 			if (this.InvokeRequired)
 			{
 				MethodInvoker method = new MethodInvoker(this.LoadData);
@@ -129,9 +129,9 @@ namespace Alerts
 		private void ReleaseRemovedMessages()
 		{
 			List<RENDARENProject.BaseClass.Datas.ShortMessage> list = this.messageBank.GetNonEmptyMessages();
-			for (int i = 0; i < this.step.GetSession().GetSensor().GetPrimaryEntries().Length; i++)
+			for (int i = 0; i < this.step.GetSession().GetZoneTable().GetPrimaryEntries().Length; i++)
 			{
-				ChannelInfo channel = this.step.GetSession().GetSensor().GetPrimaryEntries()[i];
+				ChannelInfo channel = this.step.GetSession().GetZoneTable().GetPrimaryEntries()[i];
 				// With no non-empty messages left, every channel is reset to 0, including those
 				// holding InvaildID.
 				if (list.Count <= 0)

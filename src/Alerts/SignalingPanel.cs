@@ -99,7 +99,7 @@ namespace Alerts {
         private void RefreshData() {
             // The profile is fetched before the thread check, so a marshalled call fetches it
             // again. A null profile leaves the page as it was.
-            _profile = _owner.GetSession().GetUnit();
+            _profile = _owner.GetSession().GetChannelProfile();
             if (_profile == null) return;
 
             if (InvokeRequired) {

@@ -192,7 +192,7 @@ namespace App
 		{
 			// The settings are fetched before the thread check, so a null result returns on any
 			// thread without invoking.
-			this.scanSettings = this.step.GetSession().GetChannel();
+			this.scanSettings = this.step.GetSession().GetScanSettings();
 			if (this.scanSettings == null)
 			{
 				return;

@@ -208,7 +208,7 @@ namespace App
         /// </summary>
         private void Update_()
         {
-            generalSettings = configurationRF.GetSession().GetReader();
+            generalSettings = configurationRF.GetSession().GetGeneralSettings();
             modelCode = configurationRF.GetSession().GetProfile().StatusFlags;
             extendedModelCode = configurationRF.GetSession().GetProfile().ModeFlags;
             if (generalSettings != null)

@@ -121,12 +121,12 @@ namespace App
             }
             AddSection(2104, "messages", () => new ShortMessagePage(ref step));
             TreeNode zones = AddSection(3344, "zones", CreateZonesPage);
-            foreach (Zone zone in session.GetBuffer())
+            foreach (Zone zone in session.GetZones())
             {
                 AddZoneNode(zones, zone);
             }
             TreeNode rxGroups = AddSection(2347, "rxgroups", () => new BlankPage(), page => ((BlankPage)page).Title = Localization.Translate(2347));
-            foreach (RxGroup group in session.GetMarker().ToList())
+            foreach (RxGroup group in session.GetRxGroups().ToList())
             {
                 RxGroup item = group;
                 AddItem(rxGroups, item.Name, "rxgroup", () => new RxGroupPanel(ref step), page => ((RxGroupPanel)page).Group = item);
@@ -141,7 +141,7 @@ namespace App
             if (context.GetSweepResult().TransferFlags().IsEnabled())
             {
                 TreeNode roam = AddSection(1328, "roam", () => new RoamListPanel(ref step));
-                foreach (RoamChannel channel in session.GetPattern().ToList())
+                foreach (RoamChannel channel in session.GetRoamChannels().ToList())
                 {
                     RoamChannel item = channel;
                     AddItem(roam, item.GetName(), "roamchannel", () => new RoamListPage(ref step), page => ((RoamListPage)page).SetRoamChannel(item));
@@ -149,18 +149,18 @@ namespace App
             }
             AddSection(3645, "signaling", () => new SignalingPanel(ref step));
             TreeNode alerts = AddSection(3604, "redalerts", () => new BlankPage(), page => ((BlankPage)page).Title = Localization.Translate(3604));
-            foreach (DigitalRedAlert alert in session.GetUnit().GetAlerts())
+            foreach (DigitalRedAlert alert in session.GetChannelProfile().GetAlerts())
             {
                 DigitalRedAlert item = alert;
                 AddItem(alerts, item.Name, "redalert", () => new DigitalRedAlertPage(ref step), page => ((DigitalRedAlertPage)page).UpdateAlert(item));
             }
             TreeNode encrypt = AddSection(4353, "encrypt", () => new EncryptSettingsPanel(ref step));
-            foreach (EncryptDataList keys in new EncryptDataList[] { session.GetLowerLimit(), session.GetMarginLimit() })
+            foreach (EncryptDataList keys in new EncryptDataList[] { session.GetArc4Keys(), session.GetAesKeys() })
             {
                 EncryptDataList item = keys;
                 AddItem(encrypt, KeyListName(item), "keylist", () => new EncryptKeyPanel(ref step), page =>
                 {
-                    ((EncryptKeyPanel)page).KeyStore = step.GetSession().GetGauge();
+                    ((EncryptKeyPanel)page).KeyStore = step.GetSession().GetFlagHolder();
                     ((EncryptKeyPanel)page).DataStore = item;
                 });
             }

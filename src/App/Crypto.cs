@@ -82,47 +82,47 @@ namespace App
                 case Opcode.Settings:
                     return RecordDecoder.Decode(version, data, session.GetHeader());
                 case Opcode.ChannelTable:
-                    return RecordDecoder.Decode(version, data, session.GetSensor());
+                    return RecordDecoder.Decode(version, data, session.GetZoneTable());
                 case Opcode.ShortMessage:
-                    return RecordDecoder.Decode(version, data, session.GetTable());
+                    return RecordDecoder.Decode(version, data, session.GetMessageBank());
                 case Opcode.Flags:
-                    return RecordDecoder.Decode(version, data, session.GetGauge());
+                    return RecordDecoder.Decode(version, data, session.GetFlagHolder());
                 case Opcode.EncryptKey:
-                    return RecordDecoder.Decode(version, data, session.GetLowerLimit());
+                    return RecordDecoder.Decode(version, data, session.GetArc4Keys());
                 case Opcode.LongEncryptKey:
-                    return RecordDecoder.DecodeAlt(version, data, session.GetMarginLimit());
+                    return RecordDecoder.DecodeAlt(version, data, session.GetAesKeys());
                 case Opcode.Zone:
-                    return version == 0 && RecordDecoder.Decode(data, session.GetReader());
+                    return version == 0 && RecordDecoder.Decode(data, session.GetGeneralSettings());
                 case Opcode.Gps:
-                    return RecordDecoder.Decode(version, data, session.GetScale());
+                    return RecordDecoder.Decode(version, data, session.GetListOptions());
                 case Opcode.Digital:
-                    return RecordDecoder.Decode(version, data, session.GetUnit());
+                    return RecordDecoder.Decode(version, data, session.GetChannelProfile());
                 case Opcode.General:
-                    return RecordDecoder.Decode(version, data, session.GetChannel());
+                    return RecordDecoder.Decode(version, data, session.GetScanSettings());
                 case Opcode.RedAlert:
-                    return RecordDecoder.DecodeAlt(version, data, session.GetUnit());
+                    return RecordDecoder.DecodeAlt(version, data, session.GetChannelProfile());
                 case Opcode.Address:
                     return RecordDecoder.Decode(version, data, session.GetAddresses());
                 case Opcode.AddressGroup:
                     return version == 0 && RecordDecoder.Decode(data, session.GetAddressGroups());
                 case Opcode.RxGroup:
-                    return RecordDecoder.Decode(version, data, session.GetMarker());
+                    return RecordDecoder.Decode(version, data, session.GetRxGroups());
                 case Opcode.ChannelNames:
-                    return RecordDecoder.Decode(version, data, session.GetBuffer());
+                    return RecordDecoder.Decode(version, data, session.GetZones());
                 case Opcode.ChannelRecord:
                     // A dual-band model checks each frequency against both bands, a single-band
                     // one clamps it into its one band.
-                    return RecordDecoder.Decode(version, data, session.GetBuffer(), session.GetProfile().Model.UsesSplitRanges);
+                    return RecordDecoder.Decode(version, data, session.GetZones(), session.GetProfile().Model.UsesSplitRanges);
                 case Opcode.ScanList:
-                    return RecordDecoder.Decode(version, data, session.GetCursor());
+                    return RecordDecoder.Decode(version, data, session.GetScanLists());
                 case Opcode.Features:
-                    return RecordDecoder.Decode(version, data, session.GetFilter());
+                    return RecordDecoder.Decode(version, data, session.GetFeatureSettings());
                 case Opcode.TimeZone:
-                    return RecordDecoder.Decode(version, data, session.GetTrace());
+                    return RecordDecoder.Decode(version, data, session.GetClockOptions());
                 case Opcode.Beacon:
-                    return RecordDecoder.Decode(version, data, session.GetMask());
+                    return RecordDecoder.Decode(version, data, session.GetScanOptions());
                 case Opcode.RoamChannel:
-                    return RecordDecoder.Decode(version, data, session.GetPattern());
+                    return RecordDecoder.Decode(version, data, session.GetRoamChannels());
             }
             return false;
         }

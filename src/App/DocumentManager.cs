@@ -283,55 +283,55 @@ namespace App
 					array = Packet.Build(Opcode.Settings, fields.Kind(), array);
 					array = Packet.Frame(Markers.FrameByte(), array);
 					list.AddRange(array);
-					array = FrameEncoder.EncodeChannelTablePacket(fields.ScanMode(), step.GetSession().GetSensor(), step);
+					array = FrameEncoder.EncodeChannelTablePacket(fields.ScanMode(), step.GetSession().GetZoneTable(), step);
 					array = Packet.Build(Opcode.ChannelTable, fields.ScanMode(), array);
 					array = Packet.Frame(Markers.FrameByte(), array);
 					list.AddRange(array);
-					foreach (ShortMessage shortMessage in step.GetSession().GetTable().GetNonEmptyMessages())
+					foreach (ShortMessage shortMessage in step.GetSession().GetMessageBank().GetNonEmptyMessages())
 					{
 						array = FrameEncoder.EncodeShortMessagePacket(fields.ChannelNumber(), shortMessage);
 						array = Packet.Build(Opcode.ShortMessage, fields.ChannelNumber(), array);
 						array = Packet.Frame(Markers.FrameByte(), array);
 						list.AddRange(array);
 					}
-					array = FrameEncoder.EncodeFlagPacket(fields.BandPlanId(), step.GetSession().GetGauge());
+					array = FrameEncoder.EncodeFlagPacket(fields.BandPlanId(), step.GetSession().GetFlagHolder());
 					array = Packet.Build(Opcode.Flags, fields.BandPlanId(), array);
 					array = Packet.Frame(Markers.FrameByte(), array);
 					list.AddRange(array);
-					foreach (EncryptData encryptData in step.GetSession().GetLowerLimit())
+					foreach (EncryptData encryptData in step.GetSession().GetArc4Keys())
 					{
 						array = FrameEncoder.EncodeEncryptKeyPacket(fields.Power(), encryptData);
 						array = Packet.Build(Opcode.EncryptKey, fields.Power(), array);
 						array = Packet.Frame(Markers.FrameByte(), array);
 						list.AddRange(array);
 					}
-					foreach (EncryptData encryptData2 in step.GetSession().GetMarginLimit())
+					foreach (EncryptData encryptData2 in step.GetSession().GetAesKeys())
 					{
 						array = FrameEncoder.EncodeEncryptKeyLongPacket(fields.Bandwidth(), encryptData2);
 						array = Packet.Build(Opcode.LongEncryptKey, fields.Bandwidth(), array);
 						array = Packet.Frame(Markers.FrameByte(), array);
 						list.AddRange(array);
 					}
-					array = FrameEncoder.EncodeZonePacket(fields.NameLength(), step.GetSession().GetReader());
+					array = FrameEncoder.EncodeZonePacket(fields.NameLength(), step.GetSession().GetGeneralSettings());
 					array = Packet.Build(Opcode.Zone, fields.NameLength(), array);
 					array = Packet.Frame(Markers.FrameByte(), array);
 					list.AddRange(array);
 					if (step.GetContext().GetSweepResult().ConferenceFlags().IsEnabled())
 					{
-						array = FrameEncoder.EncodeGpsPacket(fields.Index(), step.GetSession().GetScale());
+						array = FrameEncoder.EncodeGpsPacket(fields.Index(), step.GetSession().GetListOptions());
 						array = Packet.Build(Opcode.Gps, fields.Index(), array);
 						array = Packet.Frame(Markers.FrameByte(), array);
 						list.AddRange(array);
 					}
-					array = FrameEncoder.EncodeDigitalPacket(fields.MaxActiveZones(), step.GetSession().GetUnit());
+					array = FrameEncoder.EncodeDigitalPacket(fields.MaxActiveZones(), step.GetSession().GetChannelProfile());
 					array = Packet.Build(Opcode.Digital, fields.MaxActiveZones(), array);
 					array = Packet.Frame(Markers.FrameByte(), array);
 					list.AddRange(array);
-					array = FrameEncoder.EncodeGeneralPacket(fields.MaxChannels(), step.GetSession().GetChannel());
+					array = FrameEncoder.EncodeGeneralPacket(fields.MaxChannels(), step.GetSession().GetScanSettings());
 					array = Packet.Build(Opcode.General, fields.MaxChannels(), array);
 					array = Packet.Frame(Markers.FrameByte(), array);
 					list.AddRange(array);
-					foreach (DigitalRedAlert value in step.GetSession().GetUnit().GetAlerts())
+					foreach (DigitalRedAlert value in step.GetSession().GetChannelProfile().GetAlerts())
 					{
 						array = FrameEncoder.EncodeRedAlertPacket(fields.MaxZoneChannels(), value);
 						array = Packet.Build(Opcode.RedAlert, fields.MaxZoneChannels(), array);
@@ -352,14 +352,14 @@ namespace App
 						array = Packet.Frame(Markers.FrameByte(), array);
 						list.AddRange(array);
 					}
-					foreach (RxGroup value4 in step.GetSession().GetMarker().ToList())
+					foreach (RxGroup value4 in step.GetSession().GetRxGroups().ToList())
 					{
 						array = FrameEncoder.EncodeRxGroupPacket(fields.IsHidden(), value4);
 						array = Packet.Build(Opcode.RxGroup, fields.IsHidden(), array);
 						array = Packet.Frame(Markers.FrameByte(), array);
 						list.AddRange(array);
 					}
-					foreach (Zone value5 in step.GetSession().GetBuffer())
+					foreach (Zone value5 in step.GetSession().GetZones())
 					{
 						array = FrameEncoder.EncodeChannelNamesPacket(fields.IsLocked(), value5, step);
 						array = Packet.Build(Opcode.ChannelNames, fields.IsLocked(), array);
@@ -368,7 +368,7 @@ namespace App
 					}
 					// The channel records for every zone come after all the zone name records, not
 					// interleaved with them.
-					foreach (object obj in step.GetSession().GetBuffer())
+					foreach (object obj in step.GetSession().GetZones())
 					{
 						foreach (ChannelConfig value6 in ((Zone)obj).Channels())
 						{
@@ -378,28 +378,28 @@ namespace App
 							list.AddRange(array);
 						}
 					}
-					foreach (ScanChannel value7 in step.GetSession().GetCursor().ToList())
+					foreach (ScanChannel value7 in step.GetSession().GetScanLists().ToList())
 					{
 						array = FrameEncoder.EncodeScanListPacket(fields.ReservedFieldA(), value7);
 						array = Packet.Build(Opcode.ScanList, fields.ReservedFieldA(), array);
 						array = Packet.Frame(Markers.FrameByte(), array);
 						list.AddRange(array);
 					}
-					array = FrameEncoder.EncodeContactPacket(fields.ReservedFieldB(), step.GetSession().GetFilter());
+					array = FrameEncoder.EncodeContactPacket(fields.ReservedFieldB(), step.GetSession().GetFeatureSettings());
 					array = Packet.Build(Opcode.Features, fields.ReservedFieldB(), array);
 					array = Packet.Frame(Markers.FrameByte(), array);
 					list.AddRange(array);
-					array = FrameEncoder.EncodeTimeZonePacket(fields.Priority(), step.GetSession().GetTrace());
+					array = FrameEncoder.EncodeTimeZonePacket(fields.Priority(), step.GetSession().GetClockOptions());
 					array = Packet.Build(Opcode.TimeZone, fields.Priority(), array);
 					array = Packet.Frame(Markers.FrameByte(), array);
 					list.AddRange(array);
-					array = FrameEncoder.EncodeBeaconPacket(fields.Timeslot(), step.GetSession().GetMask());
+					array = FrameEncoder.EncodeBeaconPacket(fields.Timeslot(), step.GetSession().GetScanOptions());
 					array = Packet.Build(Opcode.Beacon, fields.Timeslot(), array);
 					array = Packet.Frame(Markers.FrameByte(), array);
 					list.AddRange(array);
 					if (step.GetContext().GetSweepResult().TransferFlags().IsEnabled())
 					{
-						foreach (RoamChannel value8 in step.GetSession().GetPattern().ToList())
+						foreach (RoamChannel value8 in step.GetSession().GetRoamChannels().ToList())
 						{
 							array = FrameEncoder.EncodeOptionsPacket(fields.ColorCode(), value8);
 							array = Packet.Build(Opcode.RoamChannel, fields.ColorCode(), array);

@@ -194,12 +194,12 @@ namespace Configuration
 				this.header = (value as DeviceConfiguration.ConfigurationData.GeneralSettings);
 			}
 
-			internal override ZoneTable GetSensor()
+			internal override ZoneTable GetZoneTable()
 			{
 				return this.sensor;
 			}
 
-			internal override void SetSensor(ZoneTable value)
+			internal override void SetZoneTable(ZoneTable value)
 			{
 				this.sensor = (value as DeviceConfiguration.ConfigurationData.KeyAssignments);
 			}
@@ -224,28 +224,28 @@ namespace Configuration
 				this.GetProfile().Ranges = ranges;
 				this.GetProfile().StatusFlags = flags[0];
 				this.GetProfile().ModeFlags = flags[1];
-				this.SetGauge(new FlagHolder());
-				this.SetUpperLimit(new EncryptDataList(Localization.Translate(4355), 32, Compression.Basic, 10));
-				this.SetLowerLimit(new EncryptDataList(Localization.Translate(4358), 32, Compression.Enhanced, 10));
-				this.SetMarginLimit(new EncryptDataList(Localization.Translate(4359), 32, Compression.Advanced, 64));
+				this.SetFlagHolder(new FlagHolder());
+				this.SetBasicKeys(new EncryptDataList(Localization.Translate(4355), 32, Compression.Basic, 10));
+				this.SetArc4Keys(new EncryptDataList(Localization.Translate(4358), 32, Compression.Enhanced, 10));
+				this.SetAesKeys(new EncryptDataList(Localization.Translate(4359), 32, Compression.Advanced, 64));
 				this.SetHeader(new DeviceConfiguration.ConfigurationData.GeneralSettings(model.DisplayName));
 				// Only the Dm9800 model gets the alternate default key layout.
 				bool flag = model.Code.Equals(ModelRegistry.Dm9800.Code);
 				this.sensor = new DeviceConfiguration.ConfigurationData.KeyAssignments(step.GetRule().GetLevel01(), step.GetRule().GetLevel02(), flag);
-				this.SetTable(new MessageBank(step.GetRule().GetLevel03(), step.GetRule().GetLevel04()));
-				this.SetReader(new Alerts.GeneralSettings());
-				this.SetFilter(new FeatureSettings());
-				this.SetUnit(new ChannelProfile(Localization.Translate(1317), step.GetRule().GetLevel05(), step.GetRule().GetLevel06()));
-				this.SetChannel(new ScanSettings());
+				this.SetMessageBank(new MessageBank(step.GetRule().GetLevel03(), step.GetRule().GetLevel04()));
+				this.SetGeneralSettings(new Alerts.GeneralSettings());
+				this.SetFeatureSettings(new FeatureSettings());
+				this.SetChannelProfile(new ChannelProfile(Localization.Translate(1317), step.GetRule().GetLevel05(), step.GetRule().GetLevel06()));
+				this.SetScanSettings(new ScanSettings());
 				this.addresses = new DeviceConfiguration.ConfigurationData.AddressList(Localization.Translate(1287), step.GetRule().GetLevel07(), step.GetRule().GetLevel08());
 				this.SetAddressGroups(new AddressGroupCollection(Localization.Translate(2154), 1, 1024));
-				this.SetMarker(new RxGroupCollection(Localization.Translate(1289), step.GetRule().GetLevel09(), step.GetRule().GetLevel10()));
-				this.SetBuffer(new ZoneCollection(this.GetStep(), Localization.Translate(1291), Localization.Translate(1292)));
-				this.SetScale(new ListOptions());
-				this.SetCursor(new EntryCollection(Localization.Translate(1294), step.GetRule().GetLevel15(), step.GetRule().GetLevel16()));
-				this.SetMask(new ScanOptions());
-				this.SetPattern(new RoamChannelList(Localization.Translate(1329), step.GetRule().GetLevel17(), step.GetRule().GetLevel18()));
-				this.SetTrace(new ClockOptions());
+				this.SetRxGroups(new RxGroupCollection(Localization.Translate(1289), step.GetRule().GetLevel09(), step.GetRule().GetLevel10()));
+				this.SetZones(new ZoneCollection(this.GetStep(), Localization.Translate(1291), Localization.Translate(1292)));
+				this.SetListOptions(new ListOptions());
+				this.SetScanLists(new EntryCollection(Localization.Translate(1294), step.GetRule().GetLevel15(), step.GetRule().GetLevel16()));
+				this.SetScanOptions(new ScanOptions());
+				this.SetRoamChannels(new RoamChannelList(Localization.Translate(1329), step.GetRule().GetLevel17(), step.GetRule().GetLevel18()));
+				this.SetClockOptions(new ClockOptions());
 			}
 
 			internal override DeviceSession WithSettings(VoltageRange[] ranges, byte[] flags)
@@ -265,10 +265,10 @@ namespace Configuration
 			{
 				if (this.GetStep() != null)
 				{
-					if (this.GetUnit() != null)
+					if (this.GetChannelProfile() != null)
 					{
-						this.GetUnit().AddChannel(new Channel());
-						this.GetUnit().AddAlert(new DigitalRedAlert());
+						this.GetChannelProfile().AddChannel(new Channel());
+						this.GetChannelProfile().AddAlert(new DigitalRedAlert());
 					}
 					if (this.addresses != null)
 					{
@@ -279,26 +279,26 @@ namespace Configuration
 					{
 						this.GetAddressGroups().Add(new AddressGroup());
 					}
-					if (this.GetMarker() != null)
+					if (this.GetRxGroups() != null)
 					{
 						RxGroup rxGroup = new RxGroup();
 						// The seeded rx group lists member id 0. ValidateRxGroups drops it unless
 						// a digital contact with id 0 exists.
 						rxGroup.AddMember(0);
-						this.GetMarker().TryAdd(rxGroup);
+						this.GetRxGroups().TryAdd(rxGroup);
 					}
-					if (this.GetCursor() != null)
+					if (this.GetScanLists() != null)
 					{
-						this.GetCursor().Add(new ScanChannel());
+						this.GetScanLists().Add(new ScanChannel());
 					}
-					if (this.GetPattern() != null)
+					if (this.GetRoamChannels() != null)
 					{
-						this.GetPattern().TryAdd(new RoamChannel());
+						this.GetRoamChannels().TryAdd(new RoamChannel());
 					}
-					if (this.GetBuffer() != null)
+					if (this.GetZones() != null)
 					{
-						Zone item = this.GetBuffer().CreateZone();
-						this.GetBuffer().AddZone(item);
+						Zone item = this.GetZones().CreateZone();
+						this.GetZones().AddZone(item);
 						ChannelConfig item2 = item.Channels().CreateChannel();
 						// Rx group, contact and scan-list references are set to 0.
 						// ValidateZoneChannels keeps each only if id 0 exists in the matching
@@ -308,17 +308,17 @@ namespace Configuration
 						item2.MaxLevel(0);
 						item.Channels().AddChannel(item2);
 					}
-					if (this.GetUpperLimit() != null)
+					if (this.GetBasicKeys() != null)
 					{
-						this.GetUpperLimit().AddItem(new EncryptData(this.GetUpperLimit().GetLimit()));
+						this.GetBasicKeys().AddItem(new EncryptData(this.GetBasicKeys().GetLimit()));
 					}
-					if (this.GetLowerLimit() != null)
+					if (this.GetArc4Keys() != null)
 					{
-						this.GetLowerLimit().AddItem(new EncryptData(this.GetLowerLimit().GetLimit()));
+						this.GetArc4Keys().AddItem(new EncryptData(this.GetArc4Keys().GetLimit()));
 					}
-					if (this.GetMarginLimit() != null)
+					if (this.GetAesKeys() != null)
 					{
-						this.GetMarginLimit().AddItem(new EncryptData(this.GetMarginLimit().GetLimit()));
+						this.GetAesKeys().AddItem(new EncryptData(this.GetAesKeys().GetLimit()));
 					}
 				}
 			}
@@ -355,21 +355,21 @@ namespace Configuration
 			{
 				this.SetProfile(source.GetProfile());
 				this.SetHeader(source.GetHeader());
-				this.SetSensor(source.GetSensor());
-				this.SetTable(source.GetTable());
-				this.SetReader(source.GetReader());
-				this.SetFilter(source.GetFilter());
-				this.SetUnit(source.GetUnit());
-				this.SetChannel(source.GetChannel());
+				this.SetZoneTable(source.GetZoneTable());
+				this.SetMessageBank(source.GetMessageBank());
+				this.SetGeneralSettings(source.GetGeneralSettings());
+				this.SetFeatureSettings(source.GetFeatureSettings());
+				this.SetChannelProfile(source.GetChannelProfile());
+				this.SetScanSettings(source.GetScanSettings());
 				this.SetAddresses(source.GetAddresses());
 				this.SetAddressGroups(source.GetAddressGroups());
-				this.SetMarker(source.GetMarker());
-				this.SetBuffer(source.GetBuffer());
-				this.SetScale(source.GetScale());
-				this.SetCursor(source.GetCursor());
-				this.SetMask(source.GetMask());
-				this.SetPattern(source.GetPattern());
-				this.SetTrace(source.GetTrace());
+				this.SetRxGroups(source.GetRxGroups());
+				this.SetZones(source.GetZones());
+				this.SetListOptions(source.GetListOptions());
+				this.SetScanLists(source.GetScanLists());
+				this.SetScanOptions(source.GetScanOptions());
+				this.SetRoamChannels(source.GetRoamChannels());
+				this.SetClockOptions(source.GetClockOptions());
 			}
 
 			/// <summary>
@@ -452,44 +452,44 @@ namespace Configuration
 			{
 				// The channel total must lie in 250..3750; an out-of-range value becomes 250, not
 				// the constructor default of 1000.
-				if (this.GetSensor().GetChannelTotal() < 250 || this.GetSensor().GetChannelTotal() > 3750)
+				if (this.GetZoneTable().GetChannelTotal() < 250 || this.GetZoneTable().GetChannelTotal() > 3750)
 				{
-					this.GetSensor().SetChannelTotal(250);
+					this.GetZoneTable().SetChannelTotal(250);
 				}
 				for (int i = 0; i < 4; i++)
 				{
-					this.GetSensor().GetPrimaryChannels()[i].SetRangeStart(this.ValidateButtonOperation(Density.ShortPress, this.GetSensor().GetPrimaryChannels()[i].GetRangeStart()));
-					this.GetSensor().GetPrimaryChannels()[i].SetRangeEnd(this.ValidateButtonOperation(Density.LongPress, this.GetSensor().GetPrimaryChannels()[i].GetRangeEnd()));
+					this.GetZoneTable().GetPrimaryChannels()[i].SetRangeStart(this.ValidateButtonOperation(Density.ShortPress, this.GetZoneTable().GetPrimaryChannels()[i].GetRangeStart()));
+					this.GetZoneTable().GetPrimaryChannels()[i].SetRangeEnd(this.ValidateButtonOperation(Density.LongPress, this.GetZoneTable().GetPrimaryChannels()[i].GetRangeEnd()));
 				}
 				for (int j = 0; j < 6; j++)
 				{
-					this.GetSensor().GetSecondaryChannels()[j].SetRangeStart(this.ValidateButtonOperation(Density.ShortPress, this.GetSensor().GetSecondaryChannels()[j].GetRangeStart()));
-					this.GetSensor().GetSecondaryChannels()[j].SetRangeEnd(this.ValidateButtonOperation(Density.LongPress, this.GetSensor().GetSecondaryChannels()[j].GetRangeEnd()));
+					this.GetZoneTable().GetSecondaryChannels()[j].SetRangeStart(this.ValidateButtonOperation(Density.ShortPress, this.GetZoneTable().GetSecondaryChannels()[j].GetRangeStart()));
+					this.GetZoneTable().GetSecondaryChannels()[j].SetRangeEnd(this.ValidateButtonOperation(Density.LongPress, this.GetZoneTable().GetSecondaryChannels()[j].GetRangeEnd()));
 				}
 				// Only the 6 primary entries are checked; the 10 secondary entries are not.
 				for (int k = 0; k < 6; k++)
 				{
-					if (this.GetSensor().GetPrimaryEntries()[k] != null)
+					if (this.GetZoneTable().GetPrimaryEntries()[k] != null)
 					{
 						// Three reasons reset an entry to a blank ChannelInfo: an undefined type,
 						// a contact id that is not a digital contact, or a message slot that is
 						// missing or empty. Later checks then run on the blank entry.
-						if (!Enum.IsDefined(typeof(Direction), this.GetSensor().GetPrimaryEntries()[k].GetChannelType()))
+						if (!Enum.IsDefined(typeof(Direction), this.GetZoneTable().GetPrimaryEntries()[k].GetChannelType()))
 						{
-							this.GetSensor().GetPrimaryEntries()[k] = new ChannelInfo();
+							this.GetZoneTable().GetPrimaryEntries()[k] = new ChannelInfo();
 						}
-						if (!this.GetAddresses().TypeHasId(Anchor.Digital, this.GetSensor().GetPrimaryEntries()[k].GetChannelIndex()))
+						if (!this.GetAddresses().TypeHasId(Anchor.Digital, this.GetZoneTable().GetPrimaryEntries()[k].GetChannelIndex()))
 						{
-							this.GetSensor().GetPrimaryEntries()[k] = new ChannelInfo();
+							this.GetZoneTable().GetPrimaryEntries()[k] = new ChannelInfo();
 						}
-						else if (this.GetSensor().GetPrimaryEntries()[k].GetChannelType() == Direction.Message)
+						else if (this.GetZoneTable().GetPrimaryEntries()[k].GetChannelType() == Direction.Message)
 						{
 							// For message entries, GetChannelPower is used as the message index
 							// into the table.
-							ShortMessage shortMessage = this.GetTable().GetMessage(this.GetSensor().GetPrimaryEntries()[k].GetChannelPower());
+							ShortMessage shortMessage = this.GetMessageBank().GetMessage(this.GetZoneTable().GetPrimaryEntries()[k].GetChannelPower());
 							if (shortMessage == null || shortMessage.Length == 0)
 							{
-								this.GetSensor().GetPrimaryEntries()[k] = new ChannelInfo();
+								this.GetZoneTable().GetPrimaryEntries()[k] = new ChannelInfo();
 							}
 						}
 					}
@@ -499,11 +499,11 @@ namespace Configuration
 				// old value.
 				for (int l = 0; l < 4; l++)
 				{
-					foreach (Zone current in this.GetBuffer())
+					foreach (Zone current in this.GetZones())
 					{
-						if (current.Channels().ChannelByNumber(this.GetSensor().GetChannelMap()[l, 1]) != null)
+						if (current.Channels().ChannelByNumber(this.GetZoneTable().GetChannelMap()[l, 1]) != null)
 						{
-							this.GetSensor().GetChannelMap()[l, 0] = current.Number();
+							this.GetZoneTable().GetChannelMap()[l, 0] = current.Number();
 							break;
 						}
 					}
@@ -544,33 +544,33 @@ namespace Configuration
 
 			private void ValidateFeatures()
 			{
-				if (this.GetFilter().IntSetting1 < 0 || this.GetFilter().IntSetting1 > 30)
+				if (this.GetFeatureSettings().IntSetting1 < 0 || this.GetFeatureSettings().IntSetting1 > 30)
 				{
-					this.GetFilter().IntSetting1 = 0;
+					this.GetFeatureSettings().IntSetting1 = 0;
 				}
 			}
 
 			private void ValidateClock()
 			{
-				if (this.GetTrace().GetStyle() < 0 || this.GetTrace().GetStyle() > 2)
+				if (this.GetClockOptions().GetStyle() < 0 || this.GetClockOptions().GetStyle() > 2)
 				{
-					this.GetTrace().SetStyle(0);
+					this.GetClockOptions().SetStyle(0);
 				}
-				if (this.GetTrace().GetSpacing() < 0 || this.GetTrace().GetSpacing() > 255)
+				if (this.GetClockOptions().GetSpacing() < 0 || this.GetClockOptions().GetSpacing() > 255)
 				{
-					this.GetTrace().SetSpacing(0);
+					this.GetClockOptions().SetSpacing(0);
 				}
-				if (this.GetTrace().GetMargin() < 0 || this.GetTrace().GetMargin() > 255)
+				if (this.GetClockOptions().GetMargin() < 0 || this.GetClockOptions().GetMargin() > 255)
 				{
-					this.GetTrace().SetMargin(0);
+					this.GetClockOptions().SetMargin(0);
 				}
 			}
 
 			private void ValidateChannelProfile()
 			{
-				if (this.GetUnit().GetNameLength() < 10 || this.GetUnit().GetNameLength() > 120)
+				if (this.GetChannelProfile().GetNameLength() < 10 || this.GetChannelProfile().GetNameLength() > 120)
 				{
-					this.GetUnit().SetNameLength(10);
+					this.GetChannelProfile().SetNameLength(10);
 				}
 			}
 
@@ -579,14 +579,14 @@ namespace Configuration
 				List<ChannelItem> list = new List<ChannelItem>();
 				// SelectedChannel is offered only when every zone channel matches the unit;
 				// otherwise only the filtered zone channels are valid.
-				if (this.GetBuffer().AllChannelsMatch(this.GetUnit()))
+				if (this.GetZones().AllChannelsMatch(this.GetChannelProfile()))
 				{
 					list.Add(ChannelItem.SelectedChannel);
 				}
-				list.AddRange(this.GetBuffer().ToFilteredChannelItems(this.GetUnit()));
+				list.AddRange(this.GetZones().ToFilteredChannelItems(this.GetChannelProfile()));
 				for (int i = 0; i < this.GetStep().GetRule().GetLevel05(); i++)
 				{
-					Channel channel = this.GetUnit().FindChannelById(i);
+					Channel channel = this.GetChannelProfile().FindChannelById(i);
 					if (channel != null)
 					{
 						if (channel.GetRepeatCount() < 0 || channel.GetRepeatCount() > 3)
@@ -663,10 +663,10 @@ namespace Configuration
 				// nonzero alert type therefore always has a fallback revert channel.
 				List<ChannelItem> list = new List<ChannelItem>();
 				list.Add(ChannelItem.SelectedChannel);
-				list.AddRange(this.GetBuffer().ToAddressedChannelItems(this.GetAddresses()));
+				list.AddRange(this.GetZones().ToAddressedChannelItems(this.GetAddresses()));
 				for (int i = 0; i < this.GetStep().GetRule().GetLevel06(); i++)
 				{
-					DigitalRedAlert digitalRedAlert = this.GetUnit().FindAlertById(i);
+					DigitalRedAlert digitalRedAlert = this.GetChannelProfile().FindAlertById(i);
 					if (digitalRedAlert != null)
 					{
 						if (digitalRedAlert.AlertType < 0 || digitalRedAlert.AlertType > 3)
@@ -753,7 +753,7 @@ namespace Configuration
 						}
 						// A contact whose channel reference names no existing channel gets the
 						// invalid channel id.
-						if (!this.GetUnit().ContainsChannelId(current.GetSortOrder()))
+						if (!this.GetChannelProfile().ContainsChannelId(current.GetSortOrder()))
 						{
 							current.SetSortOrder(Channel.GetInvalidId());
 						}
@@ -795,7 +795,7 @@ namespace Configuration
 				this.GetAddresses().GetDigitalList();
 				for (int i = 0; i < this.GetStep().GetRule().GetLevel09(); i++)
 				{
-					RxGroup rxGroup = this.GetMarker().FindById(i);
+					RxGroup rxGroup = this.GetRxGroups().FindById(i);
 					if (rxGroup != null)
 					{
 						// Only the first GetLevel10() members (16) are checked. Members past that
@@ -821,7 +821,7 @@ namespace Configuration
 			private void ValidateActiveZone()
 			{
 				int num = 0;
-				foreach (Zone current in this.GetBuffer())
+				foreach (Zone current in this.GetZones())
 				{
 					if (current.IsActive())
 					{
@@ -832,11 +832,11 @@ namespace Configuration
 				// zones at all, nothing changes.
 				if (num == 0)
 				{
-					for (int i = 0; i < this.GetBuffer().MaxZones(); i++)
+					for (int i = 0; i < this.GetZones().MaxZones(); i++)
 					{
-						if (this.GetBuffer().ZoneByNumber(i) != null)
+						if (this.GetZones().ZoneByNumber(i) != null)
 						{
-							this.GetBuffer().ZoneByNumber(i).IsActive(true);
+							this.GetZones().ZoneByNumber(i).IsActive(true);
 							return;
 						}
 					}
@@ -848,25 +848,25 @@ namespace Configuration
 				// Scans zone channel numbers 0..1023 (GetLevel13).
 				for (int i = 0; i < this.GetStep().GetRule().GetLevel13(); i++)
 				{
-					ChannelConfig channel = this.GetBuffer().ChannelByNumber(i);
+					ChannelConfig channel = this.GetZones().ChannelByNumber(i);
 					if (channel != null)
 					{
 						// Every cross-reference that points at nothing is replaced with that
 						// table's invalid id: scan list, two channel ids, rx group, digital
 						// contact, alert and padding channel.
-						if (!this.GetCursor().ContainsNumber(channel.MaxLevel()))
+						if (!this.GetScanLists().ContainsNumber(channel.MaxLevel()))
 						{
 							channel.MaxLevel(ScanChannel.GetInvalidId());
 						}
-						if (!this.GetUnit().ContainsChannelId(channel.Sequence()))
+						if (!this.GetChannelProfile().ContainsChannelId(channel.Sequence()))
 						{
 							channel.Sequence(Channel.GetInvalidId());
 						}
-						if (!this.GetUnit().ContainsChannelId(channel.Batch()))
+						if (!this.GetChannelProfile().ContainsChannelId(channel.Batch()))
 						{
 							channel.Batch(Channel.GetInvalidId());
 						}
-						if (!this.GetMarker().ContainsId(channel.Width()))
+						if (!this.GetRxGroups().ContainsId(channel.Width()))
 						{
 							channel.Width(RxGroup.InvaildID);
 						}
@@ -874,12 +874,12 @@ namespace Configuration
 						{
 							channel.Height(Address.MaxId());
 						}
-						if (!this.GetUnit().ContainsAlertId(channel.Margin()))
+						if (!this.GetChannelProfile().ContainsAlertId(channel.Margin()))
 						{
 							channel.Margin(DigitalRedAlert.InvaildID);
 						}
 						// Padding may be None, Selected, or an existing zone channel number.
-						if (channel.Padding() != ChannelItem.NoneChannel.ID && channel.Padding() != ChannelItem.SelectedChannel.ID && !this.GetBuffer().ContainsChannelNumber(channel.Padding()))
+						if (channel.Padding() != ChannelItem.NoneChannel.ID && channel.Padding() != ChannelItem.SelectedChannel.ID && !this.GetZones().ContainsChannelNumber(channel.Padding()))
 						{
 							channel.Padding(ChannelItem.NoneChannel.ID);
 						}
@@ -953,9 +953,9 @@ namespace Configuration
 			private void ValidateScanLists()
 			{
 				// Buffer size must lie in 500..10000, defaulting to 500.
-				if (this.GetScale().GetBufferSize() < 500 || this.GetScale().GetBufferSize() > 10000)
+				if (this.GetListOptions().GetBufferSize() < 500 || this.GetListOptions().GetBufferSize() > 10000)
 				{
-					this.GetScale().SetBufferSize(500);
+					this.GetListOptions().SetBufferSize(500);
 				}
 				// Allowed selected-channel ids are LastActiveChannel, then SelectedChannel, then
 				// every enabled zone channel. An unknown id falls back to list[0],
@@ -963,10 +963,10 @@ namespace Configuration
 				List<ChannelItem> list = new List<ChannelItem>();
 				list.Add(ChannelItem.LastActiveChannel);
 				list.Add(ChannelItem.SelectedChannel);
-				list.AddRange(this.GetBuffer().ToEnabledChannelItems());
+				list.AddRange(this.GetZones().ToEnabledChannelItems());
 				for (int i = 0; i < this.GetStep().GetRule().GetLevel15(); i++)
 				{
-					ScanChannel scanChannel = this.GetCursor().FindByNumber(i);
+					ScanChannel scanChannel = this.GetScanLists().FindByNumber(i);
 					if (scanChannel != null)
 					{
 						// Member 0 is always forced to ReservedCodeA. The removal loop below skips
@@ -978,7 +978,7 @@ namespace Configuration
 						int j;
 						for (j = 0; j < scanChannel.GetMemberCount(); j++)
 						{
-							if (scanChannel.GetMemberAt(j) != ChannelConfig.ReservedCodeA() && !this.GetBuffer().ContainsChannelNumber(scanChannel.GetMemberAt(j)))
+							if (scanChannel.GetMemberAt(j) != ChannelConfig.ReservedCodeA() && !this.GetZones().ContainsChannelNumber(scanChannel.GetMemberAt(j)))
 							{
 								// RemoveMember shifts the list down, so j-- re-checks the member
 								// now at this index.

@@ -318,12 +318,12 @@ namespace Configuration
 				systemSettings = (value as SystemSettings);
 			}
 
-			internal override ZoneTable GetSensor()
+			internal override ZoneTable GetZoneTable()
 			{
 				return keyAssignments;
 			}
 
-			internal override void SetSensor(ZoneTable value)
+			internal override void SetZoneTable(ZoneTable value)
 			{
 				keyAssignments = (value as KeyAssignments);
 			}
@@ -349,10 +349,10 @@ namespace Configuration
 				GetProfile().Ranges = rxGroups;
 				GetProfile().StatusFlags = relays[0];
 				GetProfile().ModeFlags = relays[1];
-				SetGauge(new FlagHolder());
-				SetUpperLimit(new EncryptDataList(Localization.Translate(4355), 32, Compression.Basic, 10));
-				SetLowerLimit(new EncryptDataList(Localization.Translate(4358), 32, Compression.Enhanced, 10));
-				SetMarginLimit(new EncryptDataList(Localization.Translate(4359), 32, Compression.Advanced, 64));
+				SetFlagHolder(new FlagHolder());
+				SetBasicKeys(new EncryptDataList(Localization.Translate(4355), 32, Compression.Basic, 10));
+				SetArc4Keys(new EncryptDataList(Localization.Translate(4358), 32, Compression.Enhanced, 10));
+				SetAesKeys(new EncryptDataList(Localization.Translate(4359), 32, Compression.Advanced, 64));
 				SetHeader(new SystemSettings(sys.DisplayName));
 				// Model codes are compared, so the Dm9800 key layout is chosen only for that exact
 				// model.
@@ -360,20 +360,20 @@ namespace Configuration
 				// Assigned to the field directly, since the setter would cast the same object
 				// anyway.
 				keyAssignments = new KeyAssignments(owner.GetRule().GetLevel01(), owner.GetRule().GetLevel02(), isWP);
-				SetTable(new MessageBank(owner.GetRule().GetLevel03(), owner.GetRule().GetLevel04()));
-				SetReader(new GeneralSettings());
-				SetFilter(new FeatureSettings());
-				SetUnit(new ChannelProfile(Localization.Translate(1317), owner.GetRule().GetLevel05(), owner.GetRule().GetLevel06()));
-				SetChannel(new ScanSettings());
+				SetMessageBank(new MessageBank(owner.GetRule().GetLevel03(), owner.GetRule().GetLevel04()));
+				SetGeneralSettings(new GeneralSettings());
+				SetFeatureSettings(new FeatureSettings());
+				SetChannelProfile(new ChannelProfile(Localization.Translate(1317), owner.GetRule().GetLevel05(), owner.GetRule().GetLevel06()));
+				SetScanSettings(new ScanSettings());
 				oneTouchCalls = new OneTouchCallList(Localization.Translate(1287), owner.GetRule().GetLevel07(), owner.GetRule().GetLevel08());
 				SetAddressGroups(new AddressGroupCollection(Localization.Translate(2154), 1, 1024));
-				SetMarker(new RxGroupCollection(Localization.Translate(1289), owner.GetRule().GetLevel09(), owner.GetRule().GetLevel10()));
-				SetBuffer(new ZoneCollection(GetStep(), Localization.Translate(1291), Localization.Translate(1292)));
-				SetScale(new ListOptions());
-				SetCursor(new EntryCollection(Localization.Translate(1294), owner.GetRule().GetLevel15(), owner.GetRule().GetLevel16()));
-				SetMask(new ScanOptions());
-				SetPattern(new RoamChannelList(Localization.Translate(1329), owner.GetRule().GetLevel17(), owner.GetRule().GetLevel18()));
-				SetTrace(new ClockOptions());
+				SetRxGroups(new RxGroupCollection(Localization.Translate(1289), owner.GetRule().GetLevel09(), owner.GetRule().GetLevel10()));
+				SetZones(new ZoneCollection(GetStep(), Localization.Translate(1291), Localization.Translate(1292)));
+				SetListOptions(new ListOptions());
+				SetScanLists(new EntryCollection(Localization.Translate(1294), owner.GetRule().GetLevel15(), owner.GetRule().GetLevel16()));
+				SetScanOptions(new ScanOptions());
+				SetRoamChannels(new RoamChannelList(Localization.Translate(1329), owner.GetRule().GetLevel17(), owner.GetRule().GetLevel18()));
+				SetClockOptions(new ClockOptions());
 			}
 
 			internal override DeviceSession WithSettings(VoltageRange[] rxGroups, byte[] relays)
@@ -393,10 +393,10 @@ namespace Configuration
 				{
 					return;
 				}
-				if (GetUnit() != null)
+				if (GetChannelProfile() != null)
 				{
-					GetUnit().AddChannel(new Channel());
-					GetUnit().AddAlert(new DigitalRedAlert());
+					GetChannelProfile().AddChannel(new Channel());
+					GetChannelProfile().AddAlert(new DigitalRedAlert());
 				}
 				if (oneTouchCalls != null)
 				{
@@ -407,26 +407,26 @@ namespace Configuration
 				{
 					GetAddressGroups().Add(new AddressGroup());
 				}
-				if (GetMarker() != null)
+				if (GetRxGroups() != null)
 				{
 					RxGroup rxGroup = new RxGroup();
 					rxGroup.AddMember(0);
-					GetMarker().TryAdd(rxGroup);
+					GetRxGroups().TryAdd(rxGroup);
 				}
-				if (GetCursor() != null)
+				if (GetScanLists() != null)
 				{
-					GetCursor().Add(new ScanChannel());
+					GetScanLists().Add(new ScanChannel());
 				}
-				if (GetPattern() != null)
+				if (GetRoamChannels() != null)
 				{
-					GetPattern().TryAdd(new RoamChannel());
+					GetRoamChannels().TryAdd(new RoamChannel());
 				}
-				if (GetBuffer() != null)
+				if (GetZones() != null)
 				{
 					// The zone is added first, and its seed channel is then created from that
 					// zone's own channel list.
-					Zone zone = GetBuffer().CreateZone();
-					GetBuffer().AddZone(zone);
+					Zone zone = GetZones().CreateZone();
+					GetZones().AddZone(zone);
 					ChannelConfig config = zone.Channels().CreateChannel();
 					// Zeroes the receive group, contact and scan list references so they point at
 					// the first seed entries added above.
@@ -435,17 +435,17 @@ namespace Configuration
 					config.MaxLevel(0);
 					zone.Channels().AddChannel(config);
 				}
-				if (GetUpperLimit() != null)
+				if (GetBasicKeys() != null)
 				{
-					GetUpperLimit().AddItem(new EncryptData(GetUpperLimit().GetLimit()));
+					GetBasicKeys().AddItem(new EncryptData(GetBasicKeys().GetLimit()));
 				}
-				if (GetLowerLimit() != null)
+				if (GetArc4Keys() != null)
 				{
-					GetLowerLimit().AddItem(new EncryptData(GetLowerLimit().GetLimit()));
+					GetArc4Keys().AddItem(new EncryptData(GetArc4Keys().GetLimit()));
 				}
-				if (GetMarginLimit() != null)
+				if (GetAesKeys() != null)
 				{
-					GetMarginLimit().AddItem(new EncryptData(GetMarginLimit().GetLimit()));
+					GetAesKeys().AddItem(new EncryptData(GetAesKeys().GetLimit()));
 				}
 			}
 
@@ -476,21 +476,21 @@ namespace Configuration
 			{
 				SetProfile(model.GetProfile());
 				SetHeader(model.GetHeader());
-				SetSensor(model.GetSensor());
-				SetTable(model.GetTable());
-				SetReader(model.GetReader());
-				SetFilter(model.GetFilter());
-				SetUnit(model.GetUnit());
-				SetChannel(model.GetChannel());
+				SetZoneTable(model.GetZoneTable());
+				SetMessageBank(model.GetMessageBank());
+				SetGeneralSettings(model.GetGeneralSettings());
+				SetFeatureSettings(model.GetFeatureSettings());
+				SetChannelProfile(model.GetChannelProfile());
+				SetScanSettings(model.GetScanSettings());
 				SetAddresses(model.GetAddresses());
 				SetAddressGroups(model.GetAddressGroups());
-				SetMarker(model.GetMarker());
-				SetBuffer(model.GetBuffer());
-				SetScale(model.GetScale());
-				SetCursor(model.GetCursor());
-				SetMask(model.GetMask());
-				SetPattern(model.GetPattern());
-				SetTrace(model.GetTrace());
+				SetRxGroups(model.GetRxGroups());
+				SetZones(model.GetZones());
+				SetListOptions(model.GetListOptions());
+				SetScanLists(model.GetScanLists());
+				SetScanOptions(model.GetScanOptions());
+				SetRoamChannels(model.GetRoamChannels());
+				SetClockOptions(model.GetClockOptions());
 			}
 
 			/// <summary>
@@ -570,42 +570,42 @@ namespace Configuration
 			{
 				// Valid from 250 to 3750; anything else, including the default of 1000 being lost,
 				// falls back to 250.
-				if (GetSensor().GetChannelTotal() < 250 || GetSensor().GetChannelTotal() > 3750)
+				if (GetZoneTable().GetChannelTotal() < 250 || GetZoneTable().GetChannelTotal() > 3750)
 				{
-					GetSensor().SetChannelTotal(250);
+					GetZoneTable().SetChannelTotal(250);
 				}
 				// Short and long press are checked against separate operation lists, because each
 				// press type excludes a different ID.
 				for (int i = 0; i < 4; i++)
 				{
-					GetSensor().GetPrimaryChannels()[i].SetRangeStart(ResolveButtonOperation(Density.Short, GetSensor().GetPrimaryChannels()[i].GetRangeStart()));
-					GetSensor().GetPrimaryChannels()[i].SetRangeEnd(ResolveButtonOperation(Density.Long, GetSensor().GetPrimaryChannels()[i].GetRangeEnd()));
+					GetZoneTable().GetPrimaryChannels()[i].SetRangeStart(ResolveButtonOperation(Density.Short, GetZoneTable().GetPrimaryChannels()[i].GetRangeStart()));
+					GetZoneTable().GetPrimaryChannels()[i].SetRangeEnd(ResolveButtonOperation(Density.Long, GetZoneTable().GetPrimaryChannels()[i].GetRangeEnd()));
 				}
 				for (int j = 0; j < 6; j++)
 				{
-					GetSensor().GetSecondaryChannels()[j].SetRangeStart(ResolveButtonOperation(Density.Short, GetSensor().GetSecondaryChannels()[j].GetRangeStart()));
-					GetSensor().GetSecondaryChannels()[j].SetRangeEnd(ResolveButtonOperation(Density.Long, GetSensor().GetSecondaryChannels()[j].GetRangeEnd()));
+					GetZoneTable().GetSecondaryChannels()[j].SetRangeStart(ResolveButtonOperation(Density.Short, GetZoneTable().GetSecondaryChannels()[j].GetRangeStart()));
+					GetZoneTable().GetSecondaryChannels()[j].SetRangeEnd(ResolveButtonOperation(Density.Long, GetZoneTable().GetSecondaryChannels()[j].GetRangeEnd()));
 				}
 				for (int k = 0; k < 6; k++)
 				{
-					if (GetSensor().GetPrimaryEntries()[k] != null)
+					if (GetZoneTable().GetPrimaryEntries()[k] != null)
 					{
 						// An undefined type resets the entry. The fresh entry is then checked
 						// again for a valid contact below.
-						if (!Enum.IsDefined(typeof(Direction), GetSensor().GetPrimaryEntries()[k].GetChannelType()))
+						if (!Enum.IsDefined(typeof(Direction), GetZoneTable().GetPrimaryEntries()[k].GetChannelType()))
 						{
-							GetSensor().GetPrimaryEntries()[k] = new ChannelInfo();
+							GetZoneTable().GetPrimaryEntries()[k] = new ChannelInfo();
 						}
-						if (!GetAddresses().TypeHasId(Anchor.Digital, GetSensor().GetPrimaryEntries()[k].GetChannelIndex()))
+						if (!GetAddresses().TypeHasId(Anchor.Digital, GetZoneTable().GetPrimaryEntries()[k].GetChannelIndex()))
 						{
-							GetSensor().GetPrimaryEntries()[k] = new ChannelInfo();
+							GetZoneTable().GetPrimaryEntries()[k] = new ChannelInfo();
 						}
-						else if (GetSensor().GetPrimaryEntries()[k].GetChannelType() == Direction.Message)
+						else if (GetZoneTable().GetPrimaryEntries()[k].GetChannelType() == Direction.Message)
 						{
-							ShortMessage shortMessage = GetTable().GetMessage(GetSensor().GetPrimaryEntries()[k].GetChannelPower());
+							ShortMessage shortMessage = GetMessageBank().GetMessage(GetZoneTable().GetPrimaryEntries()[k].GetChannelPower());
 							if (shortMessage == null || shortMessage.Length == 0)
 							{
-								GetSensor().GetPrimaryEntries()[k] = new ChannelInfo();
+								GetZoneTable().GetPrimaryEntries()[k] = new ChannelInfo();
 							}
 						}
 					}
@@ -613,11 +613,11 @@ namespace Configuration
 				// A row whose channel is in no zone keeps its old zone number.
 				for (int l = 0; l < 4; l++)
 				{
-					foreach (Zone item in GetBuffer())
+					foreach (Zone item in GetZones())
 					{
-						if (item.Channels().ChannelByNumber(GetSensor().GetChannelMap()[l, 1]) != null)
+						if (item.Channels().ChannelByNumber(GetZoneTable().GetChannelMap()[l, 1]) != null)
 						{
-							GetSensor().GetChannelMap()[l, 0] = item.Number();
+							GetZoneTable().GetChannelMap()[l, 0] = item.Number();
 							break;
 						}
 					}
@@ -657,33 +657,33 @@ namespace Configuration
 
 			private void ValidateFeatures()
 			{
-				if (GetFilter().IntSetting1 < 0 || GetFilter().IntSetting1 > 30)
+				if (GetFeatureSettings().IntSetting1 < 0 || GetFeatureSettings().IntSetting1 > 30)
 				{
-					GetFilter().IntSetting1 = 0;
+					GetFeatureSettings().IntSetting1 = 0;
 				}
 			}
 
 			private void ValidateClock()
 			{
-				if (GetTrace().GetStyle() < 0 || GetTrace().GetStyle() > 2)
+				if (GetClockOptions().GetStyle() < 0 || GetClockOptions().GetStyle() > 2)
 				{
-					GetTrace().SetStyle(0);
+					GetClockOptions().SetStyle(0);
 				}
-				if (GetTrace().GetSpacing() < 0 || GetTrace().GetSpacing() > 255)
+				if (GetClockOptions().GetSpacing() < 0 || GetClockOptions().GetSpacing() > 255)
 				{
-					GetTrace().SetSpacing(0);
+					GetClockOptions().SetSpacing(0);
 				}
-				if (GetTrace().GetMargin() < 0 || GetTrace().GetMargin() > 255)
+				if (GetClockOptions().GetMargin() < 0 || GetClockOptions().GetMargin() > 255)
 				{
-					GetTrace().SetMargin(0);
+					GetClockOptions().SetMargin(0);
 				}
 			}
 
 			private void ValidateProfile()
 			{
-				if (GetUnit().GetNameLength() < 10 || GetUnit().GetNameLength() > 120)
+				if (GetChannelProfile().GetNameLength() < 10 || GetChannelProfile().GetNameLength() > 120)
 				{
-					GetUnit().SetNameLength(10);
+					GetChannelProfile().SetNameLength(10);
 				}
 			}
 
@@ -692,15 +692,15 @@ namespace Configuration
 				// Selected channel is offered only when every zone channel matches this channel
 				// profile. The filtered zone channels follow it.
 				List<ChannelItem> list = new List<ChannelItem>();
-				if (GetBuffer().AllChannelsMatch(GetUnit()))
+				if (GetZones().AllChannelsMatch(GetChannelProfile()))
 				{
 					list.Add(ChannelItem.SelectedChannel);
 				}
-				list.AddRange(GetBuffer().ToFilteredChannelItems(GetUnit()));
+				list.AddRange(GetZones().ToFilteredChannelItems(GetChannelProfile()));
 				// Only IDs from 0 up to Level05 are checked, and missing IDs are skipped.
 				for (int i = 0; i < GetStep().GetRule().GetLevel05(); i++)
 				{
-					Channel channel = GetUnit().FindChannelById(i);
+					Channel channel = GetChannelProfile().FindChannelById(i);
 					if (channel == null)
 					{
 						continue;
@@ -777,10 +777,10 @@ namespace Configuration
 				// fallback revert is Selected channel.
 				List<ChannelItem> list = new List<ChannelItem>();
 				list.Add(ChannelItem.SelectedChannel);
-				list.AddRange(GetBuffer().ToAddressedChannelItems(GetAddresses()));
+				list.AddRange(GetZones().ToAddressedChannelItems(GetAddresses()));
 				for (int i = 0; i < GetStep().GetRule().GetLevel06(); i++)
 				{
-					DigitalRedAlert digitalRedAlert = GetUnit().FindAlertById(i);
+					DigitalRedAlert digitalRedAlert = GetChannelProfile().FindAlertById(i);
 					if (digitalRedAlert == null)
 					{
 						continue;
@@ -865,7 +865,7 @@ namespace Configuration
 						item.Number = num;
 					}
 					// An analog contact pointing at a missing channel gets the invalid channel ID.
-					if (!GetUnit().ContainsChannelId(item.GetSortOrder()))
+					if (!GetChannelProfile().ContainsChannelId(item.GetSortOrder()))
 					{
 						item.SetSortOrder(Channel.GetInvalidId());
 					}
@@ -904,7 +904,7 @@ namespace Configuration
 				List<Address> lstAllDigtals = GetAddresses().GetDigitalList();
 				for (int i = 0; i < GetStep().GetRule().GetLevel09(); i++)
 				{
-					RxGroup rxGroup = GetMarker().FindById(i);
+					RxGroup rxGroup = GetRxGroups().FindById(i);
 					if (rxGroup == null)
 					{
 						continue;
@@ -926,7 +926,7 @@ namespace Configuration
 			private void ValidateZones()
 			{
 				int num = 0;
-				foreach (Zone item in GetBuffer())
+				foreach (Zone item in GetZones())
 				{
 					if (item.IsActive())
 					{
@@ -939,11 +939,11 @@ namespace Configuration
 				{
 					return;
 				}
-				for (int i = 0; i < GetBuffer().MaxZones(); i++)
+				for (int i = 0; i < GetZones().MaxZones(); i++)
 				{
-					if (GetBuffer().ZoneByNumber(i) != null)
+					if (GetZones().ZoneByNumber(i) != null)
 					{
-						GetBuffer().ZoneByNumber(i).IsActive(true);
+						GetZones().ZoneByNumber(i).IsActive(true);
 						break;
 					}
 				}
@@ -955,26 +955,26 @@ namespace Configuration
 				// skipped.
 				for (int i = 0; i < GetStep().GetRule().GetLevel13(); i++)
 				{
-					ChannelConfig config = GetBuffer().ChannelByNumber(i);
+					ChannelConfig config = GetZones().ChannelByNumber(i);
 					if (config == null)
 					{
 						continue;
 					}
 					// Each reference to a scan list, channel, receive group, contact or alert that
 					// no longer exists is replaced by that type's invalid ID.
-					if (!GetCursor().ContainsNumber(config.MaxLevel()))
+					if (!GetScanLists().ContainsNumber(config.MaxLevel()))
 					{
 						config.MaxLevel(ScanChannel.GetInvalidId());
 					}
-					if (!GetUnit().ContainsChannelId(config.Sequence()))
+					if (!GetChannelProfile().ContainsChannelId(config.Sequence()))
 					{
 						config.Sequence(Channel.GetInvalidId());
 					}
-					if (!GetUnit().ContainsChannelId(config.Batch()))
+					if (!GetChannelProfile().ContainsChannelId(config.Batch()))
 					{
 						config.Batch(Channel.GetInvalidId());
 					}
-					if (!GetMarker().ContainsId(config.Width()))
+					if (!GetRxGroups().ContainsId(config.Width()))
 					{
 						config.Width(RxGroup.InvaildID);
 					}
@@ -982,13 +982,13 @@ namespace Configuration
 					{
 						config.Height(Address.MaxId());
 					}
-					if (!GetUnit().ContainsAlertId(config.Margin()))
+					if (!GetChannelProfile().ContainsAlertId(config.Margin()))
 					{
 						config.Margin(DigitalRedAlert.InvaildID);
 					}
 					// None and Selected are always accepted; any other value must be an existing
 					// zone channel number.
-					if (config.Padding() != ChannelItem.NoneChannel.ID && config.Padding() != ChannelItem.SelectedChannel.ID && !GetBuffer().ContainsChannelNumber(config.Padding()))
+					if (config.Padding() != ChannelItem.NoneChannel.ID && config.Padding() != ChannelItem.SelectedChannel.ID && !GetZones().ContainsChannelNumber(config.Padding()))
 					{
 						config.Padding(ChannelItem.NoneChannel.ID);
 					}
@@ -1043,19 +1043,19 @@ namespace Configuration
 			private void ValidateScanLists()
 			{
 				// Valid from 500 to 10000, reset to 500.
-				if (GetScale().GetBufferSize() < 500 || GetScale().GetBufferSize() > 10000)
+				if (GetListOptions().GetBufferSize() < 500 || GetListOptions().GetBufferSize() > 10000)
 				{
-					GetScale().SetBufferSize(500);
+					GetListOptions().SetBufferSize(500);
 				}
 				List<ChannelItem> list = new List<ChannelItem>();
 				// Last active comes first, so a scan list's selected channel falls back to Last
 				// active.
 				list.Add(ChannelItem.LastActiveChannel);
 				list.Add(ChannelItem.SelectedChannel);
-				list.AddRange(GetBuffer().ToEnabledChannelItems());
+				list.AddRange(GetZones().ToEnabledChannelItems());
 				for (int i = 0; i < GetStep().GetRule().GetLevel15(); i++)
 				{
-					ScanChannel scanList = GetCursor().FindByNumber(i);
+					ScanChannel scanList = GetScanLists().FindByNumber(i);
 					if (scanList == null)
 					{
 						continue;
@@ -1070,7 +1070,7 @@ namespace Configuration
 					{
 						// A member that is not an existing zone channel is removed. Then j steps
 						// back so the next member, now shifted down, is not skipped.
-						if (scanList.GetMemberAt(j) != ChannelConfig.ReservedCodeA() && !GetBuffer().ContainsChannelNumber(scanList.GetMemberAt(j)))
+						if (scanList.GetMemberAt(j) != ChannelConfig.ReservedCodeA() && !GetZones().ContainsChannelNumber(scanList.GetMemberAt(j)))
 						{
 							scanList.RemoveMember(scanList.GetMemberAt(j));
 							j--;

@@ -67,14 +67,14 @@ namespace RENDARENProject.Tests
         {
             MeasurementStep written = NewStep(ModelRegistry.Pd880, true);
             ScanChannel scan = new ScanChannel();
-            Assert.True(written.GetSession().GetCursor().Add(scan));
+            Assert.True(written.GetSession().GetScanLists().Add(scan));
             scan.AddMember(300);
             MeasurementStep read = NewStep(ModelRegistry.Pd880, false);
             foreach (byte[] frame in Frames(DocumentManager.SerializeDocument(written)))
             {
                 Assert.True(Crypto.ApplyRecord(frame, read.GetSession()), "record " + frame[4]);
             }
-            Assert.Equal(300, read.GetSession().GetCursor().FindByNumber(scan.GetId()).GetMemberAt(1));
+            Assert.Equal(300, read.GetSession().GetScanLists().FindByNumber(scan.GetId()).GetMemberAt(1));
         }
 
         [Fact]

@@ -145,7 +145,7 @@ namespace RENDARENProject.Tests
                 rx.Text = "450.125";
                 step.GetSession().RaiseUpdated();
                 Assert.Equal(450.125m, channel.Amount());
-                Assert.Same(channel, step.GetSession().GetBuffer().ChannelByNumber(channel.Priority()));
+                Assert.Same(channel, step.GetSession().GetZones().ChannelByNumber(channel.Priority()));
             }
             finally
             {
@@ -194,7 +194,7 @@ namespace RENDARENProject.Tests
             foreach (TimeZoneInfo zone in new TimeZoneInfo[] { zones[zones.Count - 1], unlisted })
             {
                 MeasurementStep step = CodecTests.NewStep(ModelRegistry.Dm9600, true);
-                step.GetSession().GetTrace().SetTimeZone(zone);
+                step.GetSession().GetClockOptions().SetTimeZone(zone);
                 ConfigForm form = Open(step);
                 try
                 {
@@ -210,8 +210,8 @@ namespace RENDARENProject.Tests
                 {
                     Crypto.ApplyRecord(frame, read.GetSession());
                 }
-                Assert.Equal(zone.BaseUtcOffset, read.GetSession().GetTrace().GetTimeZone().BaseUtcOffset);
-                Assert.Equal(zone == unlisted ? "UTC-07:30:00" : zone.Id, read.GetSession().GetTrace().GetTimeZone().Id);
+                Assert.Equal(zone.BaseUtcOffset, read.GetSession().GetClockOptions().GetTimeZone().BaseUtcOffset);
+                Assert.Equal(zone == unlisted ? "UTC-07:30:00" : zone.Id, read.GetSession().GetClockOptions().GetTimeZone().Id);
             }
         }
 
@@ -219,14 +219,14 @@ namespace RENDARENProject.Tests
         public void MessagesPageKeepsTheFirstMessage()
         {
             MeasurementStep step = CodecTests.NewStep(ModelRegistry.Dm9600, true);
-            step.GetSession().GetTable().GetMessage(0).Text = "one";
-            step.GetSession().GetTable().GetMessage(1).Text = "two";
+            step.GetSession().GetMessageBank().GetMessage(0).Text = "one";
+            step.GetSession().GetMessageBank().GetMessage(1).Text = "two";
             ConfigForm form = Open(step);
             try
             {
                 Show(form, "messages");
                 step.GetSession().RaiseUpdated();
-                Assert.Equal("one", step.GetSession().GetTable().GetMessage(0).Text);
+                Assert.Equal("one", step.GetSession().GetMessageBank().GetMessage(0).Text);
             }
             finally
             {

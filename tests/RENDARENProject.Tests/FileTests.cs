@@ -15,7 +15,7 @@ namespace RENDARENProject.Tests
             MeasurementStep step = CodecTests.NewStep(ModelRegistry.FindByCode(code), true);
             step.GetSession().GetHeader().SetFooterText(password);
             step.GetSession().GetHeader().SetLeftWidth(4321);
-            foreach (Zone zone in step.GetSession().GetBuffer())
+            foreach (Zone zone in step.GetSession().GetZones())
             {
                 zone.Name("Depot");
             }

@@ -16,11 +16,11 @@ namespace RENDARENProject.Tests
         {
             MeasurementStep step = CodecTests.NewStep(ModelRegistry.Pd880, true);
             Zone zone = null;
-            foreach (Zone item in step.GetSession().GetBuffer())
+            foreach (Zone item in step.GetSession().GetZones())
             {
                 zone = item;
             }
-            int limit = step.GetSession().GetBuffer().MaxZoneChannels();
+            int limit = step.GetSession().GetZones().MaxZoneChannels();
             Assert.Equal(step.GetRule().GetLevel14(), limit);
             while (zone.Channels().Count < limit)
             {
@@ -41,7 +41,7 @@ namespace RENDARENProject.Tests
         public void NewZoneAndChannelStepAsideFromATakenName()
         {
             MeasurementStep step = CodecTests.NewStep(ModelRegistry.Pd880, true);
-            ZoneCollection zones = step.GetSession().GetBuffer();
+            ZoneCollection zones = step.GetSession().GetZones();
             Zone zone = null;
             foreach (Zone item in zones)
             {
@@ -62,7 +62,7 @@ namespace RENDARENProject.Tests
         public void KeyNamesAndIdsStayUniqueInTheirList()
         {
             MeasurementStep step = CodecTests.NewStep(ModelRegistry.Dm9800, true);
-            EncryptDataList keys = step.GetSession().GetLowerLimit();
+            EncryptDataList keys = step.GetSession().GetArc4Keys();
             EncryptData second = new EncryptData(keys.GetLimit());
             Assert.True(keys.AddItem(second));
             EncryptData first = keys.GetAllWithNone()[1];
