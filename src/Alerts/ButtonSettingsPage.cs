@@ -231,8 +231,8 @@ namespace Alerts
         internal ButtonSettingsPage(ref MeasurementStep step)
         {
             this.step = step;
-            minimalRules = step.GetContext().GetSweepConfig();
-            operationRules = step.GetContext().GetSweepResult();
+            minimalRules = step.GetContext().GetMinimalRules();
+            operationRules = step.GetContext().GetOperationRules();
             InitializeComponent();
             keyLabels = new List<Label>{ labBtn1, labBtn2, labBtn3, labBtn4};
             shortPressBoxes = new List<ComboBox>{ cbxBtnSP1, cbxBtnSP2, cbxBtnSP3, cbxBtnSP4};

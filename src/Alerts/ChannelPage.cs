@@ -93,7 +93,7 @@ namespace Alerts
 		{
 			this._host = host;
 			this.ChannelMode = mode;
-			this._mixedProfile = host.GetContext().GetLogger();
+			this._mixedProfile = host.GetContext().GetFullProfile();
 			this._digitalProfile = host.GetContext().GetExtendedProfile();
 			this._analogProfile = host.GetContext().GetRestrictedProfile();
 			// The mode picks which capability profile drives the common fields. Mixed covers every

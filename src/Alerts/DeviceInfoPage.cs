@@ -40,7 +40,7 @@ namespace Alerts
 			// current settings.
 			this.statusFlags = step.GetSession().GetProfile().StatusFlags;
 			this.modeFlags = step.GetSession().GetProfile().ModeFlags;
-			this.rules = step.GetContext().GetHeaderInfo();
+			this.rules = step.GetContext().GetReadOnlyRules();
 			this.InitializeComponent();
 		}
 

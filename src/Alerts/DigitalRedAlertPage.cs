@@ -64,7 +64,7 @@ namespace Alerts
         internal DigitalRedAlertPage(ref MeasurementStep currRendarenForm)
         {
             mCurrRENDARENForm = currRendarenForm;
-            mCurrMachineModelType = mCurrRENDARENForm.GetContext().GetRangeDefinition();
+            mCurrMachineModelType = mCurrRENDARENForm.GetContext().GetAllowAllRules();
             InitializeComponent();
         }
         #endregion

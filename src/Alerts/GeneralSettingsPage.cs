@@ -177,7 +177,7 @@ namespace Alerts {
         /// </summary>
         internal GeneralSettingsPage(ref MeasurementStep step) {
             this.step = step;
-            rules = step.GetContext().GetStatusReport();
+            rules = step.GetContext().GetControlRules();
             InitializeComponent();
         }
 

@@ -60,7 +60,7 @@ namespace Alerts
 		internal GpsSettingsPage(ref MeasurementStep step)
 		{
 			this.step = step;
-			this.flags = step.GetContext().GetTraceSet();
+			this.flags = step.GetContext().GetFlagSetNone();
 			this.InitializeComponent();
 		}
 		private void GpsSettingsPage_Load(object sender, EventArgs e)

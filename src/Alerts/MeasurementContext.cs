@@ -40,48 +40,48 @@ namespace Alerts
 			return this.thirdRules;
 		}
 
-		internal abstract ReadOnlyRules GetHeaderInfo();
+		internal abstract ReadOnlyRules GetReadOnlyRules();
 
-		internal abstract ControlRules GetStatusReport();
+		internal abstract ControlRules GetControlRules();
 
-		internal abstract MinimalRules GetSweepConfig();
+		internal abstract MinimalRules GetMinimalRules();
 
-		internal abstract OperationRules GetSweepResult();
+		internal abstract OperationRules GetOperationRules();
 
-		internal abstract AlwaysAllowRule GetCalibrationTable();
+		internal abstract AlwaysAllowRule GetAlwaysAllowRule();
 
 		internal abstract AccessPolicy GetAccessPolicy();
 
-		internal abstract FlagSetNone GetTraceSet();
+		internal abstract FlagSetNone GetFlagSetNone();
 
-		internal abstract CompositePolicy GetLimitLine();
+		internal abstract CompositePolicy GetCompositePolicy();
 
 		internal abstract ExtendedRules GetExtendedRules();
 
-		internal abstract FlagSetExtended GetChannelData();
+		internal abstract FlagSetExtended GetFlagSetExtended();
 
-		internal abstract AllowAllRules GetRangeDefinition();
+		internal abstract AllowAllRules GetAllowAllRules();
 
-		internal abstract DefaultRules GetSampleBuffer();
+		internal abstract DefaultRules GetDefaultRules();
 
-		internal abstract FullAccessRule GetChartScale();
+		internal abstract FullAccessRule GetFullAccessRule();
 
-		internal abstract AllowAllSettings GetCursorInfo();
+		internal abstract AllowAllSettings GetAllowAllSettings();
 
-		internal abstract ToggleRules GetFilterBank();
+		internal abstract ToggleRules GetToggleRules();
 
 		internal abstract Configuration.ExtendedProfile GetExtendedProfile();
 
 		internal abstract Configuration.RestrictedProfile GetRestrictedProfile();
 
-		internal abstract Configuration.FullProfile GetLogger();
+		internal abstract Configuration.FullProfile GetFullProfile();
 
-		internal abstract BasicPolicy GetDisplayMask();
+		internal abstract BasicPolicy GetBasicPolicy();
 
-		internal abstract RestrictedPolicy GetPatternBank();
+		internal abstract RestrictedPolicy GetRestrictedPolicy();
 
 		internal abstract DefaultPolicy GetDefaultPolicy();
 
-		internal abstract DefaultFlagSet GetNoteSetAlt();
+		internal abstract DefaultFlagSet GetDefaultFlagSet();
 	}
 }

@@ -20,7 +20,7 @@ namespace Alerts
 			this.step = step;
 			// The flags are read once here. They decide which fields LocalizeUI shows and which
 			// fields RefreshView and SaveData touch.
-			this.flags = this.step.GetContext().GetNoteSetAlt();
+			this.flags = this.step.GetContext().GetDefaultFlagSet();
 			this.InitializeComponent();
 		}
 

@@ -22,7 +22,7 @@ namespace Alerts
 		internal ScanSettingsPage(ref MeasurementStep step)
 		{
 			this.step = step;
-			this.policy = step.GetContext().GetDisplayMask();
+			this.policy = step.GetContext().GetBasicPolicy();
 			this.InitializeComponent();
 		}
 		private void ScanSettingsPage_Load(object sender, EventArgs e)

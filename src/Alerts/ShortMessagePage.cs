@@ -117,7 +117,7 @@ namespace Alerts
 					}
 					num++;
 				}
-				if (this.step.GetContext().GetSweepConfig().AllowsTransfer())
+				if (this.step.GetContext().GetMinimalRules().AllowsTransfer())
 				{
 					this.ReleaseRemovedMessages();
 				}

@@ -26,7 +26,7 @@ namespace Alerts {
             // The policy is read once here. Its flags decide which optional rows are shown, loaded
             // and saved, so RefreshView, RefreshData and SaveData must test the same flag for each
             // row.
-            _policy = f.GetContext().GetLimitLine();
+            _policy = f.GetContext().GetCompositePolicy();
             InitializeComponent();
         }
 

@@ -115,7 +115,7 @@ namespace App
             AddSection(1283, "menu", () => new MenuSettingsPage(ref step));
             AddSection(1025, "attach", () => new AttachSettingsPage(ref step));
             AddSection(2598, "alerts", () => new AlertConfigPage(ref step));
-            if (context.GetSweepResult().ConferenceFlags().IsEnabled())
+            if (context.GetOperationRules().ConferenceFlags().IsEnabled())
             {
                 AddSection(1310, "gps", () => new GpsSettingsPage(ref step));
             }
@@ -138,7 +138,7 @@ namespace App
                 AddItem(groups, item.Name, "group", () => new GroupListPage(ref step), page => ((GroupListPage)page).Group = item);
             }
             AddSection(1293, "scan", () => new ScanSettingsPage(ref step));
-            if (context.GetSweepResult().TransferFlags().IsEnabled())
+            if (context.GetOperationRules().TransferFlags().IsEnabled())
             {
                 TreeNode roam = AddSection(1328, "roam", () => new RoamListPanel(ref step));
                 foreach (RoamChannel channel in session.GetRoamChannels().ToList())

@@ -316,7 +316,7 @@ namespace App
 					array = Packet.Build(Opcode.Zone, fields.NameLength(), array);
 					array = Packet.Frame(Markers.FrameByte(), array);
 					list.AddRange(array);
-					if (step.GetContext().GetSweepResult().ConferenceFlags().IsEnabled())
+					if (step.GetContext().GetOperationRules().ConferenceFlags().IsEnabled())
 					{
 						array = FrameEncoder.EncodeGpsPacket(fields.Index(), step.GetSession().GetListOptions());
 						array = Packet.Build(Opcode.Gps, fields.Index(), array);
@@ -397,7 +397,7 @@ namespace App
 					array = Packet.Build(Opcode.Beacon, fields.Timeslot(), array);
 					array = Packet.Frame(Markers.FrameByte(), array);
 					list.AddRange(array);
-					if (step.GetContext().GetSweepResult().TransferFlags().IsEnabled())
+					if (step.GetContext().GetOperationRules().TransferFlags().IsEnabled())
 					{
 						foreach (RoamChannel value8 in step.GetSession().GetRoamChannels().ToList())
 						{

@@ -522,7 +522,7 @@ namespace Configuration
 				bool isSimple = this.GetStep().GetSession().GetProfile().Model.IsSimple;
 				// Flag order matters: status bit 2, status bit 8, mode bit 1, IsSimple. These map
 				// to the link-zone-channel, interval and call-log parameters in that order.
-				List<ButtonOpreation> list = this.GetStep().GetContext().GetSweepResult().ButtonOperations(position, flag, flag2, flag3, isSimple);
+				List<ButtonOpreation> list = this.GetStep().GetContext().GetOperationRules().ButtonOperations(position, flag, flag2, flag3, isSimple);
 				if (list != null && list.Count > 0)
 				{
 					foreach (ButtonOpreation current in list)
@@ -719,7 +719,7 @@ namespace Configuration
 				int num = 1;
 				int num2 = 1;
 				List<Address> analogList = this.GetAddresses().GetAnalogList();
-				List<Layer> list = this.GetStep().GetContext().GetSampleBuffer().CallWaitingModes();
+				List<Layer> list = this.GetStep().GetContext().GetDefaultRules().CallWaitingModes();
 				foreach (Address current in analogList)
 				{
 					// Analog contacts whose call type is not in CallWaitingModes are dropped.
@@ -760,7 +760,7 @@ namespace Configuration
 					}
 				}
 				List<Address> digitalList = this.GetAddresses().GetDigitalList();
-				list = this.GetStep().GetContext().GetSampleBuffer().AllModes();
+				list = this.GetStep().GetContext().GetDefaultRules().AllModes();
 				foreach (Address current2 in digitalList)
 				{
 					// Digital contacts must be Private, Group or AllCall (AllModes).
@@ -1230,27 +1230,27 @@ namespace Configuration
 		/// </summary>
 		internal class FeatureSet : MeasurementContext
 		{
-			internal override ReadOnlyRules GetHeaderInfo()
+			internal override ReadOnlyRules GetReadOnlyRules()
 			{
 				return DeviceConfiguration.FeatureSet.headerInfo;
 			}
 
-			internal override ControlRules GetStatusReport()
+			internal override ControlRules GetControlRules()
 			{
 				return DeviceConfiguration.FeatureSet.statusReport;
 			}
 
-			internal override MinimalRules GetSweepConfig()
+			internal override MinimalRules GetMinimalRules()
 			{
 				return DeviceConfiguration.FeatureSet.sweepConfig;
 			}
 
-			internal override OperationRules GetSweepResult()
+			internal override OperationRules GetOperationRules()
 			{
 				return DeviceConfiguration.FeatureSet.sweepResult;
 			}
 
-			internal override AlwaysAllowRule GetCalibrationTable()
+			internal override AlwaysAllowRule GetAlwaysAllowRule()
 			{
 				return DeviceConfiguration.FeatureSet.calibrationTable;
 			}
@@ -1260,12 +1260,12 @@ namespace Configuration
 				return DeviceConfiguration.FeatureSet.accessPolicy;
 			}
 
-			internal override FlagSetNone GetTraceSet()
+			internal override FlagSetNone GetFlagSetNone()
 			{
 				return DeviceConfiguration.FeatureSet.traceSet;
 			}
 
-			internal override CompositePolicy GetLimitLine()
+			internal override CompositePolicy GetCompositePolicy()
 			{
 				return DeviceConfiguration.FeatureSet.limitLine;
 			}
@@ -1275,32 +1275,32 @@ namespace Configuration
 				return DeviceConfiguration.FeatureSet.extendedRules;
 			}
 
-			internal override FlagSetExtended GetChannelData()
+			internal override FlagSetExtended GetFlagSetExtended()
 			{
 				return DeviceConfiguration.FeatureSet.channelData;
 			}
 
-			internal override AllowAllRules GetRangeDefinition()
+			internal override AllowAllRules GetAllowAllRules()
 			{
 				return DeviceConfiguration.FeatureSet.rangeDefinition;
 			}
 
-			internal override DefaultRules GetSampleBuffer()
+			internal override DefaultRules GetDefaultRules()
 			{
 				return DeviceConfiguration.FeatureSet.sampleBuffer;
 			}
 
-			internal override FullAccessRule GetChartScale()
+			internal override FullAccessRule GetFullAccessRule()
 			{
 				return DeviceConfiguration.FeatureSet.chartScale;
 			}
 
-			internal override AllowAllSettings GetCursorInfo()
+			internal override AllowAllSettings GetAllowAllSettings()
 			{
 				return DeviceConfiguration.FeatureSet.cursorInfo;
 			}
 
-			internal override ToggleRules GetFilterBank()
+			internal override ToggleRules GetToggleRules()
 			{
 				return DeviceConfiguration.FeatureSet.filterBank;
 			}
@@ -1315,17 +1315,17 @@ namespace Configuration
 				return DeviceConfiguration.FeatureSet.restrictedProfile;
 			}
 
-			internal override FullProfile GetLogger()
+			internal override FullProfile GetFullProfile()
 			{
 				return DeviceConfiguration.FeatureSet.logger;
 			}
 
-			internal override BasicPolicy GetDisplayMask()
+			internal override BasicPolicy GetBasicPolicy()
 			{
 				return DeviceConfiguration.FeatureSet.displayMask;
 			}
 
-			internal override RestrictedPolicy GetPatternBank()
+			internal override RestrictedPolicy GetRestrictedPolicy()
 			{
 				return DeviceConfiguration.FeatureSet.patternBank;
 			}
@@ -1335,7 +1335,7 @@ namespace Configuration
 				return new DefaultPolicy();
 			}
 
-			internal override DefaultFlagSet GetNoteSetAlt()
+			internal override DefaultFlagSet GetDefaultFlagSet()
 			{
 				return DeviceConfiguration.FeatureSet.noteSetAlt;
 			}
@@ -2847,17 +2847,17 @@ namespace Configuration
 		/// </summary>
 		internal class ExtendedFeatureSet : DeviceConfiguration.FeatureSet
 		{
-			internal override ControlRules GetStatusReport()
+			internal override ControlRules GetControlRules()
 			{
 				return DeviceConfiguration.ExtendedFeatureSet.statusReport;
 			}
 
-			internal override MinimalRules GetSweepConfig()
+			internal override MinimalRules GetMinimalRules()
 			{
 				return DeviceConfiguration.ExtendedFeatureSet.sweepConfig;
 			}
 
-			internal override OperationRules GetSweepResult()
+			internal override OperationRules GetOperationRules()
 			{
 				return DeviceConfiguration.ExtendedFeatureSet.sweepResult;
 			}
@@ -2877,7 +2877,7 @@ namespace Configuration
 				return DeviceConfiguration.ExtendedFeatureSet.restrictedProfile;
 			}
 
-			internal override FullProfile GetLogger()
+			internal override FullProfile GetFullProfile()
 			{
 				return DeviceConfiguration.ExtendedFeatureSet.logger;
 			}
@@ -3080,7 +3080,7 @@ namespace Configuration
 		/// </summary>
 		internal class ModelFeatureSet : DeviceConfiguration.ExtendedFeatureSet
 		{
-			internal override MinimalRules GetSweepConfig()
+			internal override MinimalRules GetMinimalRules()
 			{
 				return DeviceConfiguration.ModelFeatureSet.sweepConfig;
 			}

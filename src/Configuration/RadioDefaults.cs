@@ -636,7 +636,7 @@ namespace Configuration
 				bool flag4 = GetStep().GetSession().GetProfile().Model.IsSimple;
 				// The status and mode flags decide which optional operations are offered, in this
 				// order: hot mic, talkover, auto patch, and whether the model is simple.
-				List<ButtonOpreation> availableButtonOpreations = GetStep().GetContext().GetSweepResult().ButtonOperations(group, flag, flag2, flag3, flag4);
+				List<ButtonOpreation> availableButtonOpreations = GetStep().GetContext().GetOperationRules().ButtonOperations(group, flag, flag2, flag3, flag4);
 				if (availableButtonOpreations != null && availableButtonOpreations.Count > 0)
 				{
 					foreach (ButtonOpreation item in availableButtonOpreations)
@@ -830,7 +830,7 @@ namespace Configuration
 				int num = 1;
 				int num2 = 1;
 				List<Address> lstAllAnalogs = GetAddresses().GetAnalogList();
-				list = GetStep().GetContext().GetSampleBuffer().CallWaitingModes();
+				list = GetStep().GetContext().GetDefaultRules().CallWaitingModes();
 				// Contacts whose call type this model does not allow are removed. The rest have
 				// their number clamped to the range for their call type.
 				foreach (Address item in lstAllAnalogs)
@@ -871,7 +871,7 @@ namespace Configuration
 					}
 				}
 				List<Address> lstAllDigtals = GetAddresses().GetDigitalList();
-				list = GetStep().GetContext().GetSampleBuffer().AllModes();
+				list = GetStep().GetContext().GetDefaultRules().AllModes();
 				foreach (Address item2 in lstAllDigtals)
 				{
 					if (!list.Contains(item2.GetCallType()))
@@ -2599,27 +2599,27 @@ namespace Configuration
 
 			private static DefaultChannelItem thirdRangeRef = new DefaultChannelItem();
 
-			internal override ReadOnlyRules GetHeaderInfo()
+			internal override ReadOnlyRules GetReadOnlyRules()
 			{
 				return headerInfo;
 			}
 
-			internal override ControlRules GetStatusReport()
+			internal override ControlRules GetControlRules()
 			{
 				return statusReport;
 			}
 
-			internal override MinimalRules GetSweepConfig()
+			internal override MinimalRules GetMinimalRules()
 			{
 				return sweepConfig;
 			}
 
-			internal override OperationRules GetSweepResult()
+			internal override OperationRules GetOperationRules()
 			{
 				return sweepResult;
 			}
 
-			internal override AlwaysAllowRule GetCalibrationTable()
+			internal override AlwaysAllowRule GetAlwaysAllowRule()
 			{
 				return calibrationTable;
 			}
@@ -2629,12 +2629,12 @@ namespace Configuration
 				return accessPolicy;
 			}
 
-			internal override FlagSetNone GetTraceSet()
+			internal override FlagSetNone GetFlagSetNone()
 			{
 				return traceSet;
 			}
 
-			internal override CompositePolicy GetLimitLine()
+			internal override CompositePolicy GetCompositePolicy()
 			{
 				return limitLine;
 			}
@@ -2644,32 +2644,32 @@ namespace Configuration
 				return extendedRules;
 			}
 
-			internal override FlagSetExtended GetChannelData()
+			internal override FlagSetExtended GetFlagSetExtended()
 			{
 				return channelData;
 			}
 
-			internal override AllowAllRules GetRangeDefinition()
+			internal override AllowAllRules GetAllowAllRules()
 			{
 				return rangeDefinition;
 			}
 
-			internal override DefaultRules GetSampleBuffer()
+			internal override DefaultRules GetDefaultRules()
 			{
 				return sampleBuffer;
 			}
 
-			internal override FullAccessRule GetChartScale()
+			internal override FullAccessRule GetFullAccessRule()
 			{
 				return chartScale;
 			}
 
-			internal override AllowAllSettings GetCursorInfo()
+			internal override AllowAllSettings GetAllowAllSettings()
 			{
 				return cursorInfo;
 			}
 
-			internal override ToggleRules GetFilterBank()
+			internal override ToggleRules GetToggleRules()
 			{
 				return filterBank;
 			}
@@ -2684,17 +2684,17 @@ namespace Configuration
 				return restrictedProfile;
 			}
 
-			internal override FullProfile GetLogger()
+			internal override FullProfile GetFullProfile()
 			{
 				return logger;
 			}
 
-			internal override BasicPolicy GetDisplayMask()
+			internal override BasicPolicy GetBasicPolicy()
 			{
 				return displayMask;
 			}
 
-			internal override RestrictedPolicy GetPatternBank()
+			internal override RestrictedPolicy GetRestrictedPolicy()
 			{
 				return patternBank;
 			}
@@ -2704,7 +2704,7 @@ namespace Configuration
 				return new DefaultPolicy();
 			}
 
-			internal override DefaultFlagSet GetNoteSetAlt()
+			internal override DefaultFlagSet GetDefaultFlagSet()
 			{
 				return noteSetAlt;
 			}
