@@ -19,125 +19,125 @@ namespace Alerts
 
 		private int maxLevel;
 
-		private bool isEnabled;
+		private bool isAutoScan;
 
-		private bool isLocked;
+		private bool hasOptionBoard;
 
-		private bool isVisible;
+		private bool allowsTalkaround;
 
 		private bool isSelected;
 
-		private bool isReadOnly;
+		private bool isReceiveOnly;
 
-		private int offset;
+		private int talkaroundFlag;
 
-		private int slot;
+		private int squelchLevel;
 
-		private decimal amount;
+		private decimal rxFrequency;
 
-		private int depth;
+		private int rxReferenceFrequency;
 
-		private bool isHedged;
+		private bool isEmergencyAlarmIndication;
 
-		private bool isCapped;
+		private bool isEmergencyAlarmAck;
 
-		private bool isFloored;
+		private bool isEmergencyCallIndication;
 
-		private decimal limit;
+		private decimal txFrequency;
 
-		private int quantity;
+		private int txReferenceFrequency;
 
-		private int step;
+		private int powerLevel;
 
-		private int interval;
+		private int admitCriteria;
 
 		private int timeout;
 
-		private int retries;
+		private int totRekeyDelay;
 
-		private int delay;
+		private int colorCode;
 
-		private bool isActive;
+		private bool isArs;
 
-		private bool isPaused;
+		private bool isSingleFrequencyRepeater;
 
-		private bool isMuted;
+		private bool isDuplex;
 
-		private bool isArmed;
+		private bool isPriorityInterrupt;
 
-		private bool isTriggered;
+		private bool isDualSlotDirectMode;
 
-		private bool isExpired;
+		private bool isDirectMode;
 
-		private int score;
+		private int timeSlot;
 
-		private int weight;
+		private int pseudoTrunkTxSlot;
 
-		private int rank;
+		private int voicePriority;
 
-		private int index;
+		private int slotAlign;
 
-		private bool isDirty;
+		private bool isAutoRoam;
 
-		private bool isHidden;
+		private bool isIpSiteConnect;
 
 		private bool isOpen;
 
-		private int width;
+		private int rxGroupListId;
 
-		private int height;
+		private int defaultContactId;
 
-		private int margin;
+		private int emergencySystemId;
 
-		private int padding;
+		private int gpsRevertChannelId;
 
-		private bool isRounded;
+		private bool isConfirmedPrivateCall;
 
-		private bool isStriped;
+		private bool isUnconfirmedPrivateMessage;
 
-		private bool isBordered;
+		private bool isEncrypted;
 
-		private int opacity;
+		private int encryptAlgorithm;
 
-		private bool isShadowed;
+		private bool isEncryptEncode;
 
-		private bool isGlowing;
+		private bool isEncryptDecode;
 
-		private bool isBlinking;
+		private bool isEncryptSms;
 
-		private int brightness;
+		private int encryptKeyId;
 
-		private int contrast;
+		private int bandwidth;
 
-		private int saturation;
+		private int emphasis;
 
-		private bool isInverted;
+		private bool isScrambler;
 
-		private int gain;
+		private int scramblerFrequency;
 
-		private bool isSmoothed;
+		private bool isCompander;
 
-		private int threshold;
+		private int beatShift;
 
-		private int level;
+		private int busyChannelLockout;
 
-		private string title;
+		private string decodeCode;
 
-		private int sequence;
+		private int rxSignalingSystemId;
 
-		private int bucket;
+		private int voiceRule;
 
-		private bool isFlagged;
+		private bool isDataPl;
 
-		private int tier;
+		private int tailTone;
 
-		private string note;
+		private string encodeCode;
 
-		private int batch;
+		private int txSignalingSystemId;
 
-		private bool isQueued;
+		private bool isTailElimination;
 
-		private int capacity;
+		private int plosive;
 
 		[System.Runtime.CompilerServices.SpecialName]
 		public ChannelCollection Source()
@@ -147,8 +147,8 @@ namespace Alerts
 		[System.Runtime.CompilerServices.SpecialName]
 		public void Source(ChannelCollection value)
 		{
-			// Assigning a collection pulls both Amount and Limit into the owning zone's range, so
-			// the order matters: set Bounded, Amount and Limit before attaching, or the values
+			// Assigning a collection pulls both RxFrequency and TxFrequency into the owning zone's range, so
+			// the order matters: set Bounded, RxFrequency and TxFrequency before attaching, or the values
 			// will be adjusted against whatever Bounded is at this moment. Assigning null, or a
 			// collection with no owner zones, stores the reference and changes nothing else.
 			this.source = value;
@@ -159,43 +159,43 @@ namespace Alerts
 				// left exactly as it was.
 				if (this.Bounded())
 				{
-					if (!this.source.OwnerZones().IsInBandPlan(this.Amount()))
+					if (!this.source.OwnerZones().IsInBandPlan(this.RxFrequency()))
 					{
-						this.Amount(this.source.OwnerZones().NearestInBandPlan(this.Amount()));
+						this.RxFrequency(this.source.OwnerZones().NearestInBandPlan(this.RxFrequency()));
 					}
-					if (!this.source.OwnerZones().IsInBandPlan(this.Limit()))
+					if (!this.source.OwnerZones().IsInBandPlan(this.TxFrequency()))
 					{
-						this.Limit(this.source.OwnerZones().NearestInBandPlan(this.Limit()));
+						this.TxFrequency(this.source.OwnerZones().NearestInBandPlan(this.TxFrequency()));
 						// Nothing follows this branch, so this return only ends the method early.
-						// It does not skip any check on Amount.
+						// It does not skip any check on RxFrequency.
 						return;
 					}
 				}
 				else
 				{
 					// When Bounded is false, MaxValue acts as the upper limit and MinValue as the lower.
-					// For example, with MinValue = 400 and MaxValue = 470, an Amount of 480 becomes 470,
+					// For example, with MinValue = 400 and MaxValue = 470, an RxFrequency of 480 becomes 470,
 					// 350 becomes 400, and 430 is unchanged. The values are cast to decimal so the
-					// comparison uses the same type as Amount.
-					if (this.Amount() > (decimal)this.source.OwnerZones().DefaultBandPlan().MaxValue)
+					// comparison uses the same type as RxFrequency.
+					if (this.RxFrequency() > (decimal)this.source.OwnerZones().DefaultBandPlan().MaxValue)
 					{
-						this.Amount((decimal)this.source.OwnerZones().DefaultBandPlan().MaxValue);
+						this.RxFrequency((decimal)this.source.OwnerZones().DefaultBandPlan().MaxValue);
 					}
-					else if (this.Amount() < (decimal)this.source.OwnerZones().DefaultBandPlan().MinValue)
+					else if (this.RxFrequency() < (decimal)this.source.OwnerZones().DefaultBandPlan().MinValue)
 					{
-						this.Amount((decimal)this.source.OwnerZones().DefaultBandPlan().MinValue);
+						this.RxFrequency((decimal)this.source.OwnerZones().DefaultBandPlan().MinValue);
 					}
-					// Limit is clamped separately from Amount, so the two may end up at different
-					// edges. Once Limit is lowered to MaxValue it cannot also be under MinValue,
+					// TxFrequency is clamped separately from RxFrequency, so the two may end up at different
+					// edges. Once TxFrequency is lowered to MaxValue it cannot also be under MinValue,
 					// provided MinValue <= MaxValue, so the lower check is skipped.
-					if (this.Limit() > (decimal)this.source.OwnerZones().DefaultBandPlan().MaxValue)
+					if (this.TxFrequency() > (decimal)this.source.OwnerZones().DefaultBandPlan().MaxValue)
 					{
-						this.Limit((decimal)this.source.OwnerZones().DefaultBandPlan().MaxValue);
+						this.TxFrequency((decimal)this.source.OwnerZones().DefaultBandPlan().MaxValue);
 						return;
 					}
-					if (this.Limit() < (decimal)this.source.OwnerZones().DefaultBandPlan().MinValue)
+					if (this.TxFrequency() < (decimal)this.source.OwnerZones().DefaultBandPlan().MinValue)
 					{
-						this.Limit((decimal)this.source.OwnerZones().DefaultBandPlan().MinValue);
+						this.TxFrequency((decimal)this.source.OwnerZones().DefaultBandPlan().MinValue);
 					}
 				}
 			}
@@ -312,34 +312,34 @@ namespace Alerts
 			this.maxLevel = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual bool IsEnabled()
+		public virtual bool IsAutoScan()
 		{
-			return this.isEnabled;
+			return this.isAutoScan;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void IsEnabled(bool value)
+		public virtual void IsAutoScan(bool value)
 		{
-			this.isEnabled = value;
+			this.isAutoScan = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual bool IsLocked()
+		public virtual bool HasOptionBoard()
 		{
-			return this.isLocked;
+			return this.hasOptionBoard;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void IsLocked(bool value)
+		public virtual void HasOptionBoard(bool value)
 		{
-			this.isLocked = value;
+			this.hasOptionBoard = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual bool IsVisible()
+		public virtual bool AllowsTalkaround()
 		{
-			return this.isVisible;
+			return this.allowsTalkaround;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void IsVisible(bool value)
+		public virtual void AllowsTalkaround(bool value)
 		{
-			this.isVisible = value;
+			this.allowsTalkaround = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
 		public virtual bool IsSelected()
@@ -352,124 +352,124 @@ namespace Alerts
 			this.isSelected = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual bool IsReadOnly()
+		public virtual bool IsReceiveOnly()
 		{
-			return this.isReadOnly;
+			return this.isReceiveOnly;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void IsReadOnly(bool value)
+		public virtual void IsReceiveOnly(bool value)
 		{
-			this.isReadOnly = value;
+			this.isReceiveOnly = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual int Offset()
+		public virtual int TalkaroundFlag()
 		{
-			return this.offset;
+			return this.talkaroundFlag;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void Offset(int value)
+		public virtual void TalkaroundFlag(int value)
 		{
-			this.offset = value;
+			this.talkaroundFlag = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual int Slot()
+		public virtual int SquelchLevel()
 		{
-			return this.slot;
+			return this.squelchLevel;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void Slot(int value)
+		public virtual void SquelchLevel(int value)
 		{
-			this.slot = value;
+			this.squelchLevel = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual decimal Amount()
+		public virtual decimal RxFrequency()
 		{
-			return this.amount;
+			return this.rxFrequency;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void Amount(decimal value)
+		public virtual void RxFrequency(decimal value)
 		{
-			this.amount = value;
+			this.rxFrequency = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual int Depth()
+		public virtual int RxReferenceFrequency()
 		{
-			return this.depth;
+			return this.rxReferenceFrequency;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void Depth(int value)
+		public virtual void RxReferenceFrequency(int value)
 		{
-			this.depth = value;
+			this.rxReferenceFrequency = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual bool IsHedged()
+		public virtual bool IsEmergencyAlarmIndication()
 		{
-			return this.isHedged;
+			return this.isEmergencyAlarmIndication;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void IsHedged(bool value)
+		public virtual void IsEmergencyAlarmIndication(bool value)
 		{
-			this.isHedged = value;
+			this.isEmergencyAlarmIndication = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual bool IsCapped()
+		public virtual bool IsEmergencyAlarmAck()
 		{
-			return this.isCapped;
+			return this.isEmergencyAlarmAck;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void IsCapped(bool value)
+		public virtual void IsEmergencyAlarmAck(bool value)
 		{
-			this.isCapped = value;
+			this.isEmergencyAlarmAck = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual bool IsFloored()
+		public virtual bool IsEmergencyCallIndication()
 		{
-			return this.isFloored;
+			return this.isEmergencyCallIndication;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void IsFloored(bool value)
+		public virtual void IsEmergencyCallIndication(bool value)
 		{
-			this.isFloored = value;
+			this.isEmergencyCallIndication = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual decimal Limit()
+		public virtual decimal TxFrequency()
 		{
-			return this.limit;
+			return this.txFrequency;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void Limit(decimal value)
+		public virtual void TxFrequency(decimal value)
 		{
-			this.limit = value;
+			this.txFrequency = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual int Quantity()
+		public virtual int TxReferenceFrequency()
 		{
-			return this.quantity;
+			return this.txReferenceFrequency;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void Quantity(int value)
+		public virtual void TxReferenceFrequency(int value)
 		{
-			this.quantity = value;
+			this.txReferenceFrequency = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual int Step()
+		public virtual int PowerLevel()
 		{
-			return this.step;
+			return this.powerLevel;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void Step(int value)
+		public virtual void PowerLevel(int value)
 		{
-			this.step = value;
+			this.powerLevel = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual int Interval()
+		public virtual int AdmitCriteria()
 		{
-			return this.interval;
+			return this.admitCriteria;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void Interval(int value)
+		public virtual void AdmitCriteria(int value)
 		{
-			this.interval = value;
+			this.admitCriteria = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
 		public virtual int Timeout()
@@ -482,144 +482,144 @@ namespace Alerts
 			this.timeout = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual int Retries()
+		public virtual int TotRekeyDelay()
 		{
-			return this.retries;
+			return this.totRekeyDelay;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void Retries(int value)
+		public virtual void TotRekeyDelay(int value)
 		{
-			this.retries = value;
+			this.totRekeyDelay = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual int Delay()
+		public virtual int ColorCode()
 		{
-			return this.delay;
+			return this.colorCode;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void Delay(int value)
+		public virtual void ColorCode(int value)
 		{
-			this.delay = value;
+			this.colorCode = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual bool IsActive()
+		public virtual bool IsArs()
 		{
-			return this.isActive;
+			return this.isArs;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void IsActive(bool value)
+		public virtual void IsArs(bool value)
 		{
-			this.isActive = value;
+			this.isArs = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual bool IsPaused()
+		public virtual bool IsSingleFrequencyRepeater()
 		{
-			return this.isPaused;
+			return this.isSingleFrequencyRepeater;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void IsPaused(bool value)
+		public virtual void IsSingleFrequencyRepeater(bool value)
 		{
-			this.isPaused = value;
+			this.isSingleFrequencyRepeater = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual bool IsMuted()
+		public virtual bool IsDuplex()
 		{
-			return this.isMuted;
+			return this.isDuplex;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void IsMuted(bool value)
+		public virtual void IsDuplex(bool value)
 		{
-			this.isMuted = value;
+			this.isDuplex = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual bool IsArmed()
+		public virtual bool IsPriorityInterrupt()
 		{
-			return this.isArmed;
+			return this.isPriorityInterrupt;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void IsArmed(bool value)
+		public virtual void IsPriorityInterrupt(bool value)
 		{
-			this.isArmed = value;
+			this.isPriorityInterrupt = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual bool IsTriggered()
+		public virtual bool IsDualSlotDirectMode()
 		{
-			return this.isTriggered;
+			return this.isDualSlotDirectMode;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void IsTriggered(bool value)
+		public virtual void IsDualSlotDirectMode(bool value)
 		{
-			this.isTriggered = value;
+			this.isDualSlotDirectMode = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual bool IsExpired()
+		public virtual bool IsDirectMode()
 		{
-			return this.isExpired;
+			return this.isDirectMode;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void IsExpired(bool value)
+		public virtual void IsDirectMode(bool value)
 		{
-			this.isExpired = value;
+			this.isDirectMode = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual int Score()
+		public virtual int TimeSlot()
 		{
-			return this.score;
+			return this.timeSlot;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void Score(int value)
+		public virtual void TimeSlot(int value)
 		{
-			this.score = value;
+			this.timeSlot = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual int Weight()
+		public virtual int PseudoTrunkTxSlot()
 		{
-			return this.weight;
+			return this.pseudoTrunkTxSlot;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void Weight(int value)
+		public virtual void PseudoTrunkTxSlot(int value)
 		{
-			this.weight = value;
+			this.pseudoTrunkTxSlot = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual int Rank()
+		public virtual int VoicePriority()
 		{
-			return this.rank;
+			return this.voicePriority;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void Rank(int value)
+		public virtual void VoicePriority(int value)
 		{
-			this.rank = value;
+			this.voicePriority = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual int Index()
+		public virtual int SlotAlign()
 		{
-			return this.index;
+			return this.slotAlign;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void Index(int value)
+		public virtual void SlotAlign(int value)
 		{
-			this.index = value;
+			this.slotAlign = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual bool IsDirty()
+		public virtual bool IsAutoRoam()
 		{
-			return this.isDirty;
+			return this.isAutoRoam;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void IsDirty(bool value)
+		public virtual void IsAutoRoam(bool value)
 		{
-			this.isDirty = value;
+			this.isAutoRoam = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual bool IsHidden()
+		public virtual bool IsIpSiteConnect()
 		{
-			return this.isHidden;
+			return this.isIpSiteConnect;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void IsHidden(bool value)
+		public virtual void IsIpSiteConnect(bool value)
 		{
-			this.isHidden = value;
+			this.isIpSiteConnect = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
 		public virtual bool IsOpen()
@@ -632,284 +632,284 @@ namespace Alerts
 			this.isOpen = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual int Width()
+		public virtual int RxGroupListId()
 		{
-			return this.width;
+			return this.rxGroupListId;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void Width(int value)
+		public virtual void RxGroupListId(int value)
 		{
-			this.width = value;
+			this.rxGroupListId = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual int Height()
+		public virtual int DefaultContactId()
 		{
-			return this.height;
+			return this.defaultContactId;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void Height(int value)
+		public virtual void DefaultContactId(int value)
 		{
-			this.height = value;
+			this.defaultContactId = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual int Margin()
+		public virtual int EmergencySystemId()
 		{
-			return this.margin;
+			return this.emergencySystemId;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void Margin(int value)
+		public virtual void EmergencySystemId(int value)
 		{
-			this.margin = value;
+			this.emergencySystemId = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual int Padding()
+		public virtual int GpsRevertChannelId()
 		{
-			return this.padding;
+			return this.gpsRevertChannelId;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void Padding(int value)
+		public virtual void GpsRevertChannelId(int value)
 		{
-			this.padding = value;
+			this.gpsRevertChannelId = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual bool IsRounded()
+		public virtual bool IsConfirmedPrivateCall()
 		{
-			return this.isRounded;
+			return this.isConfirmedPrivateCall;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void IsRounded(bool value)
+		public virtual void IsConfirmedPrivateCall(bool value)
 		{
-			this.isRounded = value;
+			this.isConfirmedPrivateCall = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual bool IsStriped()
+		public virtual bool IsUnconfirmedPrivateMessage()
 		{
-			return this.isStriped;
+			return this.isUnconfirmedPrivateMessage;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void IsStriped(bool value)
+		public virtual void IsUnconfirmedPrivateMessage(bool value)
 		{
-			this.isStriped = value;
+			this.isUnconfirmedPrivateMessage = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual bool IsBordered()
+		public virtual bool IsEncrypted()
 		{
-			return this.isBordered;
+			return this.isEncrypted;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void IsBordered(bool value)
+		public virtual void IsEncrypted(bool value)
 		{
-			this.isBordered = value;
+			this.isEncrypted = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual int Opacity()
+		public virtual int EncryptAlgorithm()
 		{
-			return this.opacity;
+			return this.encryptAlgorithm;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void Opacity(int value)
+		public virtual void EncryptAlgorithm(int value)
 		{
-			this.opacity = value;
+			this.encryptAlgorithm = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual bool IsShadowed()
+		public virtual bool IsEncryptEncode()
 		{
-			return this.isShadowed;
+			return this.isEncryptEncode;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void IsShadowed(bool value)
+		public virtual void IsEncryptEncode(bool value)
 		{
-			this.isShadowed = value;
+			this.isEncryptEncode = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual bool IsGlowing()
+		public virtual bool IsEncryptDecode()
 		{
-			return this.isGlowing;
+			return this.isEncryptDecode;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void IsGlowing(bool value)
+		public virtual void IsEncryptDecode(bool value)
 		{
-			this.isGlowing = value;
+			this.isEncryptDecode = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual bool IsBlinking()
+		public virtual bool IsEncryptSms()
 		{
-			return this.isBlinking;
+			return this.isEncryptSms;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void IsBlinking(bool value)
+		public virtual void IsEncryptSms(bool value)
 		{
-			this.isBlinking = value;
+			this.isEncryptSms = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual int Brightness()
+		public virtual int EncryptKeyId()
 		{
-			return this.brightness;
+			return this.encryptKeyId;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void Brightness(int value)
+		public virtual void EncryptKeyId(int value)
 		{
-			this.brightness = value;
+			this.encryptKeyId = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual int Contrast()
+		public virtual int Bandwidth()
 		{
-			return this.contrast;
+			return this.bandwidth;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void Contrast(int value)
+		public virtual void Bandwidth(int value)
 		{
-			this.contrast = value;
+			this.bandwidth = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual int Saturation()
+		public virtual int Emphasis()
 		{
-			return this.saturation;
+			return this.emphasis;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void Saturation(int value)
+		public virtual void Emphasis(int value)
 		{
-			this.saturation = value;
+			this.emphasis = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual bool IsInverted()
+		public virtual bool IsScrambler()
 		{
-			return this.isInverted;
+			return this.isScrambler;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void IsInverted(bool value)
+		public virtual void IsScrambler(bool value)
 		{
-			this.isInverted = value;
+			this.isScrambler = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual int Gain()
+		public virtual int ScramblerFrequency()
 		{
-			return this.gain;
+			return this.scramblerFrequency;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void Gain(int value)
+		public virtual void ScramblerFrequency(int value)
 		{
-			this.gain = value;
+			this.scramblerFrequency = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual bool IsSmoothed()
+		public virtual bool IsCompander()
 		{
-			return this.isSmoothed;
+			return this.isCompander;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void IsSmoothed(bool value)
+		public virtual void IsCompander(bool value)
 		{
-			this.isSmoothed = value;
+			this.isCompander = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual int Threshold()
+		public virtual int BeatShift()
 		{
-			return this.threshold;
+			return this.beatShift;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void Threshold(int value)
+		public virtual void BeatShift(int value)
 		{
-			this.threshold = value;
+			this.beatShift = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual int Level()
+		public virtual int BusyChannelLockout()
 		{
-			return this.level;
+			return this.busyChannelLockout;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void Level(int value)
+		public virtual void BusyChannelLockout(int value)
 		{
-			this.level = value;
+			this.busyChannelLockout = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual string Title()
+		public virtual string DecodeCode()
 		{
-			return this.title;
+			return this.decodeCode;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void Title(string value)
+		public virtual void DecodeCode(string value)
 		{
-			this.title = value;
+			this.decodeCode = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual int Sequence()
+		public virtual int RxSignalingSystemId()
 		{
-			return this.sequence;
+			return this.rxSignalingSystemId;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void Sequence(int value)
+		public virtual void RxSignalingSystemId(int value)
 		{
-			this.sequence = value;
+			this.rxSignalingSystemId = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual int Bucket()
+		public virtual int VoiceRule()
 		{
-			return this.bucket;
+			return this.voiceRule;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void Bucket(int value)
+		public virtual void VoiceRule(int value)
 		{
-			this.bucket = value;
+			this.voiceRule = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual bool IsFlagged()
+		public virtual bool IsDataPl()
 		{
-			return this.isFlagged;
+			return this.isDataPl;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void IsFlagged(bool value)
+		public virtual void IsDataPl(bool value)
 		{
-			this.isFlagged = value;
+			this.isDataPl = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual int Tier()
+		public virtual int TailTone()
 		{
-			return this.tier;
+			return this.tailTone;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void Tier(int value)
+		public virtual void TailTone(int value)
 		{
-			this.tier = value;
+			this.tailTone = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual string Note()
+		public virtual string EncodeCode()
 		{
-			return this.note;
+			return this.encodeCode;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void Note(string value)
+		public virtual void EncodeCode(string value)
 		{
-			this.note = value;
+			this.encodeCode = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual int Batch()
+		public virtual int TxSignalingSystemId()
 		{
-			return this.batch;
+			return this.txSignalingSystemId;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void Batch(int value)
+		public virtual void TxSignalingSystemId(int value)
 		{
-			this.batch = value;
+			this.txSignalingSystemId = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual bool IsQueued()
+		public virtual bool IsTailElimination()
 		{
-			return this.isQueued;
+			return this.isTailElimination;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void IsQueued(bool value)
+		public virtual void IsTailElimination(bool value)
 		{
-			this.isQueued = value;
+			this.isTailElimination = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual int Capacity()
+		public virtual int Plosive()
 		{
-			return this.capacity;
+			return this.plosive;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual void Capacity(int value)
+		public virtual void Plosive(int value)
 		{
-			this.capacity = value;
+			this.plosive = value;
 		}
 		/// <summary>
 		/// Every default is set through the virtual setters, so a subclass override runs during
@@ -921,40 +921,40 @@ namespace Alerts
 			// The id fields start at the invalid or maximum id of the related type, so a new
 			// channel points at nothing until it is assigned.
 			this.MaxLevel(ScanChannel.GetInvalidId());
-			this.Step(1);
+			this.PowerLevel(1);
 			this.Timeout(300);
-			this.Interval(1);
-			this.IsMuted(false);
-			this.Width(RENDARENProject.BaseClass.Datas.RxGroup.InvaildID);
-			this.Margin(RENDARENProject.BaseClass.Datas.DigitalRedAlert.InvaildID);
-			this.Height(RENDARENProject.BaseClass.Datas.Address.MaxId());
-			this.IsRounded(false);
-			this.Saturation(0);
-			this.IsSmoothed(false);
-			this.IsInverted(false);
-			this.Gain(0);
-			this.Sequence(Channel.GetInvalidId());
-			this.Batch(Channel.GetInvalidId());
-			this.Slot(3);
-			// Title and Note start as the text "None" rather than null, so code that reads them
+			this.AdmitCriteria(1);
+			this.IsDuplex(false);
+			this.RxGroupListId(RENDARENProject.BaseClass.Datas.RxGroup.InvaildID);
+			this.EmergencySystemId(RENDARENProject.BaseClass.Datas.DigitalRedAlert.InvaildID);
+			this.DefaultContactId(RENDARENProject.BaseClass.Datas.Address.MaxId());
+			this.IsConfirmedPrivateCall(false);
+			this.Emphasis(0);
+			this.IsCompander(false);
+			this.IsScrambler(false);
+			this.ScramblerFrequency(0);
+			this.RxSignalingSystemId(Channel.GetInvalidId());
+			this.TxSignalingSystemId(Channel.GetInvalidId());
+			this.SquelchLevel(3);
+			// DecodeCode and EncodeCode start as the text "None" rather than null, so code that reads them
 			// gets a string.
-			this.Title("None");
-			this.Note("None");
-			this.IsQueued(true);
-			this.Tier(0);
-			this.Capacity(0);
-			this.Contrast(1);
-			this.Offset(0);
-			this.IsArmed(false);
-			this.IsTriggered(false);
-			this.Score(0);
-			this.Weight(0);
-			this.Rank(0);
-			this.Index(0);
+			this.DecodeCode("None");
+			this.EncodeCode("None");
+			this.IsTailElimination(true);
+			this.TailTone(0);
+			this.Plosive(0);
+			this.Bandwidth(1);
+			this.TalkaroundFlag(0);
+			this.IsPriorityInterrupt(false);
+			this.IsDualSlotDirectMode(false);
+			this.TimeSlot(0);
+			this.PseudoTrunkTxSlot(0);
+			this.VoicePriority(0);
+			this.SlotAlign(0);
 		}
 		/// <summary>
 		/// The channel is removed from the collection first, while Source still refers to it, and
-		/// only then cleared. Setting Source to null does no clamping, so Amount and Limit keep
+		/// only then cleared. Setting Source to null does no clamping, so RxFrequency and TxFrequency keep
 		/// their values. Calling this on a detached channel does nothing.
 		/// </summary>
 		public void Detach()
@@ -968,9 +968,9 @@ namespace Alerts
 		/// <summary>
 		/// The copy has no Source, so it belongs to no list or zone and is not clamped until it is
 		/// attached. Priority is set to 0 instead of copied. Fields not listed here, such as
-		/// MinLevel, IsSelected, IsPaused, IsMuted, IsArmed, IsTriggered, IsExpired, Score, Weight,
-		/// Rank, Index, IsDirty, IsHidden, IsOpen, Opacity, IsStriped, IsBordered, IsShadowed,
-		/// IsGlowing, IsBlinking, Brightness, Tier, Capacity and Bounded, keep the values set by
+		/// MinLevel, IsSelected, IsSingleFrequencyRepeater, IsDuplex, IsPriorityInterrupt, IsDualSlotDirectMode, IsDirectMode, TimeSlot, PseudoTrunkTxSlot,
+		/// VoicePriority, SlotAlign, IsAutoRoam, IsIpSiteConnect, IsOpen, EncryptAlgorithm, IsUnconfirmedPrivateMessage, IsEncrypted, IsEncryptEncode,
+		/// IsEncryptDecode, IsEncryptSms, EncryptKeyId, TailTone, Plosive and Bounded, keep the values set by
 		/// the constructor or the field defaults.
 		/// </summary>
 		public object Clone()
@@ -984,47 +984,47 @@ namespace Alerts
 			copy.Label(this.Label());
 			copy.Kind(this.Kind());
 			copy.MaxLevel(this.MaxLevel());
-			copy.IsEnabled(this.IsEnabled());
-			copy.IsLocked(this.IsLocked());
-			copy.IsReadOnly(this.IsReadOnly());
-			// Amount and Limit are copied as they are, without checking them against any band
+			copy.IsAutoScan(this.IsAutoScan());
+			copy.HasOptionBoard(this.HasOptionBoard());
+			copy.IsReceiveOnly(this.IsReceiveOnly());
+			// RxFrequency and TxFrequency are copied as they are, without checking them against any band
 			// plan, because the copy has no zone yet. They are clamped when the copy's Source is
 			// set.
-			copy.Amount(this.Amount());
-			copy.Depth(this.Depth());
-			copy.Limit(this.Limit());
-			copy.Quantity(this.Quantity());
-			copy.Step(this.Step());
+			copy.RxFrequency(this.RxFrequency());
+			copy.RxReferenceFrequency(this.RxReferenceFrequency());
+			copy.TxFrequency(this.TxFrequency());
+			copy.TxReferenceFrequency(this.TxReferenceFrequency());
+			copy.PowerLevel(this.PowerLevel());
 			copy.Timeout(this.Timeout());
-			copy.Retries(this.Retries());
-			copy.Delay(this.Delay());
-			copy.IsActive(this.IsActive());
-			copy.IsRounded(this.IsRounded());
-			copy.IsVisible(this.IsVisible());
-			copy.Offset(this.Offset());
-			copy.Width(this.Width());
-			copy.IsHedged(this.IsHedged());
-			copy.IsCapped(this.IsCapped());
-			copy.IsFloored(this.IsFloored());
-			copy.Height(this.Height());
-			copy.Margin(this.Margin());
-			copy.Padding(this.Padding());
-			copy.Interval(this.Interval());
-			copy.Contrast(this.Contrast());
-			copy.Slot(this.Slot());
-			copy.Saturation(this.Saturation());
-			copy.IsInverted(this.IsInverted());
-			copy.Gain(this.Gain());
-			copy.IsSmoothed(this.IsSmoothed());
-			copy.Threshold(this.Threshold());
-			copy.Level(this.Level());
-			copy.Title(this.Title());
-			copy.Sequence(this.Sequence());
-			copy.Bucket(this.Bucket());
-			copy.IsFlagged(this.IsFlagged());
-			copy.Note(this.Note());
-			copy.Batch(this.Batch());
-			copy.IsQueued(this.IsQueued());
+			copy.TotRekeyDelay(this.TotRekeyDelay());
+			copy.ColorCode(this.ColorCode());
+			copy.IsArs(this.IsArs());
+			copy.IsConfirmedPrivateCall(this.IsConfirmedPrivateCall());
+			copy.AllowsTalkaround(this.AllowsTalkaround());
+			copy.TalkaroundFlag(this.TalkaroundFlag());
+			copy.RxGroupListId(this.RxGroupListId());
+			copy.IsEmergencyAlarmIndication(this.IsEmergencyAlarmIndication());
+			copy.IsEmergencyAlarmAck(this.IsEmergencyAlarmAck());
+			copy.IsEmergencyCallIndication(this.IsEmergencyCallIndication());
+			copy.DefaultContactId(this.DefaultContactId());
+			copy.EmergencySystemId(this.EmergencySystemId());
+			copy.GpsRevertChannelId(this.GpsRevertChannelId());
+			copy.AdmitCriteria(this.AdmitCriteria());
+			copy.Bandwidth(this.Bandwidth());
+			copy.SquelchLevel(this.SquelchLevel());
+			copy.Emphasis(this.Emphasis());
+			copy.IsScrambler(this.IsScrambler());
+			copy.ScramblerFrequency(this.ScramblerFrequency());
+			copy.IsCompander(this.IsCompander());
+			copy.BeatShift(this.BeatShift());
+			copy.BusyChannelLockout(this.BusyChannelLockout());
+			copy.DecodeCode(this.DecodeCode());
+			copy.RxSignalingSystemId(this.RxSignalingSystemId());
+			copy.VoiceRule(this.VoiceRule());
+			copy.IsDataPl(this.IsDataPl());
+			copy.EncodeCode(this.EncodeCode());
+			copy.TxSignalingSystemId(this.TxSignalingSystemId());
+			copy.IsTailElimination(this.IsTailElimination());
 			return copy;
 		}
 	}

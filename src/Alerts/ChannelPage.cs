@@ -689,48 +689,48 @@ namespace Alerts
 			}
 			if (this._localLayout.AllowsSilentMode())
 			{
-				this.chkOptionPan.Checked = this._channel.IsLocked();
+				this.chkOptionPan.Checked = this._channel.HasOptionBoard();
 			}
 			if (this._localLayout.AllowsHold())
 			{
-				this.chkReceiveOnly.Checked = this._channel.IsReadOnly();
+				this.chkReceiveOnly.Checked = this._channel.IsReceiveOnly();
 				this.UpdateReceiveOnlyState();
 			}
 			if (this._localLayout.AllowsMute())
 			{
-				this.cbxSQLevel.SelectedIndex = this._channel.Slot();
+				this.cbxSQLevel.SelectedIndex = this._channel.SquelchLevel();
 			}
 			if (this._localLayout.AllowsRedial())
 			{
-				this.chkAllowTalkaround.Checked = this._channel.IsVisible();
+				this.chkAllowTalkaround.Checked = this._channel.AllowsTalkaround();
 			}
 			if (this._localLayout.AllowsCallWaiting())
 			{
-				this._channelRX = this._channel.Amount();
+				this._channelRX = this._channel.RxFrequency();
 				this.txtRxFrequency.Text = this._channelRX.ToString(FORMAT);
 			}
 			if (this._localLayout.AllowsTalkAround())
 			{
-				this.cbxRxRefFrequency.SelectedIndex = this._channel.Depth();
+				this.cbxRxRefFrequency.SelectedIndex = this._channel.RxReferenceFrequency();
 			}
 			if (this._localLayout.AllowsPriorityScan())
 			{
-				this._channelTX = this._channel.Limit();
+				this._channelTX = this._channel.TxFrequency();
 				this.txtTxFrequency.Text = this._channelTX.ToString(FORMAT);
 			}
 			if (this._localLayout.AllowsLowPower())
 			{
-				this.cbxTxRefFrequency.SelectedIndex = this._channel.Quantity();
+				this.cbxTxRefFrequency.SelectedIndex = this._channel.TxReferenceFrequency();
 			}
 			if (this._localLayout.AllowsEmergency())
 			{
 				// The power level is matched by key value. When the profile has no power setting,
 				// the record is reset to 0 instead.
-				this.cbxPowerLvl.SelectedValue = this._channel.Step();
+				this.cbxPowerLvl.SelectedValue = this._channel.PowerLevel();
 			}
 			else
 			{
-				this._channel.Step(0);
+				this._channel.PowerLevel(0);
 			}
 			if (this._localLayout.AllowsScan())
 			{
@@ -738,7 +738,7 @@ namespace Alerts
 			}
 			if (this._localLayout.AllowsRecording())
 			{
-				this.numTOTRekeyDelay.Value = this._channel.Retries();
+				this.numTOTRekeyDelay.Value = this._channel.TotRekeyDelay();
 			}
 			this._localLayout.AllowsIncoming();
 			// The same-frequency rule is applied after both frequencies have been read, so it uses
@@ -746,15 +746,15 @@ namespace Alerts
 			this.UpdateSameFrequencyState(this._channelTX == this._channelRX);
 			if (this._localLayout.AllowsSpeedDial())
 			{
-				this.chkIPConnect.Checked = this._channel.IsHidden();
+				this.chkIPConnect.Checked = this._channel.IsIpSiteConnect();
 			}
 			if (this._localLayout.AllowsTransfer())
 			{
-				this.chkAutoScan.Checked = this._channel.IsEnabled();
+				this.chkAutoScan.Checked = this._channel.IsAutoScan();
 			}
 			if (this._localLayout.AllowsMessaging())
 			{
-				this.chkAutoRoam.Checked = this._channel.IsDirty();
+				this.chkAutoRoam.Checked = this._channel.IsAutoRoam();
 			}
 		}
 
@@ -763,7 +763,7 @@ namespace Alerts
 			this._rxGroups.Clear();
 			this._rxGroups.Add(this._noneRxGroup);
 			this._rxGroups.AddRange(this._host.GetSession().GetRxGroups().ToList());
-			BindComboBox(this.cbxRxGroupList, this._rxGroups, this._channel.Width());
+			BindComboBox(this.cbxRxGroupList, this._rxGroups, this._channel.RxGroupListId());
 		}
 
 		private void LoadDefaultAddressList()
@@ -771,7 +771,7 @@ namespace Alerts
 			this._addresses.Clear();
 			this._addresses.Add(this._noneAddress);
 			this._addresses.AddRange(this._host.GetSession().GetAddresses().GetDigitalList());
-			BindComboBox(this.cbxDefaultAddress, this._addresses, this._channel.Height());
+			BindComboBox(this.cbxDefaultAddress, this._addresses, this._channel.DefaultContactId());
 		}
 
 		private void LoadRedAlertList()
@@ -779,7 +779,7 @@ namespace Alerts
 			this._redAlerts.Clear();
 			this._redAlerts.Add(this._noneRedAlert);
 			this._redAlerts.AddRange(this._host.GetSession().GetChannelProfile().GetAlerts());
-			BindComboBox(this.cbxRedAlertSystem, this._redAlerts, this._channel.Margin());
+			BindComboBox(this.cbxRedAlertSystem, this._redAlerts, this._channel.EmergencySystemId());
 		}
 
 		private void LoadGpsRevertList()
@@ -788,7 +788,7 @@ namespace Alerts
 			this._channelItems.Add(ChannelItem.NoneChannel);
 			this._channelItems.Add(ChannelItem.SelectedChannel);
 			this._channelItems.AddRange(this._host.GetSession().GetZones().ToChannelItems());
-			BindComboBox(this.cbxGPSRevert, this._channelItems, this._channel.Padding());
+			BindComboBox(this.cbxGPSRevert, this._channelItems, this._channel.GpsRevertChannelId());
 		}
 
 		private void LoadRxSignalingList()
@@ -796,7 +796,7 @@ namespace Alerts
 			this._rxSignalingSystems.Clear();
 			this._rxSignalingSystems.Add(this._noneChannel);
 			this._rxSignalingSystems.AddRange(this._host.GetSession().GetChannelProfile().GetChannels());
-			BindComboBox(this.cbxRxSignalingSystem, this._rxSignalingSystems, this._channel.Sequence());
+			BindComboBox(this.cbxRxSignalingSystem, this._rxSignalingSystems, this._channel.RxSignalingSystemId());
 			// The handler is called directly so chkDataPL's enabled state follows the loaded
 			// value, even if SelectedValueChanged did not fire.
 			this.cbxRxSignalingSystem_SelectedValueChanged(this.cbxRxSignalingSystem, null);
@@ -807,7 +807,7 @@ namespace Alerts
 			this._txSignalingSystems.Clear();
 			this._txSignalingSystems.Add(this._noneChannel);
 			this._txSignalingSystems.AddRange(this._host.GetSession().GetChannelProfile().GetChannels());
-			BindComboBox(this.cbxTxSignalingSystem, this._txSignalingSystems, this._channel.Batch());
+			BindComboBox(this.cbxTxSignalingSystem, this._txSignalingSystems, this._channel.TxSignalingSystemId());
 		}
 
 		private void LoadEncryptionValues()
@@ -815,11 +815,11 @@ namespace Alerts
 			if (this._encryptionSupported)
 			{
 				this.chkEncrypt.Enabled = true;
-				this.chkEncrypt.Checked = this._channel.IsBordered();
-				this.cbxEncryptAlg.SelectedIndex = this._channel.Opacity();
-				this.chkEncryptEncode.Checked = this._channel.IsShadowed();
-				this.chkEncryptDecode.Checked = this._channel.IsGlowing();
-				this.chkEncryptSMS.Checked = this._channel.IsBlinking();
+				this.chkEncrypt.Checked = this._channel.IsEncrypted();
+				this.cbxEncryptAlg.SelectedIndex = this._channel.EncryptAlgorithm();
+				this.chkEncryptEncode.Checked = this._channel.IsEncryptEncode();
+				this.chkEncryptDecode.Checked = this._channel.IsEncryptDecode();
+				this.chkEncryptSMS.Checked = this._channel.IsEncryptSms();
 				// The handlers are called directly so the enabled states and the key list match
 				// the loaded values, even when no CheckedChanged or SelectedIndexChanged event
 				// fires.
@@ -855,41 +855,41 @@ namespace Alerts
 			if (this._digitalProfile.AllowsWhisper())
 			{
 				this.UpdateDirectModeState(this._digitalProfile.AllowsVox());
-				this.chkDCDM.Checked = this._channel.IsTriggered();
+				this.chkDCDM.Checked = this._channel.IsDualSlotDirectMode();
 			}
 			else if (this._digitalProfile.AllowsVox())
 			{
-				this.numColorCode.Value = this._channel.Delay();
+				this.numColorCode.Value = this._channel.ColorCode();
 			}
 			if (this._digitalProfile.AllowsSilentMode())
 			{
-				this.chkARS.Checked = this._channel.IsActive();
+				this.chkARS.Checked = this._channel.IsArs();
 				this.chkARS_CheckedChanged(this.chkARS, null);
 			}
 			if (this._digitalProfile.AllowsBacklight())
 			{
-				this.chkSignalTrans.Checked = this._channel.IsPaused();
+				this.chkSignalTrans.Checked = this._channel.IsSingleFrequencyRepeater();
 			}
 			if (this._digitalProfile.AllowsRemoteMonitor())
 			{
-				this.chkDuplexEnable.Checked = this._channel.IsMuted();
+				this.chkDuplexEnable.Checked = this._channel.IsDuplex();
 				this.UpdateDuplexState();
 			}
 			if (this._digitalProfile.AllowsRedial())
 			{
-				this.chkAllowTalkaround.Checked = this._channel.IsVisible();
+				this.chkAllowTalkaround.Checked = this._channel.AllowsTalkaround();
 			}
 			if (this._digitalProfile.AllowsTalkAround())
 			{
-				this.cbxTalkAround.SelectedIndex = this._channel.Offset();
+				this.cbxTalkAround.SelectedIndex = this._channel.TalkaroundFlag();
 			}
 			if (this._digitalProfile.AllowsKeyLock())
 			{
-				this.chkPriorityInt.Checked = this._channel.IsArmed();
+				this.chkPriorityInt.Checked = this._channel.IsPriorityInterrupt();
 			}
 			if (this._digitalProfile.AllowsKeyTone())
 			{
-				this.cbxSlotNum.SelectedIndex = this._channel.Score();
+				this.cbxSlotNum.SelectedIndex = this._channel.TimeSlot();
 			}
 			if (this._digitalProfile.AllowsRadioCheck())
 			{
@@ -898,7 +898,7 @@ namespace Alerts
 				if (this.cbxSlotNum.SelectedIndex == 2)
 				{
 					this.cbxPesudoTrunkTxSlotNum.Enabled = true;
-					this.cbxPesudoTrunkTxSlotNum.SelectedIndex = this._channel.Weight();
+					this.cbxPesudoTrunkTxSlotNum.SelectedIndex = this._channel.PseudoTrunkTxSlot();
 				}
 				else
 				{
@@ -908,7 +908,7 @@ namespace Alerts
 			}
 			if (this._digitalProfile.AllowsRevertChannel())
 			{
-				this.cbxVoicePriority.SelectedIndex = this._channel.Rank();
+				this.cbxVoicePriority.SelectedIndex = this._channel.VoicePriority();
 			}
 			if (this._digitalProfile.AllowsRadioDisable())
 			{
@@ -917,7 +917,7 @@ namespace Alerts
 				if (this.chkDirectMode.Checked)
 				{
 					this.cbxSlotAlign.Enabled = true;
-					this.cbxSlotAlign.SelectedIndex = this._channel.Index();
+					this.cbxSlotAlign.SelectedIndex = this._channel.SlotAlign();
 				}
 				else
 				{
@@ -927,29 +927,29 @@ namespace Alerts
 			}
 			if (this._digitalProfile.AllowsAlarm())
 			{
-				this.chkEmAlarmIndication.Checked = this._channel.IsHedged();
+				this.chkEmAlarmIndication.Checked = this._channel.IsEmergencyAlarmIndication();
 				// Alarm acknowledgement can only be edited while the alarm indication is set.
-				if (!this._channel.IsHedged())
+				if (!this._channel.IsEmergencyAlarmIndication())
 				{
 					this.chkEmAlarmAck.Enabled = false;
 				}
 			}
 			if (this._digitalProfile.AllowsRadioEnable())
 			{
-				this.chkEmAlarmAck.Checked = this._channel.IsCapped();
+				this.chkEmAlarmAck.Checked = this._channel.IsEmergencyAlarmAck();
 			}
 			if (this._digitalProfile.AllowsSquelch())
 			{
-				this.chkEmCallIndication.Checked = this._channel.IsFloored();
+				this.chkEmCallIndication.Checked = this._channel.IsEmergencyCallIndication();
 			}
 			if (this._digitalProfile.AllowsDualWatch())
 			{
-				this.chkPrivateCallACK.Checked = this._channel.IsRounded();
+				this.chkPrivateCallACK.Checked = this._channel.IsConfirmedPrivateCall();
 			}
-			this.chkPrivateCallSMS.Checked = this._channel.IsStriped();
+			this.chkPrivateCallSMS.Checked = this._channel.IsUnconfirmedPrivateMessage();
 			if (this._digitalProfile.AllowsPassword())
 			{
-				this.BindAdmitCriteria(this._channel.Interval());
+				this.BindAdmitCriteria(this._channel.AdmitCriteria());
 			}
 			this.LoadEncryptionValues();
 		}
@@ -966,33 +966,33 @@ namespace Alerts
 			}
 			if (this._analogProfile.AllowsCallForward())
 			{
-				this.cbxBandwidth.SelectedIndex = this._channel.Contrast();
+				this.cbxBandwidth.SelectedIndex = this._channel.Bandwidth();
 			}
 			if (this._analogProfile.AllowsAudioMixing())
 			{
-				this.cbxSQLevel.SelectedIndex = this._channel.Slot();
+				this.cbxSQLevel.SelectedIndex = this._channel.SquelchLevel();
 			}
 			if (this._analogProfile.AllowsCallBarring())
 			{
-				this.cbxAccentuation.SelectedIndex = this._channel.Saturation();
+				this.cbxAccentuation.SelectedIndex = this._channel.Emphasis();
 			}
 			if (this._analogProfile.AllowsScrambler())
 			{
-				this.chkScrambler.Checked = this._channel.IsInverted();
-				this.numScrambler.Value = this._channel.Gain();
+				this.chkScrambler.Checked = this._channel.IsScrambler();
+				this.numScrambler.Value = this._channel.ScramblerFrequency();
 				this.UpdateScramblerState();
 			}
 			if (this._analogProfile.AllowsTrunking())
 			{
-				this.chkCompander.Checked = this._channel.IsSmoothed();
+				this.chkCompander.Checked = this._channel.IsCompander();
 			}
 			if (this._analogProfile.AllowsShift())
 			{
-				this.cbxShift.SelectedIndex = this._channel.Threshold();
+				this.cbxShift.SelectedIndex = this._channel.BeatShift();
 			}
 			if (this._analogProfile.AllowsBlockList())
 			{
-				this.cbxBCL.SelectedIndex = this._channel.Level();
+				this.cbxBCL.SelectedIndex = this._channel.BusyChannelLockout();
 			}
 			if (this._analogProfile.AllowsLoneWorker())
 			{
@@ -1001,46 +1001,46 @@ namespace Alerts
 					// With digital-style codes, the stored code is normalized and shown as typed
 					// text (the combo is DropDown here). Otherwise a code that is not in the item
 					// list is shown as the none value.
-					this.cbxDecode.Text = this._analogProfile.GetCallLogPolicy().NormalizeCode(this._channel.Title());
+					this.cbxDecode.Text = this._analogProfile.GetCallLogPolicy().NormalizeCode(this._channel.DecodeCode());
 				}
-				else if (string.IsNullOrWhiteSpace(this._channel.Title()) || !this.cbxDecode.Items.Contains(this._channel.Title()))
+				else if (string.IsNullOrWhiteSpace(this._channel.DecodeCode()) || !this.cbxDecode.Items.Contains(this._channel.DecodeCode()))
 				{
 					this.cbxDecode.Text = CallCodeRules.NoneValue;
 				}
 				else
 				{
-					this.cbxDecode.Text = this._channel.Title();
+					this.cbxDecode.Text = this._channel.DecodeCode();
 				}
-				this.cbxVoiceSelect.SelectedIndex = this._channel.Tier();
+				this.cbxVoiceSelect.SelectedIndex = this._channel.TailTone();
 				this.UpdatePhonationState();
 			}
 			if (this._analogProfile.AllowsCallBack())
 			{
-				this.cbxPhonation.SelectedIndex = this._channel.Bucket();
+				this.cbxPhonation.SelectedIndex = this._channel.VoiceRule();
 			}
 			if (this._analogProfile.AllowsVoiceDial())
 			{
-				this.chkDataPL.Checked = this._channel.IsFlagged();
+				this.chkDataPL.Checked = this._channel.IsDataPl();
 			}
 			if (this._analogProfile.AllowsLoneWorker())
 			{
 				if (this._analogProfile.GetCallLogPolicy().IsDigital())
 				{
-					this.cbxEncode.Text = this._analogProfile.GetCallLogPolicy().NormalizeCode(this._channel.Note());
+					this.cbxEncode.Text = this._analogProfile.GetCallLogPolicy().NormalizeCode(this._channel.EncodeCode());
 				}
-				else if (string.IsNullOrWhiteSpace(this._channel.Note()) || !this.cbxEncode.Items.Contains(this._channel.Note()))
+				else if (string.IsNullOrWhiteSpace(this._channel.EncodeCode()) || !this.cbxEncode.Items.Contains(this._channel.EncodeCode()))
 				{
 					this.cbxEncode.Text = CallCodeRules.NoneValue;
 				}
 				else
 				{
-					this.cbxEncode.Text = this._channel.Note();
+					this.cbxEncode.Text = this._channel.EncodeCode();
 				}
-				this.cbxPlosive.SelectedIndex = this._channel.Capacity();
+				this.cbxPlosive.SelectedIndex = this._channel.Plosive();
 			}
 			if (this._analogProfile.AllowsGps())
 			{
-				this.chkVoiceClose.Checked = this._channel.IsQueued();
+				this.chkVoiceClose.Checked = this._channel.IsTailElimination();
 			}
 		}
 
@@ -1066,44 +1066,44 @@ namespace Alerts
 			if (this._mixedProfile.AllowsDirectMode())
 			{
 				this.UpdateDirectModeState(this._mixedProfile.AllowsEmphasis());
-				this.chkDCDM.Checked = this._channel.IsTriggered();
+				this.chkDCDM.Checked = this._channel.IsDualSlotDirectMode();
 			}
 			else if (this._mixedProfile.AllowsEmphasis())
 			{
-				this.numColorCode.Value = this._channel.Delay();
+				this.numColorCode.Value = this._channel.ColorCode();
 			}
 			if (this._mixedProfile.AllowsArs())
 			{
-				this.chkARS.Checked = this._channel.IsActive();
+				this.chkARS.Checked = this._channel.IsArs();
 				this.chkARS_CheckedChanged(this.chkARS, null);
 			}
 			if (this._mixedProfile.AllowsRepeater())
 			{
-				this.chkDuplexEnable.Checked = this._channel.IsMuted();
+				this.chkDuplexEnable.Checked = this._channel.IsDuplex();
 				this.UpdateDuplexState();
 			}
 			if (this._mixedProfile.AllowsRedial())
 			{
-				this.chkAllowTalkaround.Checked = this._channel.IsVisible();
+				this.chkAllowTalkaround.Checked = this._channel.AllowsTalkaround();
 			}
 			if (this._mixedProfile.AllowsTxInhibit())
 			{
-				this.cbxTalkAround.SelectedIndex = this._channel.Offset();
+				this.cbxTalkAround.SelectedIndex = this._channel.TalkaroundFlag();
 			}
 			if (this._mixedProfile.AllowsRxOnly())
 			{
-				this.chkPriorityInt.Checked = this._channel.IsArmed();
+				this.chkPriorityInt.Checked = this._channel.IsPriorityInterrupt();
 			}
 			if (this._mixedProfile.AllowsEncryption())
 			{
-				this.cbxSlotNum.SelectedIndex = this._channel.Score();
+				this.cbxSlotNum.SelectedIndex = this._channel.TimeSlot();
 			}
 			if (this._mixedProfile.AllowsPseudoTrunk())
 			{
 				if (this.cbxSlotNum.SelectedIndex == 2)
 				{
 					this.cbxPesudoTrunkTxSlotNum.Enabled = true;
-					this.cbxPesudoTrunkTxSlotNum.SelectedIndex = this._channel.Weight();
+					this.cbxPesudoTrunkTxSlotNum.SelectedIndex = this._channel.PseudoTrunkTxSlot();
 				}
 				else
 				{
@@ -1113,13 +1113,13 @@ namespace Alerts
 			}
 			if (this._mixedProfile.AllowsVoicePriority())
 			{
-				this.cbxVoicePriority.SelectedIndex = this._channel.Rank();
+				this.cbxVoicePriority.SelectedIndex = this._channel.VoicePriority();
 			}
 			if (this._mixedProfile.AllowsSlotAlign())
 			{
 				if (this.chkDirectMode.Checked)
 				{
-					this.cbxSlotAlign.SelectedIndex = this._channel.Index();
+					this.cbxSlotAlign.SelectedIndex = this._channel.SlotAlign();
 				}
 				else
 				{
@@ -1129,27 +1129,27 @@ namespace Alerts
 			}
 			if (this._mixedProfile.AllowsManDown())
 			{
-				this.chkEmAlarmIndication.Checked = this._channel.IsHedged();
-				if (!this._channel.IsHedged())
+				this.chkEmAlarmIndication.Checked = this._channel.IsEmergencyAlarmIndication();
+				if (!this._channel.IsEmergencyAlarmIndication())
 				{
 					this.chkEmAlarmAck.Enabled = false;
 				}
 			}
 			if (this._mixedProfile.AllowsAlarmAck())
 			{
-				this.chkEmAlarmAck.Checked = this._channel.IsCapped();
+				this.chkEmAlarmAck.Checked = this._channel.IsEmergencyAlarmAck();
 			}
 			if (this._mixedProfile.AllowsCallIndication())
 			{
-				this.chkEmCallIndication.Checked = this._channel.IsFloored();
+				this.chkEmCallIndication.Checked = this._channel.IsEmergencyCallIndication();
 			}
 			if (this._mixedProfile.AllowsPrivateCallAck())
 			{
-				this.chkPrivateCallACK.Checked = this._channel.IsRounded();
+				this.chkPrivateCallACK.Checked = this._channel.IsConfirmedPrivateCall();
 			}
 			if (this._mixedProfile.AllowsTxAdmit())
 			{
-				this.BindAdmitCriteria(this._channel.Interval());
+				this.BindAdmitCriteria(this._channel.AdmitCriteria());
 			}
 			if (this._mixedProfile.AllowsDivert())
 			{
@@ -1161,83 +1161,83 @@ namespace Alerts
 			}
 			if (this._mixedProfile.AllowsBandwidth())
 			{
-				this.cbxBandwidth.SelectedIndex = this._channel.Contrast();
+				this.cbxBandwidth.SelectedIndex = this._channel.Bandwidth();
 			}
 			if (this._mixedProfile.AllowsAudioMixing())
 			{
-				this.cbxSQLevel.SelectedIndex = this._channel.Slot();
+				this.cbxSQLevel.SelectedIndex = this._channel.SquelchLevel();
 			}
 			if (this._mixedProfile.AllowsCallBarring())
 			{
-				this.cbxAccentuation.SelectedIndex = this._channel.Saturation();
+				this.cbxAccentuation.SelectedIndex = this._channel.Emphasis();
 			}
 			if (this._mixedProfile.AllowsScrambler())
 			{
-				this.chkScrambler.Checked = this._channel.IsInverted();
-				this.numScrambler.Value = this._channel.Gain();
+				this.chkScrambler.Checked = this._channel.IsScrambler();
+				this.numScrambler.Value = this._channel.ScramblerFrequency();
 				this.UpdateScramblerState();
 			}
 			if (this._mixedProfile.AllowsCompander())
 			{
-				this.chkCompander.Checked = this._channel.IsSmoothed();
+				this.chkCompander.Checked = this._channel.IsCompander();
 			}
 			if (this._mixedProfile.AllowsShift())
 			{
-				this.cbxShift.SelectedIndex = this._channel.Threshold();
+				this.cbxShift.SelectedIndex = this._channel.BeatShift();
 			}
 			if (this._mixedProfile.AllowsBusyLock())
 			{
-				this.cbxBCL.SelectedIndex = this._channel.Level();
+				this.cbxBCL.SelectedIndex = this._channel.BusyChannelLockout();
 			}
 			if (this._mixedProfile.AllowsSignaling())
 			{
 				if (this._mixedProfile.GetCodeRules().IsDigital())
 				{
-					this.cbxDecode.Text = this._mixedProfile.GetCodeRules().NormalizeCode(this._channel.Title());
+					this.cbxDecode.Text = this._mixedProfile.GetCodeRules().NormalizeCode(this._channel.DecodeCode());
 				}
 				else
 				{
 					// In mixed mode, a blank, unknown or none receive code is replaced in the
 					// channel record itself with "67.0". Loading the panel can therefore change
 					// the record.
-					if (string.IsNullOrWhiteSpace(this._channel.Title()) || !this.cbxDecode.Items.Contains(this._channel.Title()) || this._channel.Title() == CallCodeRules.NoneValue)
+					if (string.IsNullOrWhiteSpace(this._channel.DecodeCode()) || !this.cbxDecode.Items.Contains(this._channel.DecodeCode()) || this._channel.DecodeCode() == CallCodeRules.NoneValue)
 					{
-						this._channel.Title("67.0");
+						this._channel.DecodeCode("67.0");
 					}
-					this.cbxDecode.Text = this._channel.Title();
+					this.cbxDecode.Text = this._channel.DecodeCode();
 				}
-				this.cbxVoiceSelect.SelectedIndex = this._channel.Tier();
+				this.cbxVoiceSelect.SelectedIndex = this._channel.TailTone();
 				this.UpdatePhonationState();
 			}
 			if (this._mixedProfile.AllowsCallBack())
 			{
-				this.cbxPhonation.SelectedIndex = this._channel.Bucket();
+				this.cbxPhonation.SelectedIndex = this._channel.VoiceRule();
 			}
 			if (this._mixedProfile.AllowsVoiceDial())
 			{
-				this.chkDataPL.Checked = this._channel.IsFlagged();
+				this.chkDataPL.Checked = this._channel.IsDataPl();
 			}
 			if (this._mixedProfile.AllowsSignaling())
 			{
 				if (this._mixedProfile.GetCodeRules().IsDigital())
 				{
-					this.cbxEncode.Text = this._mixedProfile.GetCodeRules().NormalizeCode(this._channel.Note());
+					this.cbxEncode.Text = this._mixedProfile.GetCodeRules().NormalizeCode(this._channel.EncodeCode());
 				}
 				else
 				{
 					// The transmit code gets the same "67.0" default as the receive code above,
 					// also written into the record.
-					if (string.IsNullOrWhiteSpace(this._channel.Note()) || !this.cbxEncode.Items.Contains(this._channel.Note()) || this._channel.Note() == CallCodeRules.NoneValue)
+					if (string.IsNullOrWhiteSpace(this._channel.EncodeCode()) || !this.cbxEncode.Items.Contains(this._channel.EncodeCode()) || this._channel.EncodeCode() == CallCodeRules.NoneValue)
 					{
-						this._channel.Note("67.0");
+						this._channel.EncodeCode("67.0");
 					}
-					this.cbxEncode.Text = this._channel.Note();
+					this.cbxEncode.Text = this._channel.EncodeCode();
 				}
-				this.cbxPlosive.SelectedIndex = this._channel.Capacity();
+				this.cbxPlosive.SelectedIndex = this._channel.Plosive();
 			}
 			if (this._mixedProfile.AllowsVoiceClose())
 			{
-				this.chkVoiceClose.Checked = this._channel.IsQueued();
+				this.chkVoiceClose.Checked = this._channel.IsTailElimination();
 			}
 		}
 
@@ -1352,46 +1352,46 @@ namespace Alerts
 			}
 			if (this._localLayout.AllowsTransfer())
 			{
-				this._channel.IsEnabled(this.chkAutoScan.Checked);
+				this._channel.IsAutoScan(this.chkAutoScan.Checked);
 			}
 			if (this._localLayout.AllowsSilentMode())
 			{
-				this._channel.IsLocked(this.chkOptionPan.Checked);
+				this._channel.HasOptionBoard(this.chkOptionPan.Checked);
 			}
 			if (this._localLayout.AllowsHold())
 			{
-				this._channel.IsReadOnly(this.chkReceiveOnly.Checked);
+				this._channel.IsReceiveOnly(this.chkReceiveOnly.Checked);
 			}
 			if (this._localLayout.AllowsMute())
 			{
-				this._channel.Slot(this.cbxSQLevel.SelectedIndex);
+				this._channel.SquelchLevel(this.cbxSQLevel.SelectedIndex);
 			}
 			if (this._localLayout.AllowsRedial())
 			{
-				this._channel.IsVisible(this.chkAllowTalkaround.Checked);
+				this._channel.AllowsTalkaround(this.chkAllowTalkaround.Checked);
 			}
 			if (this._localLayout.AllowsCallWaiting())
 			{
 				// Frequencies are saved from the cached fields, which are updated only by
 				// validation or mapping, never by raw typing.
-				this._channel.Amount(this._channelRX);
+				this._channel.RxFrequency(this._channelRX);
 			}
 			if (this._localLayout.AllowsTalkAround())
 			{
-				this._channel.Depth(this.cbxRxRefFrequency.SelectedIndex);
+				this._channel.RxReferenceFrequency(this.cbxRxRefFrequency.SelectedIndex);
 			}
 			if (this._localLayout.AllowsPriorityScan())
 			{
-				this._channel.Limit(this._channelTX);
+				this._channel.TxFrequency(this._channelTX);
 			}
 			if (this._localLayout.AllowsLowPower())
 			{
-				this._channel.Quantity(this.cbxTxRefFrequency.SelectedIndex);
+				this._channel.TxReferenceFrequency(this.cbxTxRefFrequency.SelectedIndex);
 			}
 			if (this._localLayout.AllowsEmergency())
 			{
 				// A direct cast: the power combo must have a selected item when saving.
-				this._channel.Step((int)this.cbxPowerLvl.SelectedValue);
+				this._channel.PowerLevel((int)this.cbxPowerLvl.SelectedValue);
 			}
 			if (this._localLayout.AllowsScan())
 			{
@@ -1400,7 +1400,7 @@ namespace Alerts
 			}
 			if (this._localLayout.AllowsRecording())
 			{
-				this._channel.Retries((int)this.numTOTRekeyDelay.Value);
+				this._channel.TotRekeyDelay((int)this.numTOTRekeyDelay.Value);
 			}
 			if (this._localLayout.AllowsIncoming())
 			{
@@ -1415,24 +1415,24 @@ namespace Alerts
 			}
 			if (this._localLayout.AllowsMessaging())
 			{
-				this._channel.IsDirty(this.chkAutoRoam.Checked);
+				this._channel.IsAutoRoam(this.chkAutoRoam.Checked);
 			}
 			if (this._localLayout.AllowsSpeedDial())
 			{
-				this._channel.IsHidden(this.chkIPConnect.Checked);
+				this._channel.IsIpSiteConnect(this.chkIPConnect.Checked);
 			}
 		}
 
 		private void SaveEncryptionValues()
 		{
-			this._channel.IsBordered(this.chkEncrypt.Checked);
-			this._channel.Opacity(this.cbxEncryptAlg.SelectedIndex);
-			this._channel.IsShadowed(this.chkEncryptEncode.Checked);
-			this._channel.IsGlowing(this.chkEncryptDecode.Checked);
-			this._channel.IsBlinking(this.chkEncryptSMS.Checked);
+			this._channel.IsEncrypted(this.chkEncrypt.Checked);
+			this._channel.EncryptAlgorithm(this.cbxEncryptAlg.SelectedIndex);
+			this._channel.IsEncryptEncode(this.chkEncryptEncode.Checked);
+			this._channel.IsEncryptDecode(this.chkEncryptDecode.Checked);
+			this._channel.IsEncryptSms(this.chkEncryptSMS.Checked);
 			// A direct cast: the key list must have a selected item when encryption values are
 			// saved.
-			this._channel.Brightness((int)this.cbxEncryptLst.SelectedValue);
+			this._channel.EncryptKeyId((int)this.cbxEncryptLst.SelectedValue);
 		}
 
 		private void SaveDigitalValue()
@@ -1441,111 +1441,111 @@ namespace Alerts
 			{
 				if (this.cbxRxGroupList.SelectedValue is int)
 				{
-					this._channel.Width((int)this.cbxRxGroupList.SelectedValue);
+					this._channel.RxGroupListId((int)this.cbxRxGroupList.SelectedValue);
 				}
 				else
 				{
-					this._channel.Width(RxGroup.InvaildID);
+					this._channel.RxGroupListId(RxGroup.InvaildID);
 				}
 			}
 			if (this._digitalProfile.AllowsContact())
 			{
 				if (this.cbxDefaultAddress.SelectedValue is int)
 				{
-					this._channel.Height((int)this.cbxDefaultAddress.SelectedValue);
+					this._channel.DefaultContactId((int)this.cbxDefaultAddress.SelectedValue);
 				}
 				else
 				{
-					this._channel.Height(Address.MaxId());
+					this._channel.DefaultContactId(Address.MaxId());
 				}
 			}
 			if (this._digitalProfile.AllowsTimeout())
 			{
 				if (this.cbxRedAlertSystem.SelectedValue is int)
 				{
-					this._channel.Margin((int)this.cbxRedAlertSystem.SelectedValue);
+					this._channel.EmergencySystemId((int)this.cbxRedAlertSystem.SelectedValue);
 				}
 				else
 				{
-					this._channel.Margin(DigitalRedAlert.InvaildID);
+					this._channel.EmergencySystemId(DigitalRedAlert.InvaildID);
 				}
 			}
 			if (this._digitalProfile.AllowsLowPower())
 			{
 				if (this.cbxGPSRevert.SelectedValue is int)
 				{
-					this._channel.Padding((int)this.cbxGPSRevert.SelectedValue);
+					this._channel.GpsRevertChannelId((int)this.cbxGPSRevert.SelectedValue);
 				}
 				else
 				{
-					this._channel.Padding(ChannelItem.NoneChannel.ID);
+					this._channel.GpsRevertChannelId(ChannelItem.NoneChannel.ID);
 				}
 			}
 			if (this._digitalProfile.AllowsVox())
 			{
-				this._channel.Delay((int)this.numColorCode.Value);
+				this._channel.ColorCode((int)this.numColorCode.Value);
 			}
 			if (this._digitalProfile.AllowsSilentMode())
 			{
-				this._channel.IsActive(this.chkARS.Checked);
+				this._channel.IsArs(this.chkARS.Checked);
 			}
 			if (this._digitalProfile.AllowsBacklight())
 			{
-				this._channel.IsPaused(this.chkSignalTrans.Checked);
+				this._channel.IsSingleFrequencyRepeater(this.chkSignalTrans.Checked);
 			}
 			if (this._digitalProfile.AllowsRemoteMonitor())
 			{
-				this._channel.IsMuted(this.chkDuplexEnable.Checked);
+				this._channel.IsDuplex(this.chkDuplexEnable.Checked);
 			}
 			if (this._digitalProfile.AllowsTalkAround())
 			{
-				this._channel.Offset(this.cbxTalkAround.SelectedIndex);
+				this._channel.TalkaroundFlag(this.cbxTalkAround.SelectedIndex);
 			}
 			if (this._digitalProfile.AllowsKeyLock())
 			{
-				this._channel.IsArmed(this.chkPriorityInt.Checked);
+				this._channel.IsPriorityInterrupt(this.chkPriorityInt.Checked);
 			}
 			if (this._digitalProfile.AllowsWhisper())
 			{
-				this._channel.IsTriggered(this.chkDCDM.Checked);
-				this._channel.IsExpired(this.chkDirectMode.Checked);
+				this._channel.IsDualSlotDirectMode(this.chkDCDM.Checked);
+				this._channel.IsDirectMode(this.chkDirectMode.Checked);
 			}
 			if (this._digitalProfile.AllowsKeyTone())
 			{
-				this._channel.Score(this.cbxSlotNum.SelectedIndex);
+				this._channel.TimeSlot(this.cbxSlotNum.SelectedIndex);
 			}
 			if (this._digitalProfile.AllowsRadioCheck())
 			{
-				this._channel.Weight(this.cbxPesudoTrunkTxSlotNum.SelectedIndex);
+				this._channel.PseudoTrunkTxSlot(this.cbxPesudoTrunkTxSlotNum.SelectedIndex);
 			}
 			if (this._digitalProfile.AllowsRevertChannel())
 			{
-				this._channel.Rank(this.cbxVoicePriority.SelectedIndex);
+				this._channel.VoicePriority(this.cbxVoicePriority.SelectedIndex);
 			}
 			if (this._digitalProfile.AllowsRadioDisable())
 			{
-				this._channel.Index(this.cbxSlotAlign.SelectedIndex);
+				this._channel.SlotAlign(this.cbxSlotAlign.SelectedIndex);
 			}
 			if (this._digitalProfile.AllowsAlarm())
 			{
-				this._channel.IsHedged(this.chkEmAlarmIndication.Checked);
+				this._channel.IsEmergencyAlarmIndication(this.chkEmAlarmIndication.Checked);
 			}
 			if (this._digitalProfile.AllowsRadioEnable())
 			{
-				this._channel.IsCapped(this.chkEmAlarmAck.Checked);
+				this._channel.IsEmergencyAlarmAck(this.chkEmAlarmAck.Checked);
 			}
 			if (this._digitalProfile.AllowsSquelch())
 			{
-				this._channel.IsFloored(this.chkEmCallIndication.Checked);
+				this._channel.IsEmergencyCallIndication(this.chkEmCallIndication.Checked);
 			}
 			if (this._digitalProfile.AllowsDualWatch())
 			{
-				this._channel.IsRounded(this.chkPrivateCallACK.Checked);
+				this._channel.IsConfirmedPrivateCall(this.chkPrivateCallACK.Checked);
 			}
-			this._channel.IsStriped(this.chkPrivateCallSMS.Checked);
+			this._channel.IsUnconfirmedPrivateMessage(this.chkPrivateCallSMS.Checked);
 			if (this._digitalProfile.AllowsPassword())
 			{
-				this._channel.Interval((int)this.cbxAdmitCriteria.SelectedValue);
+				this._channel.AdmitCriteria((int)this.cbxAdmitCriteria.SelectedValue);
 			}
 			this.SaveEncryptionValues();
 		}
@@ -1556,79 +1556,79 @@ namespace Alerts
 			{
 				if (this.cbxRxSignalingSystem.SelectedValue is int)
 				{
-					this._channel.Sequence((int)this.cbxRxSignalingSystem.SelectedValue);
+					this._channel.RxSignalingSystemId((int)this.cbxRxSignalingSystem.SelectedValue);
 				}
 				else
 				{
-					this._channel.Sequence(Channel.GetInvalidId());
+					this._channel.RxSignalingSystemId(Channel.GetInvalidId());
 				}
 			}
 			if (this._analogProfile.AllowsNoiseCancel())
 			{
 				if (this.cbxTxSignalingSystem.SelectedValue is int)
 				{
-					this._channel.Batch((int)this.cbxTxSignalingSystem.SelectedValue);
+					this._channel.TxSignalingSystemId((int)this.cbxTxSignalingSystem.SelectedValue);
 				}
 				else
 				{
-					this._channel.Batch(Channel.GetInvalidId());
+					this._channel.TxSignalingSystemId(Channel.GetInvalidId());
 				}
 			}
 			if (this._analogProfile.AllowsCallForward())
 			{
-				this._channel.Contrast(this.cbxBandwidth.SelectedIndex);
+				this._channel.Bandwidth(this.cbxBandwidth.SelectedIndex);
 			}
 			if (this._analogProfile.AllowsAudioMixing())
 			{
-				this._channel.Slot(this.cbxSQLevel.SelectedIndex);
+				this._channel.SquelchLevel(this.cbxSQLevel.SelectedIndex);
 			}
 			if (this._analogProfile.AllowsCallBarring())
 			{
-				this._channel.Saturation(this.cbxAccentuation.SelectedIndex);
+				this._channel.Emphasis(this.cbxAccentuation.SelectedIndex);
 			}
 			if (this._analogProfile.AllowsScrambler())
 			{
-				this._channel.IsInverted(this.chkScrambler.Checked);
+				this._channel.IsScrambler(this.chkScrambler.Checked);
 				// The scrambler value is written only when the scrambler is on. Otherwise the
 				// record keeps its previous value.
-				if (this._channel.IsInverted())
+				if (this._channel.IsScrambler())
 				{
-					this._channel.Gain((int)this.numScrambler.Value);
+					this._channel.ScramblerFrequency((int)this.numScrambler.Value);
 				}
 			}
 			if (this._analogProfile.AllowsTrunking())
 			{
-				this._channel.IsSmoothed(this.chkCompander.Checked);
+				this._channel.IsCompander(this.chkCompander.Checked);
 			}
 			if (this._analogProfile.AllowsShift())
 			{
-				this._channel.Threshold(this.cbxShift.SelectedIndex);
+				this._channel.BeatShift(this.cbxShift.SelectedIndex);
 			}
 			if (this._analogProfile.AllowsBlockList())
 			{
-				this._channel.Level(this.cbxBCL.SelectedIndex);
+				this._channel.BusyChannelLockout(this.cbxBCL.SelectedIndex);
 			}
 			if (this._analogProfile.AllowsLoneWorker())
 			{
-				this._channel.Title(this.cbxDecode.Text);
-				this._channel.Tier(this.cbxVoiceSelect.SelectedIndex);
+				this._channel.DecodeCode(this.cbxDecode.Text);
+				this._channel.TailTone(this.cbxVoiceSelect.SelectedIndex);
 			}
 			if (this._analogProfile.AllowsCallBack())
 			{
-				this._channel.Bucket(this.cbxPhonation.SelectedIndex);
+				this._channel.VoiceRule(this.cbxPhonation.SelectedIndex);
 			}
 			if (this._analogProfile.AllowsVoiceDial())
 			{
-				this._channel.IsFlagged(this.chkDataPL.Checked);
+				this._channel.IsDataPl(this.chkDataPL.Checked);
 			}
 			if (this._analogProfile.AllowsLoneWorker())
 			{
-				this._channel.Note(this.cbxEncode.Text);
+				this._channel.EncodeCode(this.cbxEncode.Text);
 			}
 			if (this._analogProfile.AllowsGps())
 			{
-				this._channel.IsQueued(this.chkVoiceClose.Checked);
-				this._channel.Capacity(this.cbxPlosive.SelectedIndex);
+				this._channel.IsTailElimination(this.chkVoiceClose.Checked);
+				this._channel.Plosive(this.cbxPlosive.SelectedIndex);
 			}
 		}
 
@@ -1638,184 +1638,184 @@ namespace Alerts
 			{
 				if (this.cbxRxGroupList.SelectedValue is int)
 				{
-					this._channel.Width((int)this.cbxRxGroupList.SelectedValue);
+					this._channel.RxGroupListId((int)this.cbxRxGroupList.SelectedValue);
 				}
 				else
 				{
-					this._channel.Width(RxGroup.InvaildID);
+					this._channel.RxGroupListId(RxGroup.InvaildID);
 				}
 			}
 			if (this._mixedProfile.AllowsRoaming())
 			{
 				if (this.cbxDefaultAddress.SelectedValue is int)
 				{
-					this._channel.Height((int)this.cbxDefaultAddress.SelectedValue);
+					this._channel.DefaultContactId((int)this.cbxDefaultAddress.SelectedValue);
 				}
 				else
 				{
-					this._channel.Height(Address.MaxId());
+					this._channel.DefaultContactId(Address.MaxId());
 				}
 			}
 			if (this._mixedProfile.AllowsPreamble())
 			{
 				if (this.cbxRedAlertSystem.SelectedValue is int)
 				{
-					this._channel.Margin((int)this.cbxRedAlertSystem.SelectedValue);
+					this._channel.EmergencySystemId((int)this.cbxRedAlertSystem.SelectedValue);
 				}
 				else
 				{
-					this._channel.Margin(DigitalRedAlert.InvaildID);
+					this._channel.EmergencySystemId(DigitalRedAlert.InvaildID);
 				}
 			}
 			if (this._mixedProfile.AllowsGpsRevert())
 			{
 				if (this.cbxGPSRevert.SelectedValue is int)
 				{
-					this._channel.Padding((int)this.cbxGPSRevert.SelectedValue);
+					this._channel.GpsRevertChannelId((int)this.cbxGPSRevert.SelectedValue);
 				}
 				else
 				{
-					this._channel.Padding(ChannelItem.NoneChannel.ID);
+					this._channel.GpsRevertChannelId(ChannelItem.NoneChannel.ID);
 				}
 			}
 			if (this._mixedProfile.AllowsEmphasis())
 			{
-				this._channel.Delay((int)this.numColorCode.Value);
+				this._channel.ColorCode((int)this.numColorCode.Value);
 			}
 			if (this._mixedProfile.AllowsArs())
 			{
-				this._channel.IsActive(this.chkARS.Checked);
+				this._channel.IsArs(this.chkARS.Checked);
 			}
 			if (this._mixedProfile.AllowsRepeater())
 			{
-				this._channel.IsMuted(this.chkDuplexEnable.Checked);
+				this._channel.IsDuplex(this.chkDuplexEnable.Checked);
 			}
 			if (this._mixedProfile.AllowsTxInhibit())
 			{
-				this._channel.Offset(this.cbxTalkAround.SelectedIndex);
+				this._channel.TalkaroundFlag(this.cbxTalkAround.SelectedIndex);
 			}
 			if (this._mixedProfile.AllowsRxOnly())
 			{
-				this._channel.IsArmed(this.chkPriorityInt.Checked);
+				this._channel.IsPriorityInterrupt(this.chkPriorityInt.Checked);
 			}
 			if (this._mixedProfile.AllowsDirectMode())
 			{
-				this._channel.IsTriggered(this.chkDCDM.Checked);
-				this._channel.IsExpired(this.chkDirectMode.Checked);
+				this._channel.IsDualSlotDirectMode(this.chkDCDM.Checked);
+				this._channel.IsDirectMode(this.chkDirectMode.Checked);
 			}
 			if (this._mixedProfile.AllowsEncryption())
 			{
-				this._channel.Score(this.cbxSlotNum.SelectedIndex);
+				this._channel.TimeSlot(this.cbxSlotNum.SelectedIndex);
 			}
 			if (this._mixedProfile.AllowsPseudoTrunk())
 			{
-				this._channel.Weight(this.cbxPesudoTrunkTxSlotNum.SelectedIndex);
+				this._channel.PseudoTrunkTxSlot(this.cbxPesudoTrunkTxSlotNum.SelectedIndex);
 			}
 			if (this._mixedProfile.AllowsVoicePriority())
 			{
-				this._channel.Rank(this.cbxVoicePriority.SelectedIndex);
+				this._channel.VoicePriority(this.cbxVoicePriority.SelectedIndex);
 			}
 			if (this._mixedProfile.AllowsSlotAlign())
 			{
-				this._channel.Index(this.cbxSlotAlign.SelectedIndex);
+				this._channel.SlotAlign(this.cbxSlotAlign.SelectedIndex);
 			}
 			this.SaveEncryptionValues();
 			if (this._mixedProfile.AllowsManDown())
 			{
-				this._channel.IsHedged(this.chkEmAlarmIndication.Checked);
+				this._channel.IsEmergencyAlarmIndication(this.chkEmAlarmIndication.Checked);
 			}
 			if (this._mixedProfile.AllowsAlarmAck())
 			{
-				this._channel.IsCapped(this.chkEmAlarmAck.Checked);
+				this._channel.IsEmergencyAlarmAck(this.chkEmAlarmAck.Checked);
 			}
 			if (this._mixedProfile.AllowsCallIndication())
 			{
-				this._channel.IsFloored(this.chkEmCallIndication.Checked);
+				this._channel.IsEmergencyCallIndication(this.chkEmCallIndication.Checked);
 			}
 			if (this._mixedProfile.AllowsPrivateCallAck())
 			{
-				this._channel.IsRounded(this.chkPrivateCallACK.Checked);
+				this._channel.IsConfirmedPrivateCall(this.chkPrivateCallACK.Checked);
 			}
 			if (this._mixedProfile.AllowsTxAdmit())
 			{
 				// If the admit combo has no int value, the selected index is saved instead.
-				this._channel.Interval(this.cbxAdmitCriteria.SelectedValue is int ? (int)this.cbxAdmitCriteria.SelectedValue : this.cbxAdmitCriteria.SelectedIndex);
+				this._channel.AdmitCriteria(this.cbxAdmitCriteria.SelectedValue is int ? (int)this.cbxAdmitCriteria.SelectedValue : this.cbxAdmitCriteria.SelectedIndex);
 			}
 			if (this._mixedProfile.AllowsDivert())
 			{
 				if (this.cbxRxSignalingSystem.SelectedValue is int)
 				{
-					this._channel.Sequence((int)this.cbxRxSignalingSystem.SelectedValue);
+					this._channel.RxSignalingSystemId((int)this.cbxRxSignalingSystem.SelectedValue);
 				}
 				else
 				{
-					this._channel.Sequence(Channel.GetInvalidId());
+					this._channel.RxSignalingSystemId(Channel.GetInvalidId());
 				}
 			}
 			if (this._mixedProfile.AllowsNoiseCancel())
 			{
 				if (this.cbxTxSignalingSystem.SelectedValue is int)
 				{
-					this._channel.Batch((int)this.cbxTxSignalingSystem.SelectedValue);
+					this._channel.TxSignalingSystemId((int)this.cbxTxSignalingSystem.SelectedValue);
 				}
 				else
 				{
-					this._channel.Batch(Channel.GetInvalidId());
+					this._channel.TxSignalingSystemId(Channel.GetInvalidId());
 				}
 			}
 			if (this._mixedProfile.AllowsBandwidth())
 			{
-				this._channel.Contrast(this.cbxBandwidth.SelectedIndex);
+				this._channel.Bandwidth(this.cbxBandwidth.SelectedIndex);
 			}
 			if (this._mixedProfile.AllowsAudioMixing())
 			{
-				this._channel.Slot(this.cbxSQLevel.SelectedIndex);
+				this._channel.SquelchLevel(this.cbxSQLevel.SelectedIndex);
 			}
 			if (this._mixedProfile.AllowsCallBarring())
 			{
-				this._channel.Saturation(this.cbxAccentuation.SelectedIndex);
+				this._channel.Emphasis(this.cbxAccentuation.SelectedIndex);
 			}
 			if (this._mixedProfile.AllowsScrambler())
 			{
-				this._channel.IsInverted(this.chkScrambler.Checked);
-				if (this._channel.IsInverted())
+				this._channel.IsScrambler(this.chkScrambler.Checked);
+				if (this._channel.IsScrambler())
 				{
-					this._channel.Gain((int)this.numScrambler.Value);
+					this._channel.ScramblerFrequency((int)this.numScrambler.Value);
 				}
 			}
 			if (this._mixedProfile.AllowsCompander())
 			{
-				this._channel.IsSmoothed(this.chkCompander.Checked);
+				this._channel.IsCompander(this.chkCompander.Checked);
 			}
 			if (this._mixedProfile.AllowsShift())
 			{
-				this._channel.Threshold(this.cbxShift.SelectedIndex);
+				this._channel.BeatShift(this.cbxShift.SelectedIndex);
 			}
 			if (this._mixedProfile.AllowsBusyLock())
 			{
-				this._channel.Level(this.cbxBCL.SelectedIndex);
+				this._channel.BusyChannelLockout(this.cbxBCL.SelectedIndex);
 			}
 			if (this._mixedProfile.AllowsSignaling())
 			{
-				this._channel.Title(this.cbxDecode.Text);
-				this._channel.Tier(this.cbxVoiceSelect.SelectedIndex);
+				this._channel.DecodeCode(this.cbxDecode.Text);
+				this._channel.TailTone(this.cbxVoiceSelect.SelectedIndex);
 			}
 			if (this._mixedProfile.AllowsCallBack())
 			{
-				this._channel.Bucket(this.cbxPhonation.SelectedIndex);
+				this._channel.VoiceRule(this.cbxPhonation.SelectedIndex);
 			}
 			if (this._mixedProfile.AllowsVoiceDial())
 			{
-				this._channel.IsFlagged(this.chkDataPL.Checked);
+				this._channel.IsDataPl(this.chkDataPL.Checked);
 			}
 			if (this._mixedProfile.AllowsSignaling())
 			{
-				this._channel.Note(this.cbxEncode.Text);
-				this._channel.Capacity(this.cbxPlosive.SelectedIndex);
+				this._channel.EncodeCode(this.cbxEncode.Text);
+				this._channel.Plosive(this.cbxPlosive.SelectedIndex);
 			}
 			if (this._mixedProfile.AllowsVoiceClose())
 			{
-				this._channel.IsQueued(this.chkVoiceClose.Checked);
+				this._channel.IsTailElimination(this.chkVoiceClose.Checked);
 			}
 		}
 
@@ -2325,14 +2325,14 @@ namespace Alerts
 					this.UpdateViews();
 					// The squelch index is set again after UpdateViews, because switching profiles
 					// changes which load path runs.
-					this.cbxSQLevel.SelectedIndex = this._channel.Slot();
+					this.cbxSQLevel.SelectedIndex = this._channel.SquelchLevel();
 					this.LoadAnalogValues();
 					break;
 				case App.Options.Anchor.DigitalAnalog:
 				case App.Options.Anchor.AnalogDigital:
 					this._localLayout = this._mixedProfile;
 					this.UpdateViews();
-					this.cbxSQLevel.SelectedIndex = this._channel.Slot();
+					this.cbxSQLevel.SelectedIndex = this._channel.SquelchLevel();
 					this.LoadMixedValues();
 					break;
 			}
@@ -2365,7 +2365,7 @@ namespace Alerts
 			if (this.chkDCDM.Checked)
 			{
 				this.cbxSlotAlign.Enabled = true;
-				this.cbxSlotAlign.SelectedIndex = this._channel.Index();
+				this.cbxSlotAlign.SelectedIndex = this._channel.SlotAlign();
 				// With dual-slot direct mode on, colour code 15 is not allowed. A channel already
 				// at 15 is warned about, reset to 0 in both the control and the record, and the
 				// maximum is lowered to 14.
@@ -2373,7 +2373,7 @@ namespace Alerts
 				{
 					MessageBox.Show(this, Localization.Translate(5682));
 					this.numColorCode.Value = decimal.Zero;
-					this._channel.Delay(0);
+					this._channel.ColorCode(0);
 				}
 				// The maximum is lowered after the reset, because lowering it while the value is
 				// 15 would clamp the value silently without the warning.
@@ -2391,7 +2391,7 @@ namespace Alerts
 		{
 			// When the stored RX and TX frequencies are equal, direct mode cannot be selected and
 			// is cleared.
-			if (this._channel.Amount() == this._channel.Limit())
+			if (this._channel.RxFrequency() == this._channel.TxFrequency())
 			{
 				this.UpdateColorCodeLimit(setColorCode);
 				this.chkDirectMode.Enabled = false;
@@ -2401,16 +2401,16 @@ namespace Alerts
 			this.chkDirectMode.Enabled = true;
 			// When the frequencies differ, the limit is reset to 15 before the stored colour code
 			// is assigned, so a stored 15 does not fall outside Maximum.
-			this.chkDirectMode.Checked = this._channel.IsExpired();
+			this.chkDirectMode.Checked = this._channel.IsDirectMode();
 			this.numColorCode.Maximum = 15m;
-			this.numColorCode.Value = this._channel.Delay();
+			this.numColorCode.Value = this._channel.ColorCode();
 		}
 
 		private void UpdateColorCodeLimit(bool setValue)
 		{
 			// The colour-code limit follows the stored dual-slot flag, not the checkbox, so it
 			// reflects the record as loaded.
-			if (this._channel != null && this._channel.IsTriggered())
+			if (this._channel != null && this._channel.IsDualSlotDirectMode())
 			{
 				this.numColorCode.Maximum = 14m;
 			}
@@ -2420,7 +2420,7 @@ namespace Alerts
 			}
 			if (setValue)
 			{
-				this.numColorCode.Value = this._channel.Delay();
+				this.numColorCode.Value = this._channel.ColorCode();
 			}
 		}
 
@@ -2471,7 +2471,7 @@ namespace Alerts
 			// list.
 			this.cbxEncryptLst.DataSource = this.cbxEncryptLst_BindingSource;
 			this.cbxEncryptLst_BindingSource.ResetBindings(false);
-			this.cbxEncryptLst.SelectedValue = this._channel.Brightness();
+			this.cbxEncryptLst.SelectedValue = this._channel.EncryptKeyId();
 			if (this.cbxEncryptLst.SelectedValue == null && this.cbxEncryptLst.Items.Count > 0)
 			{
 				this.cbxEncryptLst.SelectedIndex = 0;

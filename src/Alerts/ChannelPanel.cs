@@ -162,8 +162,8 @@ namespace Alerts
 					dgvZone.Rows[i].Cells[dgcName.Name].Value = channel.Label();
 					// Six decimal places in the current culture. Example: 438.5 shows as
 					// 438.500000.
-					dgvZone.Rows[i].Cells[dgcRxFrequency.Name].Value = channel.Amount().ToString("F6");
-					dgvZone.Rows[i].Cells[dgcTxFrequency.Name].Value = channel.Limit().ToString("F6");
+					dgvZone.Rows[i].Cells[dgcRxFrequency.Name].Value = channel.RxFrequency().ToString("F6");
+					dgvZone.Rows[i].Cells[dgcTxFrequency.Name].Value = channel.TxFrequency().ToString("F6");
 				}
 				else
 				{

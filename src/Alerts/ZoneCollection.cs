@@ -470,7 +470,7 @@ namespace Alerts
 				foreach (object o2 in zone.Channels())
 				{
 					ChannelConfig channel = (ChannelConfig)o2;
-					if (!channel.IsReadOnly())
+					if (!channel.IsReceiveOnly())
 					{
 						res.Add(new ChannelItem(channel.Priority(), channel.Label()));
 					}
@@ -481,7 +481,7 @@ namespace Alerts
 		}
 
 		/// <summary>
-		/// Keeps writable non-analog channels whose Height refers to a group-call address. A Height
+		/// Keeps writable non-analog channels whose DefaultContactId refers to a group-call address. A DefaultContactId
 		/// equal to Address.MaxId is skipped. The result is not sorted.
 		/// </summary>
 		public List<ChannelItem> ToAddressedChannelItems(AddressCollection e)
@@ -493,9 +493,9 @@ namespace Alerts
 				foreach (object o2 in zone.Channels())
 				{
 					ChannelConfig channel = (ChannelConfig)o2;
-					if (channel.Kind() != Anchor.Analog && !channel.IsReadOnly() && !(channel.Height() == Address.MaxId()))
+					if (channel.Kind() != Anchor.Analog && !channel.IsReceiveOnly() && !(channel.DefaultContactId() == Address.MaxId()))
 					{
-						Address addr = e.FindById(Anchor.Digital, channel.Height());
+						Address addr = e.FindById(Anchor.Digital, channel.DefaultContactId());
 						if (addr != null && addr.GetCallType() == Layer.GroupCall)
 						{
 							res.Add(new ChannelItem(channel.Priority(), channel.Label()));
@@ -519,7 +519,7 @@ namespace Alerts
 				foreach (object o2 in zone.Channels())
 				{
 					ChannelConfig channel = (ChannelConfig)o2;
-					if (channel.Kind() != Anchor.Analog && (channel.IsReadOnly() || channel.Height() == Address.MaxId() || e.FindById(Anchor.Digital, channel.Height()) == null || e.FindById(Anchor.Digital, channel.Height()).GetCallType() != Layer.GroupCall))
+					if (channel.Kind() != Anchor.Analog && (channel.IsReceiveOnly() || channel.DefaultContactId() == Address.MaxId() || e.FindById(Anchor.Digital, channel.DefaultContactId()) == null || e.FindById(Anchor.Digital, channel.DefaultContactId()).GetCallType() != Layer.GroupCall))
 					{
 						result = false;
 						return result;
@@ -539,7 +539,7 @@ namespace Alerts
 				foreach (object o2 in zone.Channels())
 				{
 					ChannelConfig channel = (ChannelConfig)o2;
-					if (channel.Kind() == Anchor.Analog && !channel.IsReadOnly() && e.ContainsChannelId(channel.Batch()))
+					if (channel.Kind() == Anchor.Analog && !channel.IsReceiveOnly() && e.ContainsChannelId(channel.TxSignalingSystemId()))
 					{
 						res.Add(new ChannelItem(channel.Priority(), channel.Label()));
 					}
@@ -550,7 +550,7 @@ namespace Alerts
 
 		/// <summary>
 		/// Counterpart of ToFilteredChannelItems: returns false if any writable analog channel has
-		/// a Batch id that the profile lacks.
+		/// a TxSignalingSystemId that the profile lacks.
 		/// </summary>
 		public bool AllChannelsMatch(ChannelProfile e)
 		{
@@ -560,7 +560,7 @@ namespace Alerts
 				foreach (object o2 in zone.Channels())
 				{
 					ChannelConfig channel = (ChannelConfig)o2;
-					if (channel.Kind() == Anchor.Analog && !channel.IsReadOnly() && !e.ContainsChannelId(channel.Batch()))
+					if (channel.Kind() == Anchor.Analog && !channel.IsReceiveOnly() && !e.ContainsChannelId(channel.TxSignalingSystemId()))
 					{
 						return false;
 					}
@@ -578,7 +578,7 @@ namespace Alerts
 				foreach (object o2 in zone.Channels())
 				{
 					ChannelConfig channel = (ChannelConfig)o2;
-					if (!channel.IsReadOnly() && channel.IsActive())
+					if (!channel.IsReceiveOnly() && channel.IsArs())
 					{
 						res.Add(new ChannelItem(channel.Priority(), channel.Label()));
 					}
@@ -609,7 +609,7 @@ namespace Alerts
 				foreach (object o2 in zone.Channels())
 				{
 					ChannelConfig channel = (ChannelConfig)o2;
-					if (channel.Kind() == Anchor.Digital && channel.IsHidden())
+					if (channel.Kind() == Anchor.Digital && channel.IsIpSiteConnect())
 					{
 						res.Add(new ChannelItem(channel.Priority(), channel.Label()));
 					}

@@ -303,8 +303,8 @@ namespace Configuration
 						// Rx group, contact and scan-list references are set to 0.
 						// ValidateZoneChannels keeps each only if id 0 exists in the matching
 						// table.
-						item2.Width(0);
-						item2.Height(0);
+						item2.RxGroupListId(0);
+						item2.DefaultContactId(0);
 						item2.MaxLevel(0);
 						item.Channels().AddChannel(item2);
 					}
@@ -858,75 +858,75 @@ namespace Configuration
 						{
 							channel.MaxLevel(ScanChannel.GetInvalidId());
 						}
-						if (!this.GetChannelProfile().ContainsChannelId(channel.Sequence()))
+						if (!this.GetChannelProfile().ContainsChannelId(channel.RxSignalingSystemId()))
 						{
-							channel.Sequence(Channel.GetInvalidId());
+							channel.RxSignalingSystemId(Channel.GetInvalidId());
 						}
-						if (!this.GetChannelProfile().ContainsChannelId(channel.Batch()))
+						if (!this.GetChannelProfile().ContainsChannelId(channel.TxSignalingSystemId()))
 						{
-							channel.Batch(Channel.GetInvalidId());
+							channel.TxSignalingSystemId(Channel.GetInvalidId());
 						}
-						if (!this.GetRxGroups().ContainsId(channel.Width()))
+						if (!this.GetRxGroups().ContainsId(channel.RxGroupListId()))
 						{
-							channel.Width(RxGroup.InvaildID);
+							channel.RxGroupListId(RxGroup.InvaildID);
 						}
-						if (!this.GetAddresses().TypeHasId(Anchor.Digital, channel.Height()))
+						if (!this.GetAddresses().TypeHasId(Anchor.Digital, channel.DefaultContactId()))
 						{
-							channel.Height(Address.MaxId());
+							channel.DefaultContactId(Address.MaxId());
 						}
-						if (!this.GetChannelProfile().ContainsAlertId(channel.Margin()))
+						if (!this.GetChannelProfile().ContainsAlertId(channel.EmergencySystemId()))
 						{
-							channel.Margin(DigitalRedAlert.InvaildID);
+							channel.EmergencySystemId(DigitalRedAlert.InvaildID);
 						}
-						// Padding may be None, Selected, or an existing zone channel number.
-						if (channel.Padding() != ChannelItem.NoneChannel.ID && channel.Padding() != ChannelItem.SelectedChannel.ID && !this.GetZones().ContainsChannelNumber(channel.Padding()))
+						// GpsRevertChannelId may be None, Selected, or an existing zone channel number.
+						if (channel.GpsRevertChannelId() != ChannelItem.NoneChannel.ID && channel.GpsRevertChannelId() != ChannelItem.SelectedChannel.ID && !this.GetZones().ContainsChannelNumber(channel.GpsRevertChannelId()))
 						{
-							channel.Padding(ChannelItem.NoneChannel.ID);
+							channel.GpsRevertChannelId(ChannelItem.NoneChannel.ID);
 						}
-						if (channel.Contrast() < 0 || channel.Contrast() > 1)
+						if (channel.Bandwidth() < 0 || channel.Bandwidth() > 1)
 						{
-							channel.Contrast(0);
+							channel.Bandwidth(0);
 						}
-						if (channel.Delay() < 0 || channel.Delay() > 15)
+						if (channel.ColorCode() < 0 || channel.ColorCode() > 15)
 						{
-							channel.Delay(0);
+							channel.ColorCode(0);
 						}
-						if (channel.Slot() < 0 || channel.Slot() > 9)
+						if (channel.SquelchLevel() < 0 || channel.SquelchLevel() > 9)
 						{
-							channel.Slot(0);
+							channel.SquelchLevel(0);
 						}
-						// Amount and limit are range-checked only on models without split ranges,
+						// RxFrequency and TxFrequency are range-checked only on models without split ranges,
 						// and only against the first voltage range. Out-of-range values snap to
 						// that range's minimum.
 						if (!this.GetProfile().Model.UsesSplitRanges)
 						{
-							if (channel.Amount() < (decimal)this.GetProfile().Ranges[0].MinValue || channel.Amount() > (decimal)this.GetProfile().Ranges[0].MaxValue)
+							if (channel.RxFrequency() < (decimal)this.GetProfile().Ranges[0].MinValue || channel.RxFrequency() > (decimal)this.GetProfile().Ranges[0].MaxValue)
 							{
-								channel.Amount((decimal)this.GetProfile().Ranges[0].MinValue);
+								channel.RxFrequency((decimal)this.GetProfile().Ranges[0].MinValue);
 							}
 						}
-						if (channel.Depth() < 0 || channel.Depth() > 2)
+						if (channel.RxReferenceFrequency() < 0 || channel.RxReferenceFrequency() > 2)
 						{
-							channel.Depth(0);
+							channel.RxReferenceFrequency(0);
 						}
-						if (channel.Bucket() < 0 || channel.Bucket() > 2)
+						if (channel.VoiceRule() < 0 || channel.VoiceRule() > 2)
 						{
-							channel.Bucket(0);
+							channel.VoiceRule(0);
 						}
 						if (!this.GetProfile().Model.UsesSplitRanges)
 						{
-							if (channel.Limit() < (decimal)this.GetProfile().Ranges[0].MinValue || channel.Limit() > (decimal)this.GetProfile().Ranges[0].MaxValue)
+							if (channel.TxFrequency() < (decimal)this.GetProfile().Ranges[0].MinValue || channel.TxFrequency() > (decimal)this.GetProfile().Ranges[0].MaxValue)
 							{
-								channel.Limit((decimal)this.GetProfile().Ranges[0].MinValue);
+								channel.TxFrequency((decimal)this.GetProfile().Ranges[0].MinValue);
 							}
 						}
-						if (channel.Quantity() < 0 || channel.Quantity() > 2)
+						if (channel.TxReferenceFrequency() < 0 || channel.TxReferenceFrequency() > 2)
 						{
-							channel.Quantity(0);
+							channel.TxReferenceFrequency(0);
 						}
-						if (channel.Step() < 0 || channel.Step() > 2)
+						if (channel.PowerLevel() < 0 || channel.PowerLevel() > 2)
 						{
-							channel.Step(0);
+							channel.PowerLevel(0);
 						}
 						// Timeout must lie in 15..495. The one value outside that range that is
 						// kept is 510 on an analog channel. Any other out-of-range value becomes
@@ -938,13 +938,13 @@ namespace Configuration
 								channel.Timeout(15);
 							}
 						}
-						if (channel.Retries() < 0 || channel.Retries() > 255)
+						if (channel.TotRekeyDelay() < 0 || channel.TotRekeyDelay() > 255)
 						{
-							channel.Retries(0);
+							channel.TotRekeyDelay(0);
 						}
-						if (channel.Interval() < 0 || channel.Interval() > 2)
+						if (channel.AdmitCriteria() < 0 || channel.AdmitCriteria() > 2)
 						{
-							channel.Interval(0);
+							channel.AdmitCriteria(0);
 						}
 					}
 				}

@@ -430,8 +430,8 @@ namespace Configuration
 					ChannelConfig config = zone.Channels().CreateChannel();
 					// Zeroes the receive group, contact and scan list references so they point at
 					// the first seed entries added above.
-					config.Width(0);
-					config.Height(0);
+					config.RxGroupListId(0);
+					config.DefaultContactId(0);
 					config.MaxLevel(0);
 					zone.Channels().AddChannel(config);
 				}
@@ -966,59 +966,59 @@ namespace Configuration
 					{
 						config.MaxLevel(ScanChannel.GetInvalidId());
 					}
-					if (!GetChannelProfile().ContainsChannelId(config.Sequence()))
+					if (!GetChannelProfile().ContainsChannelId(config.RxSignalingSystemId()))
 					{
-						config.Sequence(Channel.GetInvalidId());
+						config.RxSignalingSystemId(Channel.GetInvalidId());
 					}
-					if (!GetChannelProfile().ContainsChannelId(config.Batch()))
+					if (!GetChannelProfile().ContainsChannelId(config.TxSignalingSystemId()))
 					{
-						config.Batch(Channel.GetInvalidId());
+						config.TxSignalingSystemId(Channel.GetInvalidId());
 					}
-					if (!GetRxGroups().ContainsId(config.Width()))
+					if (!GetRxGroups().ContainsId(config.RxGroupListId()))
 					{
-						config.Width(RxGroup.InvaildID);
+						config.RxGroupListId(RxGroup.InvaildID);
 					}
-					if (!GetAddresses().TypeHasId(Anchor.Digital, config.Height()))
+					if (!GetAddresses().TypeHasId(Anchor.Digital, config.DefaultContactId()))
 					{
-						config.Height(Address.MaxId());
+						config.DefaultContactId(Address.MaxId());
 					}
-					if (!GetChannelProfile().ContainsAlertId(config.Margin()))
+					if (!GetChannelProfile().ContainsAlertId(config.EmergencySystemId()))
 					{
-						config.Margin(DigitalRedAlert.InvaildID);
+						config.EmergencySystemId(DigitalRedAlert.InvaildID);
 					}
 					// None and Selected are always accepted; any other value must be an existing
 					// zone channel number.
-					if (config.Padding() != ChannelItem.NoneChannel.ID && config.Padding() != ChannelItem.SelectedChannel.ID && !GetZones().ContainsChannelNumber(config.Padding()))
+					if (config.GpsRevertChannelId() != ChannelItem.NoneChannel.ID && config.GpsRevertChannelId() != ChannelItem.SelectedChannel.ID && !GetZones().ContainsChannelNumber(config.GpsRevertChannelId()))
 					{
-						config.Padding(ChannelItem.NoneChannel.ID);
+						config.GpsRevertChannelId(ChannelItem.NoneChannel.ID);
 					}
-					if (config.Contrast() < 0 || config.Contrast() > 1)
+					if (config.Bandwidth() < 0 || config.Bandwidth() > 1)
 					{
-						config.Contrast(0);
+						config.Bandwidth(0);
 					}
-					if (config.Delay() < 0 || config.Delay() > 15)
+					if (config.ColorCode() < 0 || config.ColorCode() > 15)
 					{
-						config.Delay(0);
+						config.ColorCode(0);
 					}
-					if (config.Slot() < 0 || config.Slot() > 9)
+					if (config.SquelchLevel() < 0 || config.SquelchLevel() > 9)
 					{
-						config.Slot(0);
+						config.SquelchLevel(0);
 					}
-					if (config.Depth() < 0 || config.Depth() > 2)
+					if (config.RxReferenceFrequency() < 0 || config.RxReferenceFrequency() > 2)
 					{
-						config.Depth(0);
+						config.RxReferenceFrequency(0);
 					}
-					if (config.Bucket() < 0 || config.Bucket() > 2)
+					if (config.VoiceRule() < 0 || config.VoiceRule() > 2)
 					{
-						config.Bucket(0);
+						config.VoiceRule(0);
 					}
-					if (config.Quantity() < 0 || config.Quantity() > 2)
+					if (config.TxReferenceFrequency() < 0 || config.TxReferenceFrequency() > 2)
 					{
-						config.Quantity(0);
+						config.TxReferenceFrequency(0);
 					}
-					if (config.Step() < 0 || config.Step() > 2)
+					if (config.PowerLevel() < 0 || config.PowerLevel() > 2)
 					{
-						config.Step(0);
+						config.PowerLevel(0);
 					}
 					// The valid range is 15 to 495. Analog channels may also hold 510, which is
 					// left as is. Anything else is reset to 15.
@@ -1029,13 +1029,13 @@ namespace Configuration
 							config.Timeout(15);
 						}
 					}
-					if (config.Retries() < 0 || config.Retries() > 255)
+					if (config.TotRekeyDelay() < 0 || config.TotRekeyDelay() > 255)
 					{
-						config.Retries(0);
+						config.TotRekeyDelay(0);
 					}
-					if (config.Interval() < 0 || config.Interval() > 2)
+					if (config.AdmitCriteria() < 0 || config.AdmitCriteria() > 2)
 					{
-						config.Interval(0);
+						config.AdmitCriteria(0);
 					}
 				}
 			}

@@ -144,7 +144,7 @@ namespace RENDARENProject.Tests
                 rx.Focus();
                 rx.Text = "450.125";
                 step.GetSession().RaiseUpdated();
-                Assert.Equal(450.125m, channel.Amount());
+                Assert.Equal(450.125m, channel.RxFrequency());
                 Assert.Same(channel, step.GetSession().GetZones().ChannelByNumber(channel.Priority()));
             }
             finally
@@ -170,11 +170,11 @@ namespace RENDARENProject.Tests
                 rx.Focus();
                 rx.Text = "520";
                 step.GetSession().RaiseUpdated();
-                Assert.Equal(480m, channel.Amount());
+                Assert.Equal(480m, channel.RxFrequency());
                 rx.Focus();
                 rx.Text = "abc";
                 step.GetSession().RaiseUpdated();
-                Assert.Equal(400m, channel.Amount());
+                Assert.Equal(400m, channel.RxFrequency());
             }
             finally
             {

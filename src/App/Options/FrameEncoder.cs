@@ -1061,8 +1061,9 @@ namespace App.Options
             return buffer;
         }
         /// <summary>
-        /// 70 bytes: priority 0-1, category 2-3, kind 4, max level 5, flags 6, grade/slot 7, values
-        /// 8-15, digital fields 16-27, analog fields 28-35, timeout 36, retries 37, label 38-69.
+        /// 70 bytes: priority 0-1, category 2-3, kind 4, max level 5, flags 6, power/squelch 7, rx/tx
+        /// frequencies 8-15, digital fields 16-27, analog fields 28-35, timeout 36, TOT rekey delay 37,
+        /// label 38-69.
         /// </summary>
         internal static byte[] EncodeChannelRecord(Alerts.ChannelConfig channel)
         {
@@ -1083,28 +1084,28 @@ namespace App.Options
 
 
             bitArray[0] = channel.IsOpen();
-            bitArray[1] = channel.IsEnabled();
-            bitArray[2] = channel.IsReadOnly();
-            bitArray[3] = channel.IsHidden();
-            bitArray[4] = channel.IsDirty();
-            bitArray[5] = channel.IsVisible();
+            bitArray[1] = channel.IsAutoScan();
+            bitArray[2] = channel.IsReceiveOnly();
+            bitArray[3] = channel.IsIpSiteConnect();
+            bitArray[4] = channel.IsAutoRoam();
+            bitArray[5] = channel.AllowsTalkaround();
 
             bytes = ByteConverter.BitArrayToBytes(bitArray);
             bytes.CopyTo(buffer, offset);
             offset++;
             bitArray = new BitArray(8, false);
-            // Grade goes in the low nibble and slot in the high nibble, each 0-15.
-            ByteConverter.SetBitsInArray(channel.Step(), 0, 4, ref bitArray);
-            ByteConverter.SetBitsInArray(channel.Slot(), 4, 4, ref bitArray);
+            // Power level goes in the low nibble and squelch level in the high nibble, each 0-15.
+            ByteConverter.SetBitsInArray(channel.PowerLevel(), 0, 4, ref bitArray);
+            ByteConverter.SetBitsInArray(channel.SquelchLevel(), 4, 4, ref bitArray);
             bytes = ByteConverter.BitArrayToBytes(bitArray);
             bytes.CopyTo(buffer, offset);
             offset++;
             // Stored in millionths. For example, 145.5 becomes 145500000. A decimal-to-int cast
             // throws OverflowException above about 2147.48.
-            bytes = ByteConverter.IntToBytes((int)(channel.Amount() * new decimal(1000000)));
+            bytes = ByteConverter.IntToBytes((int)(channel.RxFrequency() * new decimal(1000000)));
             bytes.CopyTo(buffer, offset);
             offset = offset + 4;
-            bytes = ByteConverter.IntToBytes((int)(channel.Limit() * new decimal(1000000)));
+            bytes = ByteConverter.IntToBytes((int)(channel.TxFrequency() * new decimal(1000000)));
             bytes.CopyTo(buffer, offset);
             offset = offset + 4;
             int digitalFieldsLength = 12;
@@ -1137,7 +1138,7 @@ namespace App.Options
             // Stored in 15-unit steps. For example, 60 becomes 4.
             buffer[offset] = (byte)(channel.Timeout() / 15);
             offset++;
-            buffer[offset] = (byte)channel.Retries();
+            buffer[offset] = (byte)channel.TotRekeyDelay();
             offset++;
             bytes = ByteConverter.StringToBytes32(channel.Label());
             if (bytes != null)
@@ -1153,51 +1154,51 @@ namespace App.Options
         {
             byte[] buffer = new byte[12];
             int offset = 0;
-            buffer[offset] = (byte)channel.Delay();
+            buffer[offset] = (byte)channel.ColorCode();
             offset++;
             BitArray bitArray = new BitArray(8, false);
-            ByteConverter.SetBitsInArray(channel.Score(), 0, 2, ref bitArray);
-            ByteConverter.SetBitsInArray(channel.Weight(), 2, 2, ref bitArray);
-            bitArray[4] = channel.IsTriggered();
-            ByteConverter.SetBitsInArray(channel.Index(), 5, 2, ref bitArray);
-            bitArray[7] = channel.IsArmed();
+            ByteConverter.SetBitsInArray(channel.TimeSlot(), 0, 2, ref bitArray);
+            ByteConverter.SetBitsInArray(channel.PseudoTrunkTxSlot(), 2, 2, ref bitArray);
+            bitArray[4] = channel.IsDualSlotDirectMode();
+            ByteConverter.SetBitsInArray(channel.SlotAlign(), 5, 2, ref bitArray);
+            bitArray[7] = channel.IsPriorityInterrupt();
             ByteConverter.BitArrayToBytes(bitArray).CopyTo(buffer, offset);
             offset++;
             bitArray = new BitArray(8, false);
-            ByteConverter.SetBitsInArray(channel.Rank(), 0, 2, ref bitArray);
-            bitArray[2] = channel.IsHedged();
-            bitArray[3] = channel.IsCapped();
-            bitArray[4] = channel.IsFloored();
-            ByteConverter.SetBitsInArray(channel.Interval(), 5, 2, ref bitArray);
-            bitArray[7] = channel.IsRounded();
+            ByteConverter.SetBitsInArray(channel.VoicePriority(), 0, 2, ref bitArray);
+            bitArray[2] = channel.IsEmergencyAlarmIndication();
+            bitArray[3] = channel.IsEmergencyAlarmAck();
+            bitArray[4] = channel.IsEmergencyCallIndication();
+            ByteConverter.SetBitsInArray(channel.AdmitCriteria(), 5, 2, ref bitArray);
+            bitArray[7] = channel.IsConfirmedPrivateCall();
             ByteConverter.BitArrayToBytes(bitArray).CopyTo(buffer, offset);
             offset++;
             bitArray = new BitArray(8, false);
-            bitArray[0] = channel.IsExpired();
-            bitArray[1] = channel.IsMuted();
-            bitArray[2] = channel.IsPaused();
+            bitArray[0] = channel.IsDirectMode();
+            bitArray[1] = channel.IsDuplex();
+            bitArray[2] = channel.IsSingleFrequencyRepeater();
             ByteConverter.BitArrayToBytes(bitArray).CopyTo(buffer, offset);
             offset++;
             offset++;
             bitArray = new BitArray(8, false);
-            bitArray[2] = channel.IsStriped();
+            bitArray[2] = channel.IsUnconfirmedPrivateMessage();
             ByteConverter.BitArrayToBytes(bitArray).CopyTo(buffer, offset);
             offset++;
             bitArray = new BitArray(8, false);
-            bitArray[0] = channel.IsBordered();
-            ByteConverter.SetBitsInArray(channel.Opacity(), 2, 3, ref bitArray);
-            bitArray[5] = channel.IsShadowed();
-            bitArray[6] = channel.IsGlowing();
-            bitArray[7] = channel.IsBlinking();
+            bitArray[0] = channel.IsEncrypted();
+            ByteConverter.SetBitsInArray(channel.EncryptAlgorithm(), 2, 3, ref bitArray);
+            bitArray[5] = channel.IsEncryptEncode();
+            bitArray[6] = channel.IsEncryptDecode();
+            bitArray[7] = channel.IsEncryptSms();
             ByteConverter.BitArrayToBytes(bitArray).CopyTo(buffer, offset);
             offset++;
-            buffer[offset] = (byte)channel.Brightness();
+            buffer[offset] = (byte)channel.EncryptKeyId();
             offset++;
-            buffer[offset] = (byte)channel.Width();
+            buffer[offset] = (byte)channel.RxGroupListId();
             offset++;
-            ByteConverter.ShortToBytes((short)channel.Height()).CopyTo(buffer, offset);
+            ByteConverter.ShortToBytes((short)channel.DefaultContactId()).CopyTo(buffer, offset);
             offset += 2;
-            buffer[offset] = (byte)channel.Margin();
+            buffer[offset] = (byte)channel.EmergencySystemId();
             offset++;
             return buffer;
         }
@@ -1210,20 +1211,20 @@ namespace App.Options
             int offset = 0;
             BitArray bitArray = new BitArray(8, false);
             // A nonzero value sets the bit.
-            bitArray[0] = System.Convert.ToBoolean(channel.Contrast());
+            bitArray[0] = System.Convert.ToBoolean(channel.Bandwidth());
             ByteConverter.BitArrayToBytes(bitArray).CopyTo(buffer, offset);
             offset++;
             bitArray = new BitArray(8, false);
-            bitArray[0] = System.Convert.ToBoolean(channel.IsQueued());
-            ByteConverter.SetBitsInArray(channel.Tier(), 1, 2, ref bitArray);
-            ByteConverter.SetBitsInArray(channel.Capacity(), 3, 2, ref bitArray);
-            ByteConverter.SetBitsInArray(channel.Bucket(), 5, 2, ref bitArray);
+            bitArray[0] = System.Convert.ToBoolean(channel.IsTailElimination());
+            ByteConverter.SetBitsInArray(channel.TailTone(), 1, 2, ref bitArray);
+            ByteConverter.SetBitsInArray(channel.Plosive(), 3, 2, ref bitArray);
+            ByteConverter.SetBitsInArray(channel.VoiceRule(), 5, 2, ref bitArray);
             ByteConverter.BitArrayToBytes(bitArray).CopyTo(buffer, offset);
             offset++;
             offset += 2;
-            Alerts.CallCodeRules.EncodeCode(channel.Title()).CopyTo(buffer, offset);
+            Alerts.CallCodeRules.EncodeCode(channel.DecodeCode()).CopyTo(buffer, offset);
             offset += 2;
-            Alerts.CallCodeRules.EncodeCode(channel.Note()).CopyTo(buffer, offset);
+            Alerts.CallCodeRules.EncodeCode(channel.EncodeCode()).CopyTo(buffer, offset);
             offset += 2;
             return buffer;
         }

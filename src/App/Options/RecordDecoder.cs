@@ -962,20 +962,20 @@ namespace App.Options
             BitArray bitArray2 = ByteConverter.ReadBitArray(data, start, 1);
             start++;
             channel.IsOpen(bitArray2[0]);
-            channel.IsEnabled(bitArray2[1]);
-            channel.IsReadOnly(bitArray2[2]);
-            channel.IsHidden(bitArray2[3]);
-            channel.IsDirty(bitArray2[4]);
-            channel.IsVisible(bitArray2[5]);
+            channel.IsAutoScan(bitArray2[1]);
+            channel.IsReceiveOnly(bitArray2[2]);
+            channel.IsIpSiteConnect(bitArray2[3]);
+            channel.IsAutoRoam(bitArray2[4]);
+            channel.AllowsTalkaround(bitArray2[5]);
             bitArray2 = ByteConverter.ReadBitArray(data, start, 1);
             start++;
-            channel.Step(ByteConverter.GetBitsFromArray(bitArray2, 0, 4));
-            channel.Slot(ByteConverter.GetBitsFromArray(bitArray2, 4, 4));
-            // Amount and Limit are stored as integers in millionths. For example, 1500000 gives
+            channel.PowerLevel(ByteConverter.GetBitsFromArray(bitArray2, 0, 4));
+            channel.SquelchLevel(ByteConverter.GetBitsFromArray(bitArray2, 4, 4));
+            // RxFrequency and TxFrequency are stored as integers in millionths. For example, 1500000 gives
             // 1.5.
-            channel.Amount(ByteConverter.ReadInt32(data, start) / (decimal)1000000);
+            channel.RxFrequency(ByteConverter.ReadInt32(data, start) / (decimal)1000000);
             start += 4;
-            channel.Limit(ByteConverter.ReadInt32(data, start) / (decimal)1000000);
+            channel.TxFrequency(ByteConverter.ReadInt32(data, start) / (decimal)1000000);
             start += 4;
             int size;
             byte[] block;
@@ -1016,7 +1016,7 @@ namespace App.Options
             // Duration is stored in units of 15. For example, a byte of 4 gives 60.
             channel.Timeout((int)(data[start])*(int)15);
             start++;
-            channel.Retries((int)data[start]);
+            channel.TotRekeyDelay((int)data[start]);
             start++;
             channel.Label(ByteConverter.BytesToString(data, start, 32));
             foreach (Zone zone in target)
@@ -1039,46 +1039,46 @@ namespace App.Options
         private static bool Decode(byte[] data, ChannelConfig target)
         {
             int start = 0;
-            target.Delay((int)data[start]);
+            target.ColorCode((int)data[start]);
             start++;
             BitArray bitArray = ByteConverter.ReadBitArray(data, start, 1);
             start++;
-            target.Score(ByteConverter.GetBitsFromArray(bitArray, 0, 2));
-            target.Weight(ByteConverter.GetBitsFromArray(bitArray, 2, 2));
-            target.IsTriggered(bitArray[4]);
-            target.Index(ByteConverter.GetBitsFromArray(bitArray, 5, 2));
-            target.IsArmed(bitArray[7]);
+            target.TimeSlot(ByteConverter.GetBitsFromArray(bitArray, 0, 2));
+            target.PseudoTrunkTxSlot(ByteConverter.GetBitsFromArray(bitArray, 2, 2));
+            target.IsDualSlotDirectMode(bitArray[4]);
+            target.SlotAlign(ByteConverter.GetBitsFromArray(bitArray, 5, 2));
+            target.IsPriorityInterrupt(bitArray[7]);
             bitArray = ByteConverter.ReadBitArray(data, start, 1);
             start++;
-            target.Rank(ByteConverter.GetBitsFromArray(bitArray, 0, 2));
-            target.IsHedged(bitArray[2]);
-            target.IsCapped(bitArray[3]);
-            target.IsFloored(bitArray[4]);
-            target.Interval(ByteConverter.GetBitsFromArray(bitArray, 5, 2));
-            target.IsRounded(bitArray[7]);
+            target.VoicePriority(ByteConverter.GetBitsFromArray(bitArray, 0, 2));
+            target.IsEmergencyAlarmIndication(bitArray[2]);
+            target.IsEmergencyAlarmAck(bitArray[3]);
+            target.IsEmergencyCallIndication(bitArray[4]);
+            target.AdmitCriteria(ByteConverter.GetBitsFromArray(bitArray, 5, 2));
+            target.IsConfirmedPrivateCall(bitArray[7]);
             bitArray = ByteConverter.ReadBitArray(data, start, 1);
             start++;
-            target.IsExpired(bitArray[0]);
-            target.IsMuted(bitArray[1]);
-            target.IsPaused(bitArray[2]);
+            target.IsDirectMode(bitArray[0]);
+            target.IsDuplex(bitArray[1]);
+            target.IsSingleFrequencyRepeater(bitArray[2]);
             start++;
             bitArray = ByteConverter.ReadBitArray(data, start, 1);
             start++;
-            target.IsStriped(bitArray[2]);
+            target.IsUnconfirmedPrivateMessage(bitArray[2]);
             bitArray = ByteConverter.ReadBitArray(data, start, 1);
             start++;
-            target.IsBordered(bitArray[0]);
-            target.Opacity(ByteConverter.GetBitsFromArray(bitArray, 2, 3));
-            target.IsShadowed(bitArray[5]);
-            target.IsGlowing(bitArray[6]);
-            target.IsBlinking(bitArray[7]);
-            target.Brightness((int)data[start]);
+            target.IsEncrypted(bitArray[0]);
+            target.EncryptAlgorithm(ByteConverter.GetBitsFromArray(bitArray, 2, 3));
+            target.IsEncryptEncode(bitArray[5]);
+            target.IsEncryptDecode(bitArray[6]);
+            target.IsEncryptSms(bitArray[7]);
+            target.EncryptKeyId((int)data[start]);
             start++;
-            target.Width((int)data[start]);
+            target.RxGroupListId((int)data[start]);
             start++;
-            target.Height((int)ByteConverter.ReadUInt16(data, start));
+            target.DefaultContactId((int)ByteConverter.ReadUInt16(data, start));
             start += 2;
-            target.Margin((int)data[start]);
+            target.EmergencySystemId((int)data[start]);
             return true;
         }
         /// <summary>
@@ -1089,17 +1089,17 @@ namespace App.Options
             int start = 0;
             BitArray bitArray = ByteConverter.ReadBitArray(data, start, 1);
             start++;
-            target.Contrast(ByteConverter.GetBitsFromArray(bitArray, 0, 1));
+            target.Bandwidth(ByteConverter.GetBitsFromArray(bitArray, 0, 1));
             bitArray = ByteConverter.ReadBitArray(data, start, 1);
             start++;
-            target.IsQueued(bitArray[0]);
-            target.Tier(ByteConverter.GetBitsFromArray(bitArray, 1, 2));
-            target.Capacity(ByteConverter.GetBitsFromArray(bitArray, 3, 2));
-            target.Bucket(ByteConverter.GetBitsFromArray(bitArray, 5, 2));
+            target.IsTailElimination(bitArray[0]);
+            target.TailTone(ByteConverter.GetBitsFromArray(bitArray, 1, 2));
+            target.Plosive(ByteConverter.GetBitsFromArray(bitArray, 3, 2));
+            target.VoiceRule(ByteConverter.GetBitsFromArray(bitArray, 5, 2));
             start += 2;
-            target.Title(CallCodeRules.DecodeCode(data, start));
+            target.DecodeCode(CallCodeRules.DecodeCode(data, start));
             start += 2;
-            target.Note(CallCodeRules.DecodeCode(data, start));
+            target.EncodeCode(CallCodeRules.DecodeCode(data, start));
             start += 2;
             return true;
         }
