@@ -215,27 +215,27 @@ namespace Alerts {
             DateTime now = DateTime.Now;
             if (rules.ShowsYear()) {
                 numYear.Value = now.Year;
-                settings.SetScaleX((short)now.Year);
+                settings.SetYear((short)now.Year);
             }
             if (rules.AllowsCallLog()) {
                 numMonth.Value = now.Month;
-                settings.SetScaleY((short)now.Month);
+                settings.SetMonth((short)now.Month);
             }
             if (rules.AllowsAudioMixing()) {
                 numDay.Value = now.Day;
-                settings.SetOffsetX((short)now.Day);
+                settings.SetDay((short)now.Day);
             }
             if (rules.AllowsCallBarring()) {
                 numHour.Value = now.Hour;
-                settings.SetOffsetY((short)now.Hour);
+                settings.SetHour((short)now.Hour);
             }
             if (rules.ShowsMinute()) {
                 numMinute.Value = now.Minute;
-                settings.SetWeight((short)now.Minute);
+                settings.SetMinute((short)now.Minute);
             }
             if (rules.AllowsTrunking()) {
                 numSecond.Value = now.Second;
-                settings.SetLevel((short)now.Second);
+                settings.SetSecond((short)now.Second);
             }
         }
 
@@ -420,76 +420,76 @@ namespace Alerts {
                 // zone and clock into the fields and starts the once-per-second sync.
                 chkSynPC.Checked = true;
                 if (rules.AllowsIncoming()) {
-                    txtName.Text = settings.GetHeaderText();
+                    txtName.Text = settings.GetRadioName();
                 }
-                txtPwd.Text = settings.GetFooterText();
+                txtPwd.Text = settings.GetPassword();
                 if (rules.AllowsSms()) {
-                    numDeviceID.Value = settings.GetLeftWidth();
+                    numDeviceID.Value = settings.GetRadioId();
                 }
                 if (rules.AllowsConference()) {
-                    numRepeaterID.Value = settings.GetRightWidth();
+                    numRepeaterID.Value = settings.GetRepeaterId();
                 }
                 if (rules.AllowsHold()) {
-                    numTXPreDuration.Value = settings.GetMinWidth();
+                    numTXPreDuration.Value = settings.GetTxPreambleDuration();
                 }
                 if (rules.AllowsMute()) {
-                    numGroupCallHangTime.Value = settings.GetMaxWidth();
+                    numGroupCallHangTime.Value = settings.GetGroupCallHangTime();
                 }
                 if (rules.AllowsRedial()) {
-                    numPrivateCallHangTime.Value = settings.GetDefaultWidth();
+                    numPrivateCallHangTime.Value = settings.GetPrivateCallHangTime();
                 }
                 if (rules.AllowsTransfer()) {
-                    cbxLocale.SelectedIndex = settings.GetAlignment();
+                    cbxLocale.SelectedIndex = settings.GetLanguage();
                 }
                 if (rules.AllowsEmergency()) {
-                    chkRejectStrangeCall.Checked = settings.GetIsSortable();
+                    chkRejectStrangeCall.Checked = settings.GetRejectsUnknownCalls();
                 }
-                chkLED.Checked = settings.GetIsVisible();
+                chkLED.Checked = settings.GetIsLedDisabled();
                 if (rules.AllowsCallWaiting()) {
-                    chkBatterySaver.Checked = settings.GetIsResizable();
-                    cbxBatterySaver.SelectedValue = settings.GetDisplayIndex();
+                    chkBatterySaver.Checked = settings.GetIsBatterySaver();
+                    cbxBatterySaver.SelectedValue = settings.GetBatterySaverMode();
                     // This covers a stored key outside the 1 to 4 list: SelectedValue stays null,
                     // so the first ratio (1:1) is shown instead.
                     if (cbxBatterySaver.SelectedValue == null && cbxBatterySaver.Items.Count > 0) {
                         cbxBatterySaver.SelectedIndex = 0;
                     }
-                    numBatterySaver.Value = settings.GetPrecision();
+                    numBatterySaver.Value = settings.GetBatterySaverDelay();
                     // This is called directly because assigning Checked to its current value
                     // raises no CheckedChanged. Without it, the enabled state of the delay and
                     // ratio controls could lag the loaded value.
                     chkBatterySaver_CheckedChanged(null, null);
                 }
                 if (rules.AllowsRecording()) {
-                    chkDisableAllAudio.Checked = settings.GetIsReadOnly();
+                    chkDisableAllAudio.Checked = settings.GetIsToneMuted();
                 }
                 if (rules.AllowsVoicemail()) {
-                    chkChannelFreeIndication.Checked = settings.GetIsFrozen();
+                    chkChannelFreeIndication.Checked = settings.GetIsChannelFreeIndication();
                 }
                 if (rules.AllowsMessaging()) {
-                    cbxTalkPermitIndication.SelectedIndex = settings.GetDecimals();
+                    cbxTalkPermitIndication.SelectedIndex = settings.GetTalkPermitTone();
                 }
                 if (rules.AllowsSpeedDial()) {
-                    numRXLowBatteryInterval.Value = settings.GetSortIndex();
+                    numRXLowBatteryInterval.Value = settings.GetLowBatteryAlertInterval();
                 }
                 if (rules.AllowsCallForward()) {
-                    chkVoiceIndication.Checked = settings.GetIsRequired();
+                    chkVoiceIndication.Checked = settings.GetIsVoicePrompt();
                 }
                 if (rules.AllowsPark()) {
-                    chkVOX.Checked = settings.GetIsHidden();
-                    numVoxLvl.Value = settings.GetValueStart();
-                    numVoxDelay.Value = settings.GetValueEnd();
+                    chkVOX.Checked = settings.GetIsVox();
+                    numVoxLvl.Value = settings.GetVoxLevel();
+                    numVoxDelay.Value = settings.GetVoxDelay();
                     // This is called directly for the same reason as the battery saver, so the
                     // level and delay enable state matches the loaded flag.
                     chkVOX_CheckedChanged(null, null);
                 }
-                numZoneH.Value = settings.GetStepSize();
-                numZoneM.Value = settings.GetGroupIndex();
-                numYear.Value = settings.GetScaleX();
-                numMonth.Value = settings.GetScaleY();
-                numDay.Value = settings.GetOffsetX();
-                numHour.Value = settings.GetOffsetY();
-                numMinute.Value = settings.GetWeight();
-                numSecond.Value = settings.GetLevel();
+                numZoneH.Value = settings.GetTimeZoneHours();
+                numZoneM.Value = settings.GetTimeZoneMinutes();
+                numYear.Value = settings.GetYear();
+                numMonth.Value = settings.GetMonth();
+                numDay.Value = settings.GetDay();
+                numHour.Value = settings.GetHour();
+                numMinute.Value = settings.GetMinute();
+                numSecond.Value = settings.GetSecond();
             }
         }
 
@@ -502,79 +502,79 @@ namespace Alerts {
                 return;
             }
             if (rules.AllowsIncoming()) {
-                settings.SetHeaderText(txtName.Text);
+                settings.SetRadioName(txtName.Text);
             }
-            settings.SetFooterText(txtPwd.Text);
+            settings.SetPassword(txtPwd.Text);
             if (rules.AllowsSms()) {
-                settings.SetLeftWidth((int)numDeviceID.Value);
+                settings.SetRadioId((int)numDeviceID.Value);
             }
             if (rules.AllowsConference()) {
-                settings.SetRightWidth((int)numRepeaterID.Value);
+                settings.SetRepeaterId((int)numRepeaterID.Value);
             }
             if (rules.AllowsHold()) {
-                settings.SetMinWidth((int)numTXPreDuration.Value);
+                settings.SetTxPreambleDuration((int)numTXPreDuration.Value);
             }
             if (rules.AllowsMute()) {
-                settings.SetMaxWidth((int)numGroupCallHangTime.Value);
+                settings.SetGroupCallHangTime((int)numGroupCallHangTime.Value);
             }
             if (rules.AllowsRedial()) {
-                settings.SetDefaultWidth((int)numPrivateCallHangTime.Value);
+                settings.SetPrivateCallHangTime((int)numPrivateCallHangTime.Value);
             }
             if (rules.AllowsTransfer()) {
-                settings.SetAlignment(cbxLocale.SelectedIndex);
+                settings.SetLanguage(cbxLocale.SelectedIndex);
             }
             if (rules.AllowsEmergency()) {
-                settings.SetIsSortable(chkRejectStrangeCall.Checked);
+                settings.SetRejectsUnknownCalls(chkRejectStrangeCall.Checked);
             }
-            settings.SetIsVisible(chkLED.Checked);
+            settings.SetIsLedDisabled(chkLED.Checked);
             if (rules.AllowsCallWaiting()) {
-                settings.SetIsResizable(chkBatterySaver.Checked);
-                settings.SetDisplayIndex((int)cbxBatterySaver.SelectedValue);
-                settings.SetPrecision((int)numBatterySaver.Value);
+                settings.SetIsBatterySaver(chkBatterySaver.Checked);
+                settings.SetBatterySaverMode((int)cbxBatterySaver.SelectedValue);
+                settings.SetBatterySaverDelay((int)numBatterySaver.Value);
             }
             if (rules.AllowsRecording()) {
-                settings.SetIsReadOnly(chkDisableAllAudio.Checked);
+                settings.SetIsToneMuted(chkDisableAllAudio.Checked);
             }
             if (rules.AllowsVoicemail()) {
-                settings.SetIsFrozen(chkChannelFreeIndication.Checked);
+                settings.SetIsChannelFreeIndication(chkChannelFreeIndication.Checked);
             }
             if (rules.AllowsMessaging()) {
-                settings.SetDecimals(cbxTalkPermitIndication.SelectedIndex);
+                settings.SetTalkPermitTone(cbxTalkPermitIndication.SelectedIndex);
             }
             if (rules.AllowsSpeedDial()) {
-                settings.SetSortIndex((int)numRXLowBatteryInterval.Value);
+                settings.SetLowBatteryAlertInterval((int)numRXLowBatteryInterval.Value);
             }
             if (rules.AllowsCallForward()) {
-                settings.SetIsRequired(chkVoiceIndication.Checked);
+                settings.SetIsVoicePrompt(chkVoiceIndication.Checked);
             }
             if (rules.AllowsPark()) {
-                settings.SetIsHidden(chkVOX.Checked);
-                settings.SetValueStart((int)numVoxLvl.Value);
-                settings.SetValueEnd((int)numVoxDelay.Value);
+                settings.SetIsVox(chkVOX.Checked);
+                settings.SetVoxLevel((int)numVoxLvl.Value);
+                settings.SetVoxDelay((int)numVoxDelay.Value);
             }
             if (rules.AllowsBlockList()) {
-                settings.SetStepSize((int)numZoneH.Value);
+                settings.SetTimeZoneHours((int)numZoneH.Value);
             }
             if (rules.ShowsZoneMinute()) {
-                settings.SetGroupIndex((int)numZoneM.Value);
+                settings.SetTimeZoneMinutes((int)numZoneM.Value);
             }
             if (rules.ShowsYear()) {
-                settings.SetScaleX((short)numYear.Value);
+                settings.SetYear((short)numYear.Value);
             }
             if (rules.AllowsCallLog()) {
-                settings.SetScaleY((short)numMonth.Value);
+                settings.SetMonth((short)numMonth.Value);
             }
             if (rules.AllowsAudioMixing()) {
-                settings.SetOffsetX((short)numDay.Value);
+                settings.SetDay((short)numDay.Value);
             }
             if (rules.AllowsCallBarring()) {
-                settings.SetOffsetY((short)numHour.Value);
+                settings.SetHour((short)numHour.Value);
             }
             if (rules.ShowsMinute()) {
-                settings.SetWeight((short)numMinute.Value);
+                settings.SetMinute((short)numMinute.Value);
             }
             if (rules.AllowsTrunking()) {
-                settings.SetLevel((short)numSecond.Value);
+                settings.SetSecond((short)numSecond.Value);
             }
         }
 

@@ -40,7 +40,7 @@ namespace App
 				{
 					// The key is set before anything is encrypted, so the header and the body are
 					// both encrypted with the document's own password.
-					Crypto.SetKey(step.GetSession().GetHeader().GetFooterText());
+					Crypto.SetKey(step.GetSession().GetHeader().GetPassword());
 					List<byte> list = new List<byte>();
 					List<byte> list2 = new List<byte>();
 					step.GetResult();
@@ -146,7 +146,7 @@ namespace App
 										// The password is stored only after every record has
 										// loaded, so saving again reuses the password that opened
 										// the file.
-										step.GetSession().GetHeader().SetFooterText(password);
+										step.GetSession().GetHeader().SetPassword(password);
 										return 1;
 									}
 								}
@@ -640,7 +640,7 @@ namespace App
 					ConfigForm configForm = parent.ActiveMdiChild as ConfigForm;
 					if (configForm.FilePath() == path)
 					{
-						text = configForm.Project().GetSession().GetHeader().GetFooterText();
+						text = configForm.Project().GetSession().GetHeader().GetPassword();
 					}
 				}
 				MeasurementStep step;
@@ -658,7 +658,7 @@ namespace App
 							// and no second window opens.
 							if (configForm3.Project().GetSession().GetProfile().Model.Code == step.GetSession().GetProfile().Model.Code && configForm3.Project().GetSession().GetProfile().Ranges.SequenceEqual(step.GetSession().GetProfile().Ranges) && configForm3.Project().GetSession().MatchesSession(step.GetSession()))
 							{
-								configForm3.Project().GetSession().GetHeader().SetFooterText(step.GetSession().GetHeader().GetFooterText());
+								configForm3.Project().GetSession().GetHeader().SetPassword(step.GetSession().GetHeader().GetPassword());
 								configForm3.Select();
 								configForm3.EnsureFontLoaded();
 								return 1;

@@ -35,7 +35,7 @@ namespace App
         public void Bind(DeviceSession session)
         {
             this.session = session;
-            SetSerialText(session.GetHeader().GetLeftWidth().ToString());
+            SetSerialText(session.GetHeader().GetRadioId().ToString());
         }
 
         public void SetPendingIncrementCheck(bool value)
@@ -62,12 +62,12 @@ namespace App
         {
             if (chkIncrement.Checked && session != null)
             {
-                int serial = session.GetHeader().GetLeftWidth() + 1;
+                int serial = session.GetHeader().GetRadioId() + 1;
                 if (serial > 16776415)
                 {
                     serial = 1;
                 }
-                session.GetHeader().SetLeftWidth(serial);
+                session.GetHeader().SetRadioId(serial);
                 SetSerialText(serial.ToString());
             }
         }

@@ -153,7 +153,7 @@ namespace App
 			// leaves the header untouched.
 			if (GetMode() == BoolFlag.NormalPC) {
 				if (originalSerial != 0) {
-					configForm.Project().GetSession().GetHeader().SetLeftWidth(originalSerial);
+					configForm.Project().GetSession().GetHeader().SetRadioId(originalSerial);
 				}
 			}
 		}
@@ -212,7 +212,7 @@ namespace App
 						configForm.Project().GetSession().Connect();
 						incrementCtl.Bind(configForm.Project().GetSession());
 						// Captured before ApplySerial so that closing can restore it.
-						originalSerial = configForm.Project().GetSession().GetHeader().GetLeftWidth();
+						originalSerial = configForm.Project().GetSession().GetHeader().GetRadioId();
 						ApplySerial(originalSerial);
 						UpdateVisibility();
 					} else {
@@ -442,7 +442,7 @@ namespace App
 							mobileIdentity.StatusFlags,
 							mobileIdentity.ModeFlags });
 					// The password used for this read is stored in the received header.
-					mobileParams.GetHeader().SetFooterText(password);
+					mobileParams.GetHeader().SetPassword(password);
 					mobileParams.GetProfile().FirmwareVersion = mobileIdentity.FirmwareVersion;
 
 					string dispCodeNumber;
@@ -526,7 +526,7 @@ namespace App
 		private void ApplySerial(int value)
 		{
 			currentSerial = value;
-			configForm.Project().GetSession().GetHeader().SetLeftWidth(currentSerial);
+			configForm.Project().GetSession().GetHeader().SetRadioId(currentSerial);
 		}
 
 		/// <summary>

@@ -396,55 +396,55 @@ namespace Configuration
 
 			private void ValidateHeader()
 			{
-				// The left width must lie in 1..16776415; anything outside is reset to 1.
-				if (this.GetHeader().GetLeftWidth() < 1 || this.GetHeader().GetLeftWidth() > 16776415)
+				// The radio ID must lie in 1..16776415; anything outside is reset to 1.
+				if (this.GetHeader().GetRadioId() < 1 || this.GetHeader().GetRadioId() > 16776415)
 				{
-					this.GetHeader().SetLeftWidth(1);
+					this.GetHeader().SetRadioId(1);
 				}
-				// The right width is accepted up to 16777215, the value the constructor gives it;
+				// The repeater ID is accepted up to 16777215, the value the constructor gives it;
 				// an out-of-range value becomes 16776415.
-				if (this.GetHeader().GetRightWidth() < 1 || this.GetHeader().GetRightWidth() > 16777215)
+				if (this.GetHeader().GetRepeaterId() < 1 || this.GetHeader().GetRepeaterId() > 16777215)
 				{
-					this.GetHeader().SetRightWidth(16776415);
+					this.GetHeader().SetRepeaterId(16776415);
 				}
-				if (this.GetHeader().GetAlignment() < 0 || this.GetHeader().GetAlignment() > 1)
+				if (this.GetHeader().GetLanguage() < 0 || this.GetHeader().GetLanguage() > 1)
 				{
-					// An out-of-range alignment falls back by UI language: 0 when the setting is
+					// An out-of-range language falls back by UI language: 0 when the setting is
 					// exactly "zh_CN", 1 otherwise.
-					this.GetHeader().SetAlignment((!(RENDARENProject.Properties.Settings.Default.Language == "zh_CN")) ? 1 : 0);
+					this.GetHeader().SetLanguage((!(RENDARENProject.Properties.Settings.Default.Language == "zh_CN")) ? 1 : 0);
 				}
-				if (this.GetHeader().GetMinWidth() < 0 || this.GetHeader().GetMinWidth() > 8640)
+				if (this.GetHeader().GetTxPreambleDuration() < 0 || this.GetHeader().GetTxPreambleDuration() > 8640)
 				{
-					this.GetHeader().SetMinWidth(0);
+					this.GetHeader().SetTxPreambleDuration(0);
 				}
-				if (this.GetHeader().GetMaxWidth() < 0 || this.GetHeader().GetMaxWidth() > 7000)
+				if (this.GetHeader().GetGroupCallHangTime() < 0 || this.GetHeader().GetGroupCallHangTime() > 7000)
 				{
-					this.GetHeader().SetMaxWidth(0);
+					this.GetHeader().SetGroupCallHangTime(0);
 				}
-				if (this.GetHeader().GetDefaultWidth() < 0 || this.GetHeader().GetDefaultWidth() > 7000)
+				if (this.GetHeader().GetPrivateCallHangTime() < 0 || this.GetHeader().GetPrivateCallHangTime() > 7000)
 				{
-					this.GetHeader().SetDefaultWidth(0);
+					this.GetHeader().SetPrivateCallHangTime(0);
 				}
-				if (this.GetHeader().GetDisplayIndex() < 0 || this.GetHeader().GetDisplayIndex() > 4)
+				if (this.GetHeader().GetBatterySaverMode() < 0 || this.GetHeader().GetBatterySaverMode() > 4)
 				{
-					this.GetHeader().SetDisplayIndex(0);
+					this.GetHeader().SetBatterySaverMode(0);
 				}
-				if (this.GetHeader().GetDecimals() < 0 || this.GetHeader().GetDecimals() > 3)
+				if (this.GetHeader().GetTalkPermitTone() < 0 || this.GetHeader().GetTalkPermitTone() > 3)
 				{
-					this.GetHeader().SetDecimals(0);
+					this.GetHeader().SetTalkPermitTone(0);
 				}
-				if (this.GetHeader().GetSortIndex() < 0 || this.GetHeader().GetSortIndex() > 635)
+				if (this.GetHeader().GetLowBatteryAlertInterval() < 0 || this.GetHeader().GetLowBatteryAlertInterval() > 635)
 				{
-					this.GetHeader().SetSortIndex(0);
+					this.GetHeader().SetLowBatteryAlertInterval(0);
 				}
-				if (this.GetHeader().GetValueStart() < 0 || this.GetHeader().GetValueStart() > 8)
+				if (this.GetHeader().GetVoxLevel() < 0 || this.GetHeader().GetVoxLevel() > 8)
 				{
-					this.GetHeader().SetValueStart(0);
+					this.GetHeader().SetVoxLevel(0);
 				}
 				// The lower bound is 500, not 0, so an out-of-range value is reset to 500.
-				if (this.GetHeader().GetValueEnd() < 500 || this.GetHeader().GetValueEnd() > 10000)
+				if (this.GetHeader().GetVoxDelay() < 500 || this.GetHeader().GetVoxDelay() > 10000)
 				{
-					this.GetHeader().SetValueEnd(500);
+					this.GetHeader().SetVoxDelay(500);
 				}
 			}
 
@@ -1032,39 +1032,39 @@ namespace Configuration
 			{
 				public GeneralSettings(string name)
 				{
-					this.SetHeaderText(name);
-					this.SetLeftWidth(1);
-					this.SetRightWidth(16777215);
-					this.SetMinWidth(960);
-					this.SetMaxWidth(2000);
-					this.SetDefaultWidth(2000);
-					this.SetIsResizable(true);
-					this.SetDisplayIndex(2);
-					this.SetPrecision(5);
-					this.SetIsVisible(false);
-					this.SetIsReadOnly(false);
-					this.SetIsRequired(true);
-					this.SetIsFrozen(true);
-					this.SetDecimals(2);
-					this.SetSortIndex(120);
+					this.SetRadioName(name);
+					this.SetRadioId(1);
+					this.SetRepeaterId(16777215);
+					this.SetTxPreambleDuration(960);
+					this.SetGroupCallHangTime(2000);
+					this.SetPrivateCallHangTime(2000);
+					this.SetIsBatterySaver(true);
+					this.SetBatterySaverMode(2);
+					this.SetBatterySaverDelay(5);
+					this.SetIsLedDisabled(false);
+					this.SetIsToneMuted(false);
+					this.SetIsVoicePrompt(true);
+					this.SetIsChannelFreeIndication(true);
+					this.SetTalkPermitTone(2);
+					this.SetLowBatteryAlertInterval(120);
 					bool flag = RENDARENProject.Properties.Settings.Default.Language == "zh-CN" || RENDARENProject.Properties.Settings.Default.Language == "zh_CN";
-					this.SetAlignment(!flag ? 1 : 0);
-					this.SetIsHidden(false);
-					this.SetValueStart(2);
-					this.SetValueEnd(500);
+					this.SetLanguage(!flag ? 1 : 0);
+					this.SetIsVox(false);
+					this.SetVoxLevel(2);
+					this.SetVoxDelay(500);
 					// The radio clock fields are seeded from the PC's standard UTC offset
 					// (daylight saving ignored) and local time when the object is created. For
 					// example, +05:30 gives hours 5 and minutes 30.
 					TimeSpan baseUtcOffset = TimeZoneInfo.Local.BaseUtcOffset;
-					this.SetStepSize(baseUtcOffset.Hours);
-					this.SetGroupIndex(baseUtcOffset.Minutes);
+					this.SetTimeZoneHours(baseUtcOffset.Hours);
+					this.SetTimeZoneMinutes(baseUtcOffset.Minutes);
 					DateTime now = DateTime.Now;
-					this.SetScaleX((short)now.Year);
-					this.SetScaleY((short)now.Month);
-					this.SetOffsetX((short)now.Day);
-					this.SetOffsetY((short)now.Hour);
-					this.SetWeight((short)now.Minute);
-					this.SetLevel((short)now.Second);
+					this.SetYear((short)now.Year);
+					this.SetMonth((short)now.Month);
+					this.SetDay((short)now.Day);
+					this.SetHour((short)now.Hour);
+					this.SetMinute((short)now.Minute);
+					this.SetSecond((short)now.Second);
 				}
 			}
 

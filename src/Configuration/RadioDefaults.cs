@@ -123,42 +123,42 @@ namespace Configuration
 				/// </summary>
 				public SystemSettings(string sysID)
 				{
-					SetHeaderText(sysID);
-					SetLeftWidth(1);
-					SetRightWidth(16777215);
-					SetMinWidth(960);
-					SetMaxWidth(2000);
-					SetDefaultWidth(2000);
-					SetIsResizable(true);
-					SetDisplayIndex(2);
-					SetPrecision(5);
-					SetIsVisible(false);
-					SetIsReadOnly(false);
-					SetIsRequired(true);
-					SetIsFrozen(true);
-					SetDecimals(2);
-					SetSortIndex(120);
+					SetRadioName(sysID);
+					SetRadioId(1);
+					SetRepeaterId(16777215);
+					SetTxPreambleDuration(960);
+					SetGroupCallHangTime(2000);
+					SetPrivateCallHangTime(2000);
+					SetIsBatterySaver(true);
+					SetBatterySaverMode(2);
+					SetBatterySaverDelay(5);
+					SetIsLedDisabled(false);
+					SetIsToneMuted(false);
+					SetIsVoicePrompt(true);
+					SetIsChannelFreeIndication(true);
+					SetTalkPermitTone(2);
+					SetLowBatteryAlertInterval(120);
 					// Both spellings of the Chinese culture name select alignment 0; any other
 					// language selects 1.
 					bool flag = Settings.Default.Language == "zh-CN" || Settings.Default.Language == "zh_CN";
-					SetAlignment((!flag) ? 1 : 0);
-					SetIsHidden(false);
-					SetValueStart(2);
-					SetValueEnd(500);
+					SetLanguage((!flag) ? 1 : 0);
+					SetIsVox(false);
+					SetVoxLevel(2);
+					SetVoxDelay(500);
 					// BaseUtcOffset leaves out daylight saving, so only the zone's standard offset
 					// is stored, split into hours and minutes.
 					TimeSpan baseUtcOffset = TimeZoneInfo.Local.BaseUtcOffset;
-					SetStepSize(baseUtcOffset.Hours);
-					SetGroupIndex(baseUtcOffset.Minutes);
+					SetTimeZoneHours(baseUtcOffset.Hours);
+					SetTimeZoneMinutes(baseUtcOffset.Minutes);
 					DateTime now = DateTime.Now;
 					// Each part of the current time is narrowed to short. For example, the year
 					// 2024 fits easily, because a short holds values up to 32767.
-					SetScaleX((short)now.Year);
-					SetScaleY((short)now.Month);
-					SetOffsetX((short)now.Day);
-					SetOffsetY((short)now.Hour);
-					SetWeight((short)now.Minute);
-					SetLevel((short)now.Second);
+					SetYear((short)now.Year);
+					SetMonth((short)now.Month);
+					SetDay((short)now.Day);
+					SetHour((short)now.Hour);
+					SetMinute((short)now.Minute);
+					SetSecond((short)now.Second);
 				}
 			}
 
@@ -519,50 +519,50 @@ namespace Configuration
 			{
 				// Each out-of-range header value is reset to a fixed fallback. Nothing is clamped
 				// to the nearest bound.
-				if (GetHeader().GetLeftWidth() < 1 || GetHeader().GetLeftWidth() > 16776415)
+				if (GetHeader().GetRadioId() < 1 || GetHeader().GetRadioId() > 16776415)
 				{
-					GetHeader().SetLeftWidth(1);
+					GetHeader().SetRadioId(1);
 				}
-				if (GetHeader().GetRightWidth() < 1 || GetHeader().GetRightWidth() > 16777215)
+				if (GetHeader().GetRepeaterId() < 1 || GetHeader().GetRepeaterId() > 16777215)
 				{
-					GetHeader().SetRightWidth(16776415);
+					GetHeader().SetRepeaterId(16776415);
 				}
-				if (GetHeader().GetAlignment() < 0 || GetHeader().GetAlignment() > 1)
+				if (GetHeader().GetLanguage() < 0 || GetHeader().GetLanguage() > 1)
 				{
-					GetHeader().SetAlignment((!(Settings.Default.Language == "zh_CN")) ? 1 : 0);
+					GetHeader().SetLanguage((!(Settings.Default.Language == "zh_CN")) ? 1 : 0);
 				}
-				if (GetHeader().GetMinWidth() < 0 || GetHeader().GetMinWidth() > 8640)
+				if (GetHeader().GetTxPreambleDuration() < 0 || GetHeader().GetTxPreambleDuration() > 8640)
 				{
-					GetHeader().SetMinWidth(0);
+					GetHeader().SetTxPreambleDuration(0);
 				}
-				if (GetHeader().GetMaxWidth() < 0 || GetHeader().GetMaxWidth() > 7000)
+				if (GetHeader().GetGroupCallHangTime() < 0 || GetHeader().GetGroupCallHangTime() > 7000)
 				{
-					GetHeader().SetMaxWidth(0);
+					GetHeader().SetGroupCallHangTime(0);
 				}
-				if (GetHeader().GetDefaultWidth() < 0 || GetHeader().GetDefaultWidth() > 7000)
+				if (GetHeader().GetPrivateCallHangTime() < 0 || GetHeader().GetPrivateCallHangTime() > 7000)
 				{
-					GetHeader().SetDefaultWidth(0);
+					GetHeader().SetPrivateCallHangTime(0);
 				}
-				if (GetHeader().GetDisplayIndex() < 0 || GetHeader().GetDisplayIndex() > 4)
+				if (GetHeader().GetBatterySaverMode() < 0 || GetHeader().GetBatterySaverMode() > 4)
 				{
-					GetHeader().SetDisplayIndex(0);
+					GetHeader().SetBatterySaverMode(0);
 				}
-				if (GetHeader().GetDecimals() < 0 || GetHeader().GetDecimals() > 3)
+				if (GetHeader().GetTalkPermitTone() < 0 || GetHeader().GetTalkPermitTone() > 3)
 				{
-					GetHeader().SetDecimals(0);
+					GetHeader().SetTalkPermitTone(0);
 				}
-				if (GetHeader().GetSortIndex() < 0 || GetHeader().GetSortIndex() > 635)
+				if (GetHeader().GetLowBatteryAlertInterval() < 0 || GetHeader().GetLowBatteryAlertInterval() > 635)
 				{
-					GetHeader().SetSortIndex(0);
+					GetHeader().SetLowBatteryAlertInterval(0);
 				}
-				if (GetHeader().GetValueStart() < 0 || GetHeader().GetValueStart() > 8)
+				if (GetHeader().GetVoxLevel() < 0 || GetHeader().GetVoxLevel() > 8)
 				{
-					GetHeader().SetValueStart(0);
+					GetHeader().SetVoxLevel(0);
 				}
 				// The valid range is 500 to 10000, so 0 is rejected here and replaced with 500.
-				if (GetHeader().GetValueEnd() < 500 || GetHeader().GetValueEnd() > 10000)
+				if (GetHeader().GetVoxDelay() < 500 || GetHeader().GetVoxDelay() > 10000)
 				{
-					GetHeader().SetValueEnd(500);
+					GetHeader().SetVoxDelay(500);
 				}
 			}
 

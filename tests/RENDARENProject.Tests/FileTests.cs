@@ -13,8 +13,8 @@ namespace RENDARENProject.Tests
         private static MeasurementStep EditedStep(string code, string password)
         {
             MeasurementStep step = CodecTests.NewStep(ModelRegistry.FindByCode(code), true);
-            step.GetSession().GetHeader().SetFooterText(password);
-            step.GetSession().GetHeader().SetLeftWidth(4321);
+            step.GetSession().GetHeader().SetPassword(password);
+            step.GetSession().GetHeader().SetRadioId(4321);
             foreach (Zone zone in step.GetSession().GetZones())
             {
                 zone.Name("Depot");
@@ -65,8 +65,8 @@ namespace RENDARENProject.Tests
             Assert.Equal(1, Open(file, "1234", out opened, out prompts));
             Assert.Equal(0, prompts);
             Assert.Equal(code, opened.GetSession().GetProfile().Model.Code);
-            Assert.Equal("1234", opened.GetSession().GetHeader().GetFooterText());
-            Assert.Equal(4321, opened.GetSession().GetHeader().GetLeftWidth());
+            Assert.Equal("1234", opened.GetSession().GetHeader().GetPassword());
+            Assert.Equal(4321, opened.GetSession().GetHeader().GetRadioId());
             Assert.Equal(DocumentManager.SerializeDocument(saved), DocumentManager.SerializeDocument(opened));
         }
 
@@ -79,7 +79,7 @@ namespace RENDARENProject.Tests
             int prompts;
             Assert.Equal(1, Open(file, "bad", out opened, out prompts, "worse", "pw"));
             Assert.Equal(2, prompts);
-            Assert.Equal("pw", opened.GetSession().GetHeader().GetFooterText());
+            Assert.Equal("pw", opened.GetSession().GetHeader().GetPassword());
             Assert.Equal(2, Open(file, "bad", out opened, out prompts, (string)null));
             Assert.Null(opened);
         }

@@ -85,7 +85,7 @@ namespace RENDARENProject.Tests
             using (StandinRadioFolder radio = new StandinRadioFolder(code, ranges, "1234"))
             {
                 MeasurementStep written = CodecTests.NewStep(ModelRegistry.FindByCode(code), true);
-                written.GetSession().GetHeader().SetLeftWidth(100);
+                written.GetSession().GetHeader().SetRadioId(100);
                 written.GetSession().GetProfile().Label = "00112233445566778899AABBCCDDEEFF";
                 bool workAlone = !written.GetSession().GetScanSettings().GetScanEnabled();
                 written.GetSession().GetScanSettings().SetScanEnabled(workAlone);
@@ -102,7 +102,7 @@ namespace RENDARENProject.Tests
                 typeof(OperationDialog).GetMethod("WorkerCompleted", Private).Invoke(write, new object[] { null, new RunWorkerCompletedEventArgs(true, null, false) });
                 Assert.Equal(records, File.ReadAllBytes(radio.File("records.bin")));
                 Assert.Equal("100", Encoding.ASCII.GetString(File.ReadAllBytes(radio.File("serial.bin")), 0, 3));
-                Assert.Equal(101, written.GetSession().GetHeader().GetLeftWidth());
+                Assert.Equal(101, written.GetSession().GetHeader().GetRadioId());
 
                 OperationDialog read = Dialog(BoolFlag.ReadData, null, "1234");
                 Assert.True(Run(read));

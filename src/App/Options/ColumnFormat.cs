@@ -1,296 +1,295 @@
 namespace App.Options
 {
     /// <summary>
-    /// Layout settings for one column, stored as plain values. No setter checks ranges or
-    /// relations, for example that min is at most max or start is at most end. Any such rules
-    /// belong to the code that reads these values.
+    /// The radio's general settings (name, password, IDs, times, tones, VOX, time zone and clock),
+    /// stored as plain values. No setter checks ranges; the general settings page and the
+    /// configuration's checks do.
     /// </summary>
     class ColumnFormat
     {
-        private string headerText;
-        private string footerText;
+        private string radioName;
+        private string password;
         /// <summary>
-        /// Widths use the same units as whatever consumes them. Nothing here converts or limits
-        /// them.
+        /// IDs and times in the units the general settings page shows. Nothing here converts or
+        /// limits them.
         /// </summary>
-        private int leftWidth;
-        private int rightWidth;
-        private int minWidth;
-        private int maxWidth;
-        private int defaultWidth;
+        private int radioId;
+        private int repeaterId;
+        private int txPreambleDuration;
+        private int groupCallHangTime;
+        private int privateCallHangTime;
         /// <summary>
-        /// Alignment is a raw integer. Its meaning comes from the reader, and its accessors are not
-        /// virtual, unlike the others.
+        /// The language is the index of the page's language list, and its accessors are not virtual,
+        /// unlike the others.
         /// </summary>
-        private int alignment;
-        private bool isVisible;
-        private bool isSortable;
-        private bool isResizable;
-        private int displayIndex;
-        private int precision;
-        private bool isReadOnly;
-        private bool isFrozen;
-        private int decimals;
-        private int sortIndex;
-        private bool isRequired;
-        private bool isHidden;
+        private int language;
+        private bool isLedDisabled;
+        private bool rejectsUnknownCalls;
+        private bool isBatterySaver;
+        private int batterySaverMode;
+        private int batterySaverDelay;
+        private bool isToneMuted;
+        private bool isChannelFreeIndication;
+        private int talkPermitTone;
+        private int lowBatteryAlertInterval;
+        private bool isVoicePrompt;
+        private bool isVox;
         /// <summary>
-        /// The value range and step are kept as three separate values. Nothing checks that step is
-        /// nonzero or that start is at most end.
+        /// VOX level and delay, then the time zone's hours and minutes.
         /// </summary>
-        private int valueStart;
-        private int valueEnd;
-        private int stepSize;
-        private int groupIndex;
+        private int voxLevel;
+        private int voxDelay;
+        private int timeZoneHours;
+        private int timeZoneMinutes;
         /// <summary>
-        /// Scale, offset, weight and level are 16-bit values, so callers must keep them within the
-        /// short range.
+        /// The clock's year, month, day, hour, minute and second are 16-bit values, so callers must
+        /// keep them within the short range.
         /// </summary>
-        private short scaleX;
-        private short scaleY;
-        private short offsetX;
-        private short offsetY;
-        private short weight;
-        private short level;
+        private short year;
+        private short month;
+        private short day;
+        private short hour;
+        private short minute;
+        private short second;
 
         /// <summary>
         /// The accessors are virtual so subclasses can override how values are stored or derived.
         /// </summary>
-        public virtual string GetHeaderText()
+        public virtual string GetRadioName()
         {
-            return headerText;
+            return radioName;
         }
-        public virtual void SetHeaderText(string value)
+        public virtual void SetRadioName(string value)
         {
-            headerText = value;
+            radioName = value;
         }
-        public virtual string GetFooterText()
+        public virtual string GetPassword()
         {
-            return footerText;
+            return password;
         }
-        public virtual void SetFooterText(string value)
+        public virtual void SetPassword(string value)
         {
-            footerText = value;
+            password = value;
         }
-        public virtual int GetLeftWidth()
+        public virtual int GetRadioId()
         {
-            return leftWidth;
+            return radioId;
         }
-        public virtual void SetLeftWidth(int value)
+        public virtual void SetRadioId(int value)
         {
-            leftWidth = value;
+            radioId = value;
         }
-        public virtual int GetRightWidth()
+        public virtual int GetRepeaterId()
         {
-            return rightWidth;
+            return repeaterId;
         }
-        public virtual void SetRightWidth(int value)
+        public virtual void SetRepeaterId(int value)
         {
-            rightWidth = value;
+            repeaterId = value;
         }
-        public virtual int GetMinWidth()
+        public virtual int GetTxPreambleDuration()
         {
-            return minWidth;
+            return txPreambleDuration;
         }
-        public virtual void SetMinWidth(int value)
+        public virtual void SetTxPreambleDuration(int value)
         {
-            minWidth = value;
+            txPreambleDuration = value;
         }
-        public virtual int GetMaxWidth()
+        public virtual int GetGroupCallHangTime()
         {
-            return maxWidth;
+            return groupCallHangTime;
         }
-        public virtual void SetMaxWidth(int value)
+        public virtual void SetGroupCallHangTime(int value)
         {
-            maxWidth = value;
+            groupCallHangTime = value;
         }
-        public virtual int GetDefaultWidth()
+        public virtual int GetPrivateCallHangTime()
         {
-            return defaultWidth;
+            return privateCallHangTime;
         }
-        public virtual void SetDefaultWidth(int value)
+        public virtual void SetPrivateCallHangTime(int value)
         {
-            defaultWidth = value;
+            privateCallHangTime = value;
         }
-        public int GetAlignment()
+        public int GetLanguage()
         {
-            return alignment;
+            return language;
         }
-        public void SetAlignment(int value)
+        public void SetLanguage(int value)
         {
-            alignment = value;
+            language = value;
         }
-        public virtual bool GetIsVisible()
+        public virtual bool GetIsLedDisabled()
         {
-            return isVisible;
+            return isLedDisabled;
         }
-        public virtual void SetIsVisible(bool value)
+        public virtual void SetIsLedDisabled(bool value)
         {
-            isVisible = value;
+            isLedDisabled = value;
         }
-        public virtual bool GetIsSortable()
+        public virtual bool GetRejectsUnknownCalls()
         {
-            return isSortable;
+            return rejectsUnknownCalls;
         }
-        public virtual void SetIsSortable(bool value)
+        public virtual void SetRejectsUnknownCalls(bool value)
         {
-            isSortable = value;
+            rejectsUnknownCalls = value;
         }
-        public virtual bool GetIsResizable()
+        public virtual bool GetIsBatterySaver()
         {
-            return isResizable;
+            return isBatterySaver;
         }
-        public virtual void SetIsResizable(bool value)
+        public virtual void SetIsBatterySaver(bool value)
         {
-            isResizable = value;
+            isBatterySaver = value;
         }
-        public virtual int GetDisplayIndex()
+        public virtual int GetBatterySaverMode()
         {
-            return displayIndex;
+            return batterySaverMode;
         }
-        public virtual void SetDisplayIndex(int value)
+        public virtual void SetBatterySaverMode(int value)
         {
-            displayIndex = value;
+            batterySaverMode = value;
         }
-        public virtual int GetPrecision()
+        public virtual int GetBatterySaverDelay()
         {
-            return precision;
+            return batterySaverDelay;
         }
-        public virtual void SetPrecision(int value)
+        public virtual void SetBatterySaverDelay(int value)
         {
-            precision = value;
+            batterySaverDelay = value;
         }
-        public virtual bool GetIsReadOnly()
+        public virtual bool GetIsToneMuted()
         {
-            return isReadOnly;
+            return isToneMuted;
         }
-        public virtual void SetIsReadOnly(bool value)
+        public virtual void SetIsToneMuted(bool value)
         {
-            isReadOnly = value;
+            isToneMuted = value;
         }
-        public virtual bool GetIsFrozen()
+        public virtual bool GetIsChannelFreeIndication()
         {
-            return isFrozen;
+            return isChannelFreeIndication;
         }
-        public virtual void SetIsFrozen(bool value)
+        public virtual void SetIsChannelFreeIndication(bool value)
         {
-            isFrozen = value;
+            isChannelFreeIndication = value;
         }
-        public virtual int GetDecimals()
+        public virtual int GetTalkPermitTone()
         {
-            return decimals;
+            return talkPermitTone;
         }
-        public virtual void SetDecimals(int value)
+        public virtual void SetTalkPermitTone(int value)
         {
-            decimals = value;
+            talkPermitTone = value;
         }
-        public virtual int GetSortIndex()
+        public virtual int GetLowBatteryAlertInterval()
         {
-            return sortIndex;
+            return lowBatteryAlertInterval;
         }
-        public virtual void SetSortIndex(int value)
+        public virtual void SetLowBatteryAlertInterval(int value)
         {
-            sortIndex = value;
+            lowBatteryAlertInterval = value;
         }
-        public virtual bool GetIsRequired()
+        public virtual bool GetIsVoicePrompt()
         {
-            return isRequired;
+            return isVoicePrompt;
         }
-        public virtual void SetIsRequired(bool value)
+        public virtual void SetIsVoicePrompt(bool value)
         {
-            isRequired = value;
+            isVoicePrompt = value;
         }
-        public virtual bool GetIsHidden()
+        public virtual bool GetIsVox()
         {
-            return isHidden;
+            return isVox;
         }
-        public virtual void SetIsHidden(bool value)
+        public virtual void SetIsVox(bool value)
         {
-            isHidden = value;
+            isVox = value;
         }
-        public virtual int GetValueStart()
+        public virtual int GetVoxLevel()
         {
-            return valueStart;
+            return voxLevel;
         }
-        public virtual void SetValueStart(int value)
+        public virtual void SetVoxLevel(int value)
         {
-            valueStart = value;
+            voxLevel = value;
         }
-        public virtual int GetValueEnd()
+        public virtual int GetVoxDelay()
         {
-            return valueEnd;
+            return voxDelay;
         }
-        public virtual void SetValueEnd(int value)
+        public virtual void SetVoxDelay(int value)
         {
-            valueEnd = value;
+            voxDelay = value;
         }
-        public virtual int GetStepSize()
+        public virtual int GetTimeZoneHours()
         {
-            return stepSize;
+            return timeZoneHours;
         }
-        public virtual void SetStepSize(int value)
+        public virtual void SetTimeZoneHours(int value)
         {
-            stepSize = value;
+            timeZoneHours = value;
         }
-        public virtual int GetGroupIndex()
+        public virtual int GetTimeZoneMinutes()
         {
-            return groupIndex;
+            return timeZoneMinutes;
         }
-        public virtual void SetGroupIndex(int value)
+        public virtual void SetTimeZoneMinutes(int value)
         {
-            groupIndex = value;
+            timeZoneMinutes = value;
         }
-        public virtual short GetScaleX()
+        public virtual short GetYear()
         {
-            return scaleX;
+            return year;
         }
-        public virtual void SetScaleX(short value)
+        public virtual void SetYear(short value)
         {
-            scaleX = value;
+            year = value;
         }
-        public virtual short GetScaleY()
+        public virtual short GetMonth()
         {
-            return scaleY;
+            return month;
         }
-        public virtual void SetScaleY(short value)
+        public virtual void SetMonth(short value)
         {
-            scaleY = value;
+            month = value;
         }
-        public virtual short GetOffsetX()
+        public virtual short GetDay()
         {
-            return offsetX;
+            return day;
         }
-        public virtual void SetOffsetX(short value)
+        public virtual void SetDay(short value)
         {
-            offsetX = value;
+            day = value;
         }
-        public virtual short GetOffsetY()
+        public virtual short GetHour()
         {
-            return offsetY;
+            return hour;
         }
-        public virtual void SetOffsetY(short value)
+        public virtual void SetHour(short value)
         {
-            offsetY = value;
+            hour = value;
         }
-        public virtual short GetWeight()
+        public virtual short GetMinute()
         {
-            return weight;
+            return minute;
         }
-        public virtual void SetWeight(short value)
+        public virtual void SetMinute(short value)
         {
-            weight = value;
+            minute = value;
         }
-        public virtual short GetLevel()
+        public virtual short GetSecond()
         {
-            return level;
+            return second;
         }
-        public virtual void SetLevel(short value)
+        public virtual void SetSecond(short value)
         {
-            level = value;
+            second = value;
         }
         /// <summary>
-        /// Every field starts at its type default: zero, false or null. The header and footer texts
-        /// are null until set.
+        /// Every field starts at its type default: zero, false or null. The radio name and the
+        /// password are null until set.
         /// </summary>
         public ColumnFormat()
         {

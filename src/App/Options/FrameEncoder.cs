@@ -312,43 +312,44 @@ namespace App.Options
             {
                 byte[] bytes;
                 int offset = 0;
-                // Header text takes bytes 0-31. A null conversion leaves them zero, but the offset
+                // The radio name takes bytes 0-31. A null conversion leaves them zero, but the offset
                 // still advances.
-                bytes = ByteConverter.StringToBytes32(format.GetHeaderText());
+                bytes = ByteConverter.StringToBytes32(format.GetRadioName());
                 if (bytes != null)
                 {
                     bytes.CopyTo(buffer, offset);
                 }
                 offset += 32;
-                bytes = ByteConverter.IntToBytes(format.GetLeftWidth());
+                bytes = ByteConverter.IntToBytes(format.GetRadioId());
                 bytes.CopyTo(buffer, offset);
                 offset += 4;
-                bytes = ByteConverter.IntToBytes(format.GetRightWidth());
+                bytes = ByteConverter.IntToBytes(format.GetRepeaterId());
                 bytes.CopyTo(buffer, offset);
                 offset += 4;
-                // Widths are stored in coarse units with integer division. For example, min
-                // 1200/240 = 5, and max 1750/500 = 3 because the remainder is dropped.
-                buffer[offset] = (byte)(format.GetMinWidth() / 240);
+                // The preamble and hang times are stored in coarse units with integer division. For
+                // example, a preamble of 1200/240 = 5, and a hang time of 1750/500 = 3 because the
+                // remainder is dropped.
+                buffer[offset] = (byte)(format.GetTxPreambleDuration() / 240);
                 offset++;
-                buffer[offset] = (byte)(format.GetMaxWidth() / 500);
+                buffer[offset] = (byte)(format.GetGroupCallHangTime() / 500);
                 offset++;
-                buffer[offset] = (byte)(format.GetDefaultWidth() / 500);
+                buffer[offset] = (byte)(format.GetPrivateCallHangTime() / 500);
                 offset++;
-                buffer[offset] = (byte)format.GetAlignment();
+                buffer[offset] = (byte)format.GetLanguage();
                 offset++;
                 bytes = new byte[1];
                 BitArray bitArray = new BitArray(8, false);
-                bitArray[0] = format.GetIsSortable();
+                bitArray[0] = format.GetRejectsUnknownCalls();
                 bitArray.CopyTo(bytes, 0);
                 buffer[offset] = bytes[0];
                 offset++;
                 // Offsets 45-46 hold the display index and precision. When not resizable, they
                 // hold a fixed 0 and 5.
-                if (format.GetIsResizable())
+                if (format.GetIsBatterySaver())
                 {
-                    buffer[offset] = (byte)format.GetDisplayIndex();
+                    buffer[offset] = (byte)format.GetBatterySaverMode();
                     offset++;
-                    buffer[offset] = (byte)format.GetPrecision();
+                    buffer[offset] = (byte)format.GetBatterySaverDelay();
                     offset++;
                 }
                 else
@@ -359,17 +360,17 @@ namespace App.Options
                     offset++;
                 }
                 bitArray = new BitArray(8, false);
-                bitArray[0] = format.GetIsVisible();
+                bitArray[0] = format.GetIsLedDisabled();
                 bitArray.CopyTo(bytes, 0);
                 buffer[offset] = bytes[0];
                 offset++;
                 bitArray = new BitArray(8, false);
-                bitArray[0] = format.GetIsReadOnly();
-                bitArray[1] = format.GetIsRequired();
-                bitArray[2] = format.GetIsFrozen();
+                bitArray[0] = format.GetIsToneMuted();
+                bitArray[1] = format.GetIsVoicePrompt();
+                bitArray[2] = format.GetIsChannelFreeIndication();
                 // Only the low three bits of the decimals value go into bits 3-5. A value of 9 is
                 // stored as 1.
-                BitArray temp = new BitArray(new int[] { format.GetDecimals() });
+                BitArray temp = new BitArray(new int[] { format.GetTalkPermitTone() });
                 bitArray[3] = temp[0];
                 bitArray[4] = temp[1];
                 bitArray[5] = temp[2];
@@ -377,21 +378,21 @@ namespace App.Options
                 buffer[offset] = bytes[0];
                 offset++;
                 // Stored in steps of 5. For example, 23 becomes 4.
-                buffer[offset] = (byte)(format.GetSortIndex() / 5);
+                buffer[offset] = (byte)(format.GetLowBatteryAlertInterval() / 5);
                 offset++;
                 bitArray = new BitArray(8, false);
-                bitArray[0] = format.GetIsHidden();
+                bitArray[0] = format.GetIsVox();
                 // Bit 0 holds hidden, and bits 1-7 hold value start minus one. Start 1 is stored
                 // as 0.
-                ByteConverter.SetBitsInArray(format.GetValueStart() - 1, 1, 7, ref bitArray);
+                ByteConverter.SetBitsInArray(format.GetVoxLevel() - 1, 1, 7, ref bitArray);
                 bitArray.CopyTo(bytes, 0);
                 buffer[offset] = bytes[0];
                 offset++;
                 // Offset 51 holds the value end only when hidden. The value is (end-500)/500,
                 // so 1500 becomes 2.
-                if (format.GetIsHidden())
+                if (format.GetIsVox())
                 {
-                    buffer[offset] = (byte)((format.GetValueEnd() - 500) / 500);
+                    buffer[offset] = (byte)((format.GetVoxDelay() - 500) / 500);
                     offset++;
                 }
                 else
@@ -401,24 +402,24 @@ namespace App.Options
                 }
                 // Bytes 52-54 are skipped and stay zero.
                 offset += 3;
-                buffer[offset] = (byte)format.GetStepSize();
+                buffer[offset] = (byte)format.GetTimeZoneHours();
                 offset++;
-                buffer[offset] = (byte)format.GetGroupIndex();
+                buffer[offset] = (byte)format.GetTimeZoneMinutes();
                 offset++;
                 // Scale X takes two bytes (57-58). Offsets 59-63 hold single-byte fields, which
                 // brings the record to exactly 64 bytes.
-                bytes = ByteConverter.ShortToBytes(format.GetScaleX());
+                bytes = ByteConverter.ShortToBytes(format.GetYear());
                 bytes.CopyTo(buffer, offset);
                 offset += 2;
-                buffer[offset] = (byte)format.GetScaleY();
+                buffer[offset] = (byte)format.GetMonth();
                 offset++;
-                buffer[offset] = (byte)format.GetOffsetX();
+                buffer[offset] = (byte)format.GetDay();
                 offset++;
-                buffer[offset] = (byte)format.GetOffsetY();
+                buffer[offset] = (byte)format.GetHour();
                 offset++;
-                buffer[offset] = (byte)format.GetWeight();
+                buffer[offset] = (byte)format.GetMinute();
                 offset++;
-                buffer[offset] = (byte)format.GetLevel();
+                buffer[offset] = (byte)format.GetSecond();
                 offset++;
             }
             catch (Exception ex)

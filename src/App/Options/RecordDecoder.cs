@@ -292,90 +292,90 @@ namespace App.Options
         internal static bool Decode(byte[] data, ColumnFormat target)
         {
             int start = 0;
-            target.SetHeaderText(ByteConverter.BytesToString(data, start, 32));
+            target.SetRadioName(ByteConverter.BytesToString(data, start, 32));
             start += 32;
-            target.SetLeftWidth(ByteConverter.ReadInt32(data, start));
+            target.SetRadioId(ByteConverter.ReadInt32(data, start));
             start += 4;
-            target.SetRightWidth(ByteConverter.ReadInt32(data, start));
+            target.SetRepeaterId(ByteConverter.ReadInt32(data, start));
             start += 4;
-            // Width bytes are scaled: minimum by 240, maximum and default by 500. For example, a
-            // maximum byte of 3 gives 1500.
-            target.SetMinWidth((int)(data[start])*(int)240);
+            // The time bytes are scaled: the preamble by 240, the hang times by 500. For example, a
+            // group call hang time byte of 3 gives 1500.
+            target.SetTxPreambleDuration((int)(data[start])*(int)240);
             start++;
-            target.SetMaxWidth((int)(data[start])*(int)500);
+            target.SetGroupCallHangTime((int)(data[start])*(int)500);
             start++;
-            target.SetDefaultWidth((int)(data[start])*(int)500);
+            target.SetPrivateCallHangTime((int)(data[start])*(int)500);
             start++;
-            target.SetAlignment((int)data[start]);
+            target.SetLanguage((int)data[start]);
             start++;
             BitArray BitArray = ByteConverter.ReadBitArray(data, start, 1);
-            target.SetIsSortable(BitArray[0]);
+            target.SetRejectsUnknownCalls(BitArray[0]);
             start++;
-            // A zero byte means not resizable. Display index and precision then fall back to 0 and
+            // A zero byte means no battery saver. Its mode and delay then fall back to 0 and
             // 5, and the two-byte pair is still skipped so later fields stay aligned.
             if (data[start] == 0)
             {
-                target.SetIsResizable(false);
-                target.SetDisplayIndex(0);
-                target.SetPrecision(5);
+                target.SetIsBatterySaver(false);
+                target.SetBatterySaverMode(0);
+                target.SetBatterySaverDelay(5);
                 start += 2;
 
             }
             else
             {
-                target.SetIsResizable(true);
-                target.SetDisplayIndex((int)data[start]);
+                target.SetIsBatterySaver(true);
+                target.SetBatterySaverMode((int)data[start]);
                 start++;
-                target.SetPrecision((int)data[start]);
+                target.SetBatterySaverDelay((int)data[start]);
                 start++;
             }
             BitArray = ByteConverter.ReadBitArray(data, start, 1);
-            target.SetIsVisible(BitArray[0]);
+            target.SetIsLedDisabled(BitArray[0]);
             start++;
             BitArray = ByteConverter.ReadBitArray(data, start, 1);
-            target.SetIsReadOnly(BitArray[0]);
-            target.SetIsRequired(BitArray[1]);
-            target.SetIsFrozen(BitArray[2]);
+            target.SetIsToneMuted(BitArray[0]);
+            target.SetIsVoicePrompt(BitArray[1]);
+            target.SetIsChannelFreeIndication(BitArray[2]);
             // Bits 3-5 of this byte are packed into the low bits of a new byte to form a 0-7
-            // decimals value. For example, bits 3 and 5 set gives 5.
+            // talk permit tone value. For example, bits 3 and 5 set gives 5.
             BitArray BitArray2 = new BitArray(8, false);
             BitArray2[0] = BitArray[3];
             BitArray2[1] = BitArray[4];
             BitArray2[2] = BitArray[5];
             byte[] array = new byte[1];
             BitArray2.CopyTo(array, 0);
-            target.SetDecimals((int)array[0]);
+            target.SetTalkPermitTone((int)array[0]);
             start++;
             // The interval is stored in units of 5. For example, a byte of 6 gives 30.
-            target.SetSortIndex((int)(data[start])*5);
+            target.SetLowBatteryAlertInterval((int)(data[start])*5);
             start++;
             BitArray = ByteConverter.ReadBitArray(data, start, 1);
-            target.SetIsHidden(BitArray[0]);
-            // Seven bits hold the start value stored minus one, so 0 gives 1 and 127 gives 128.
-            target.SetValueStart(ByteConverter.GetBitsFromArray(BitArray, 1, 7) + 1);
-            Logger.WriteEntry(string.Format("decode voxLvl:{0}", target.GetValueStart()));
+            target.SetIsVox(BitArray[0]);
+            // Seven bits hold the VOX level stored minus one, so 0 gives 1 and 127 gives 128.
+            target.SetVoxLevel(ByteConverter.GetBitsFromArray(BitArray, 1, 7) + 1);
+            Logger.WriteEntry(string.Format("decode voxLvl:{0}", target.GetVoxLevel()));
             start++;
-            // The end byte is stored minus one in units of 500. For example, 0 gives 500 and 3
+            // The VOX delay byte is stored minus one in units of 500. For example, 0 gives 500 and 3
             // gives 2000.
-            target.SetValueEnd(((int)data[start] + 1) * 500);
+            target.SetVoxDelay(((int)data[start] + 1) * 500);
             start++;
-            // Three bytes after the end value are skipped.
+            // Three bytes after the VOX delay are skipped.
             start += 3;
-            target.SetStepSize((int)data[start]);
+            target.SetTimeZoneHours((int)data[start]);
             start++;
-            target.SetGroupIndex((int)data[start]);
+            target.SetTimeZoneMinutes((int)data[start]);
             start++;
-            target.SetScaleX((short)ByteConverter.ReadUInt16(data, start));
+            target.SetYear((short)ByteConverter.ReadUInt16(data, start));
             start += 2;
-            target.SetScaleY((short)data[start]);
+            target.SetMonth((short)data[start]);
             start++;
-            target.SetOffsetX((short)data[start]);
+            target.SetDay((short)data[start]);
             start++;
-            target.SetOffsetY((short)data[start]);
+            target.SetHour((short)data[start]);
             start++;
-            target.SetWeight((short)data[start]);
+            target.SetMinute((short)data[start]);
             start++;
-            target.SetLevel((short)data[start]);
+            target.SetSecond((short)data[start]);
             start++;
             return true;
         }
