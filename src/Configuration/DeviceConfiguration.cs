@@ -1025,7 +1025,7 @@ namespace Configuration
 			}
 
 			/// <summary>
-			/// Defaults for the general settings. Alignment is 0 for Chinese UI ("zh-CN" or
+			/// Defaults for the general settings. The language is 0 for Chinese UI ("zh-CN" or
 			/// "zh_CN") and 1 otherwise.
 			/// </summary>
 			internal class GeneralSettings : ColumnFormat

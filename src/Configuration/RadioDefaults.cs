@@ -138,7 +138,7 @@ namespace Configuration
 					SetIsChannelFreeIndication(true);
 					SetTalkPermitTone(2);
 					SetLowBatteryAlertInterval(120);
-					// Both spellings of the Chinese culture name select alignment 0; any other
+					// Both spellings of the Chinese culture name select language 0; any other
 					// language selects 1.
 					bool flag = Settings.Default.Language == "zh-CN" || Settings.Default.Language == "zh_CN";
 					SetLanguage((!flag) ? 1 : 0);
