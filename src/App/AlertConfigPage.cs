@@ -207,24 +207,24 @@ namespace App
 			{
 				return;
 			}
-			this.chkWorkAlone.Checked = this.scanSettings.GetScanEnabled();
+			this.chkWorkAlone.Checked = this.scanSettings.GetLoneWorkerEnabled();
 			// NumericUpDown.Value throws ArgumentOutOfRangeException outside the designer's
 			// Minimum and Maximum. For example, the enter delay accepts 5 to 255 and the
 			// pre-warning time accepts 0 to 10.
-			this.numWorkAloneResponseTime.Value = this.scanSettings.GetScanTimeout();
-			this.numWorkAloneWarnTime.Value = this.scanSettings.GetScanInterval();
+			this.numWorkAloneResponseTime.Value = this.scanSettings.GetLoneWorkerResponseTime();
+			this.numWorkAloneWarnTime.Value = this.scanSettings.GetLoneWorkerReminderTime();
 			// SelectedIndex must be -1 or less than the item count. A combo box whose row was
 			// hidden has no items, so it only accepts -1.
 			if (this.rules.AllowsRedial())
 			{
-				this.cbxWorkAloneResponseOption.SelectedIndex = this.scanSettings.GetScanRetries();
+				this.cbxWorkAloneResponseOption.SelectedIndex = this.scanSettings.GetLoneWorkerResponse();
 			}
-			this.chkUpend.Checked = this.scanSettings.GetContinuousMode();
-			this.numEnterDelay.Value = this.scanSettings.GetChannelCount();
-			this.numExitDelay.Value = this.scanSettings.GetSignalThreshold();
-			this.numPreWarningTime.Value = this.scanSettings.GetVolumeLevel();
-			this.cbxTriggerGradient.SelectedIndex = this.scanSettings.GetPriorityLevel();
-			this.cbxTriggerType.SelectedIndex = this.scanSettings.GetRecordCount();
+			this.chkUpend.Checked = this.scanSettings.GetManDownEnabled();
+			this.numEnterDelay.Value = this.scanSettings.GetManDownEntryDelay();
+			this.numExitDelay.Value = this.scanSettings.GetManDownExitDelay();
+			this.numPreWarningTime.Value = this.scanSettings.GetManDownPreAlertTime();
+			this.cbxTriggerGradient.SelectedIndex = this.scanSettings.GetManDownTriggerTilt();
+			this.cbxTriggerType.SelectedIndex = this.scanSettings.GetManDownTriggerType();
 		}
 
 		/// <summary>
@@ -235,18 +235,18 @@ namespace App
 		{
 			if (this.scanSettings != null)
 			{
-				this.scanSettings.SetScanEnabled(this.chkWorkAlone.Checked);
+				this.scanSettings.SetLoneWorkerEnabled(this.chkWorkAlone.Checked);
 				// The designer gives every NumericUpDown 0 decimal places, so the cast drops
 				// nothing.
-				this.scanSettings.SetScanTimeout((int)this.numWorkAloneResponseTime.Value);
-				this.scanSettings.SetScanInterval((int)this.numWorkAloneWarnTime.Value);
-				this.scanSettings.SetScanRetries(this.cbxWorkAloneResponseOption.SelectedIndex);
-				this.scanSettings.SetContinuousMode(this.chkUpend.Checked);
-				this.scanSettings.SetChannelCount((int)this.numEnterDelay.Value);
-				this.scanSettings.SetSignalThreshold((int)this.numExitDelay.Value);
-				this.scanSettings.SetVolumeLevel((int)this.numPreWarningTime.Value);
-				this.scanSettings.SetPriorityLevel(this.cbxTriggerGradient.SelectedIndex);
-				this.scanSettings.SetRecordCount(this.cbxTriggerType.SelectedIndex);
+				this.scanSettings.SetLoneWorkerResponseTime((int)this.numWorkAloneResponseTime.Value);
+				this.scanSettings.SetLoneWorkerReminderTime((int)this.numWorkAloneWarnTime.Value);
+				this.scanSettings.SetLoneWorkerResponse(this.cbxWorkAloneResponseOption.SelectedIndex);
+				this.scanSettings.SetManDownEnabled(this.chkUpend.Checked);
+				this.scanSettings.SetManDownEntryDelay((int)this.numEnterDelay.Value);
+				this.scanSettings.SetManDownExitDelay((int)this.numExitDelay.Value);
+				this.scanSettings.SetManDownPreAlertTime((int)this.numPreWarningTime.Value);
+				this.scanSettings.SetManDownTriggerTilt(this.cbxTriggerGradient.SelectedIndex);
+				this.scanSettings.SetManDownTriggerType(this.cbxTriggerType.SelectedIndex);
 			}
 		}
 

@@ -87,8 +87,8 @@ namespace RENDARENProject.Tests
                 MeasurementStep written = CodecTests.NewStep(ModelRegistry.FindByCode(code), true);
                 written.GetSession().GetHeader().SetRadioId(100);
                 written.GetSession().GetProfile().Label = "00112233445566778899AABBCCDDEEFF";
-                bool workAlone = !written.GetSession().GetScanSettings().GetScanEnabled();
-                written.GetSession().GetScanSettings().SetScanEnabled(workAlone);
+                bool workAlone = !written.GetSession().GetScanSettings().GetLoneWorkerEnabled();
+                written.GetSession().GetScanSettings().SetLoneWorkerEnabled(workAlone);
                 foreach (Zone zone in written.GetSession().GetZones())
                 {
                     zone.Name("Site");
@@ -115,7 +115,7 @@ namespace RENDARENProject.Tests
                 OperationDialog into = Dialog(BoolFlag.ReadData, open, "1234");
                 Assert.True(Run(into));
                 typeof(OperationDialog).GetMethod("WorkerCompleted", Private).Invoke(into, new object[] { null, new RunWorkerCompletedEventArgs(true, null, false) });
-                Assert.Equal(workAlone, open.GetSession().GetScanSettings().GetScanEnabled());
+                Assert.Equal(workAlone, open.GetSession().GetScanSettings().GetLoneWorkerEnabled());
             }
         }
 

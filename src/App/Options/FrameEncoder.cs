@@ -860,31 +860,31 @@ namespace App.Options
             return buffer;
         }
         /// <summary>
-        /// 8 bytes. Byte 7 packs volume in bits 0-3 (0-15), priority in bits 4-5 and record count
-        /// in bits 6-7 (each 0-3).
+        /// 8 bytes. Byte 7 packs the man-down pre-alert time in bits 0-3 (0-15), trigger tilt in bits
+        /// 4-5 and trigger type in bits 6-7 (each 0-3).
         /// </summary>
         internal static byte[] EncodeGeneralSettings(Alerts.ScanSettings settings)
         {
             int offset = 0;
             byte[] buffer = new byte[8];
-            buffer[offset] = System.Convert.ToByte(settings.GetScanEnabled());
+            buffer[offset] = System.Convert.ToByte(settings.GetLoneWorkerEnabled());
             offset++;
-            buffer[offset] = (byte)settings.GetScanTimeout();
+            buffer[offset] = (byte)settings.GetLoneWorkerResponseTime();
             offset++;
-            buffer[offset] = (byte)settings.GetScanInterval();
+            buffer[offset] = (byte)settings.GetLoneWorkerReminderTime();
             offset++;
-            buffer[offset] = (byte)settings.GetScanRetries();
+            buffer[offset] = (byte)settings.GetLoneWorkerResponse();
             offset++;
-            buffer[offset] = System.Convert.ToByte(settings.GetContinuousMode());
+            buffer[offset] = System.Convert.ToByte(settings.GetManDownEnabled());
             offset++;
-            buffer[offset] = (byte)settings.GetChannelCount();
+            buffer[offset] = (byte)settings.GetManDownEntryDelay();
             offset++;
-            buffer[offset] = (byte)settings.GetSignalThreshold();
+            buffer[offset] = (byte)settings.GetManDownExitDelay();
             offset++;
             BitArray bitArray = new BitArray(8);
-            ByteConverter.SetBitsInArray(settings.GetVolumeLevel(), 0, 4, ref bitArray);
-            ByteConverter.SetBitsInArray(settings.GetPriorityLevel(), 4, 2, ref bitArray);
-            ByteConverter.SetBitsInArray(settings.GetRecordCount(), 6, 2, ref bitArray);
+            ByteConverter.SetBitsInArray(settings.GetManDownPreAlertTime(), 0, 4, ref bitArray);
+            ByteConverter.SetBitsInArray(settings.GetManDownTriggerTilt(), 4, 2, ref bitArray);
+            ByteConverter.SetBitsInArray(settings.GetManDownTriggerType(), 6, 2, ref bitArray);
             ByteConverter.BitArrayToBytes(bitArray).CopyTo(buffer, offset);
             offset++;
             return buffer;

@@ -733,26 +733,26 @@ namespace App.Options
         internal static bool Decode(byte[] data, ScanSettings target)
         {
             int start = 0;
-            target.SetScanEnabled(Convert.ToBoolean(data[start]));
+            target.SetLoneWorkerEnabled(Convert.ToBoolean(data[start]));
             start++;
-            target.SetScanTimeout((int)data[start]);
+            target.SetLoneWorkerResponseTime((int)data[start]);
             start++;
-            target.SetScanInterval((int)data[start]);
+            target.SetLoneWorkerReminderTime((int)data[start]);
             start++;
-            target.SetScanRetries((int)data[start]);
+            target.SetLoneWorkerResponse((int)data[start]);
             start++;
-            target.SetContinuousMode(Convert.ToBoolean(data[start]));
+            target.SetManDownEnabled(Convert.ToBoolean(data[start]));
             start++;
-            target.SetChannelCount((int)data[start]);
+            target.SetManDownEntryDelay((int)data[start]);
             start++;
-            target.SetSignalThreshold((int)data[start]);
+            target.SetManDownExitDelay((int)data[start]);
             start++;
             BitArray bitArray = ByteConverter.ReadBitArray(data, start, 1);
             start++;
             // The packed byte splits into 4 + 2 + 2 bits.
-            target.SetVolumeLevel(ByteConverter.GetBitsFromArray(bitArray, 0, 4));
-            target.SetPriorityLevel(ByteConverter.GetBitsFromArray(bitArray, 4, 2));
-            target.SetRecordCount(ByteConverter.GetBitsFromArray(bitArray, 6, 2));
+            target.SetManDownPreAlertTime(ByteConverter.GetBitsFromArray(bitArray, 0, 4));
+            target.SetManDownTriggerTilt(ByteConverter.GetBitsFromArray(bitArray, 4, 2));
+            target.SetManDownTriggerType(ByteConverter.GetBitsFromArray(bitArray, 6, 2));
             return true;
         }
         /// <summary>

@@ -699,139 +699,139 @@ namespace Alerts
 
 		private List<DigitalRedAlert> redAlerts;
 
-		private bool scanEnabled;
+		private bool loneWorkerEnabled;
 
-		private int scanTimeout;
+		private int loneWorkerResponseTime;
 
-		private int scanInterval;
+		private int loneWorkerReminderTime;
 
-		private int scanRetries;
+		private int loneWorkerResponse;
 
-		private bool continuousMode;
+		private bool manDownEnabled;
 
-		private int channelCount;
+		private int manDownEntryDelay;
 
-		private int signalThreshold;
+		private int manDownExitDelay;
 
-		private int volumeLevel;
+		private int manDownPreAlertTime;
 
-		private int priorityLevel;
+		private int manDownTriggerTilt;
 
-		private int recordCount;
+		private int manDownTriggerType;
 
 
-		public virtual bool GetScanEnabled()
+		public virtual bool GetLoneWorkerEnabled()
 		{
-			return this.scanEnabled;
+			return this.loneWorkerEnabled;
 		}
 
-		public virtual void SetScanEnabled(bool value)
+		public virtual void SetLoneWorkerEnabled(bool value)
 		{
-			this.scanEnabled = value;
+			this.loneWorkerEnabled = value;
 		}
 
-		public virtual int GetScanTimeout()
+		public virtual int GetLoneWorkerResponseTime()
 		{
-			return this.scanTimeout;
+			return this.loneWorkerResponseTime;
 		}
 
-		public virtual void SetScanTimeout(int value)
+		public virtual void SetLoneWorkerResponseTime(int value)
 		{
-			this.scanTimeout = value;
+			this.loneWorkerResponseTime = value;
 		}
 
-		public virtual int GetScanInterval()
+		public virtual int GetLoneWorkerReminderTime()
 		{
-			return this.scanInterval;
+			return this.loneWorkerReminderTime;
 		}
 
-		public virtual void SetScanInterval(int value)
+		public virtual void SetLoneWorkerReminderTime(int value)
 		{
-			this.scanInterval = value;
+			this.loneWorkerReminderTime = value;
 		}
 
-		public virtual int GetScanRetries()
+		public virtual int GetLoneWorkerResponse()
 		{
-			return this.scanRetries;
+			return this.loneWorkerResponse;
 		}
 
-		public virtual void SetScanRetries(int value)
+		public virtual void SetLoneWorkerResponse(int value)
 		{
-			this.scanRetries = value;
+			this.loneWorkerResponse = value;
 		}
 
-		public virtual bool GetContinuousMode()
+		public virtual bool GetManDownEnabled()
 		{
-			return this.continuousMode;
+			return this.manDownEnabled;
 		}
 
-		public virtual void SetContinuousMode(bool value)
+		public virtual void SetManDownEnabled(bool value)
 		{
-			this.continuousMode = value;
+			this.manDownEnabled = value;
 		}
 
-		public virtual int GetChannelCount()
+		public virtual int GetManDownEntryDelay()
 		{
-			return this.channelCount;
+			return this.manDownEntryDelay;
 		}
 
-		public virtual void SetChannelCount(int value)
+		public virtual void SetManDownEntryDelay(int value)
 		{
-			this.channelCount = value;
+			this.manDownEntryDelay = value;
 		}
 
-		public virtual int GetSignalThreshold()
+		public virtual int GetManDownExitDelay()
 		{
-			return this.signalThreshold;
+			return this.manDownExitDelay;
 		}
 
-		public virtual void SetSignalThreshold(int value)
+		public virtual void SetManDownExitDelay(int value)
 		{
-			this.signalThreshold = value;
+			this.manDownExitDelay = value;
 		}
 
-		public virtual int GetVolumeLevel()
+		public virtual int GetManDownPreAlertTime()
 		{
-			return this.volumeLevel;
+			return this.manDownPreAlertTime;
 		}
 
-		public virtual void SetVolumeLevel(int value)
+		public virtual void SetManDownPreAlertTime(int value)
 		{
-			this.volumeLevel = value;
+			this.manDownPreAlertTime = value;
 		}
 
-		public virtual int GetPriorityLevel()
+		public virtual int GetManDownTriggerTilt()
 		{
-			return this.priorityLevel;
+			return this.manDownTriggerTilt;
 		}
 
-		public virtual void SetPriorityLevel(int value)
+		public virtual void SetManDownTriggerTilt(int value)
 		{
-			this.priorityLevel = value;
+			this.manDownTriggerTilt = value;
 		}
 
-		public virtual int GetRecordCount()
+		public virtual int GetManDownTriggerType()
 		{
-			return this.recordCount;
+			return this.manDownTriggerType;
 		}
 
-		public virtual void SetRecordCount(int value)
+		public virtual void SetManDownTriggerType(int value)
 		{
-			this.recordCount = value;
+			this.manDownTriggerType = value;
 		}
 
 		/// <summary>
-		/// Retries, priority level and record count keep the int default of 0.
+		/// The lone worker response and the man-down trigger tilt and type keep the int default of 0.
 		/// </summary>
 		public ScanSettings()
 		{
-			this.SetScanEnabled(false);
-			this.SetScanTimeout(10);
-			this.SetScanInterval(10);
-			this.SetContinuousMode(false);
-			this.SetChannelCount(10);
-			this.SetSignalThreshold(10);
-			this.SetVolumeLevel(5);
+			this.SetLoneWorkerEnabled(false);
+			this.SetLoneWorkerResponseTime(10);
+			this.SetLoneWorkerReminderTime(10);
+			this.SetManDownEnabled(false);
+			this.SetManDownEntryDelay(10);
+			this.SetManDownExitDelay(10);
+			this.SetManDownPreAlertTime(5);
 		}
 	}
 	internal class GeneralSettings
