@@ -223,24 +223,24 @@ namespace App
                     // PageUpdate refills the mode combo, so it must run before SelectedIndex is
                     // set. The index must be 0 or 1, otherwise the combo throws.
                     PageUpdate();
-                    chkLocation.Checked = generalSettings.GetBacklightOn();
-                    cbxLocationMode.SelectedIndex = generalSettings.GetBacklightTimeout();
+                    chkLocation.Checked = generalSettings.GetGpsEnabled();
+                    cbxLocationMode.SelectedIndex = generalSettings.GetGpsMode();
                     // NumericUpDown throws when Value is outside Minimum and Maximum. The control
                     // ID must be between 1 and 16776415, and the report time between 0 and 2000.
-                    numControlID.Value = generalSettings.GetBeepLevel();
+                    numControlID.Value = generalSettings.GetControlCenterId();
                     numConnection.Value = generalSettings.GetKeyToneLevel();
                     numPTTCount.Value = generalSettings.GetSquelchLevel();
-                    numReportTime.Value = generalSettings.GetPowerSaveMode();
+                    numReportTime.Value = generalSettings.GetReportInterval();
                     // MaxLength limits only typed input, so a stored text longer than 16
                     // characters is still shown in full.
-                    txtCommand.Text = generalSettings.GetOwnerText();
+                    txtCommand.Text = generalSettings.GetQueryCommand();
                     // Setting Checked to its current value raises no event, so the enable state of
                     // the location panel is synced explicitly here.
                     chkLocation_CheckedChanged(null, null);
-                    chkRecord.Checked = generalSettings.GetVoxEnabled();
-                    chkBluetooth.Checked = generalSettings.GetScanResume();
-                    chkBluetoothPTT.Checked = generalSettings.GetLockKeys();
-                    chkDenoise.Checked = generalSettings.GetTalkAround();
+                    chkRecord.Checked = generalSettings.GetRecordingEnabled();
+                    chkBluetooth.Checked = generalSettings.GetBluetoothEnabled();
+                    chkBluetoothPTT.Checked = generalSettings.GetBluetoothPttHold();
+                    chkDenoise.Checked = generalSettings.GetNoiseReductionEnabled();
                 }
             }
         }
@@ -253,17 +253,17 @@ namespace App
         {
             if (generalSettings != null)
             {
-                generalSettings.SetBacklightOn(chkLocation.Checked);
-                generalSettings.SetBacklightTimeout(cbxLocationMode.SelectedIndex);
-                generalSettings.SetBeepLevel((int)numControlID.Value);
+                generalSettings.SetGpsEnabled(chkLocation.Checked);
+                generalSettings.SetGpsMode(cbxLocationMode.SelectedIndex);
+                generalSettings.SetControlCenterId((int)numControlID.Value);
                 generalSettings.SetKeyToneLevel((int)numConnection.Value);
                 generalSettings.SetSquelchLevel((int)numPTTCount.Value);
-                generalSettings.SetPowerSaveMode((int)numReportTime.Value);
-                generalSettings.SetOwnerText(txtCommand.Text);
-                generalSettings.SetVoxEnabled(chkRecord.Checked);
-                generalSettings.SetScanResume(chkBluetooth.Checked);
-                generalSettings.SetLockKeys(chkBluetoothPTT.Checked);
-                generalSettings.SetTalkAround(chkDenoise.Checked);
+                generalSettings.SetReportInterval((int)numReportTime.Value);
+                generalSettings.SetQueryCommand(txtCommand.Text);
+                generalSettings.SetRecordingEnabled(chkRecord.Checked);
+                generalSettings.SetBluetoothEnabled(chkBluetooth.Checked);
+                generalSettings.SetBluetoothPttHold(chkBluetoothPTT.Checked);
+                generalSettings.SetNoiseReductionEnabled(chkDenoise.Checked);
             }
         }
 

@@ -634,43 +634,43 @@ namespace App.Options
             int offset = 0;
             byte[] buffer = new byte[38];
             offset++;
-            // Bit 1 is set when the backlight timeout is nonzero.
+            // Bit 1 is set when the GPS mode is nonzero.
             ByteConverter.BitArrayToBytes(new BitArray(8)
             {
-                [0] = settings.GetBacklightOn(),
-                [1] = System.Convert.ToBoolean(settings.GetBacklightTimeout())
+                [0] = settings.GetGpsEnabled(),
+                [1] = System.Convert.ToBoolean(settings.GetGpsMode())
             }).CopyTo(buffer, offset);
             offset++;
-            ByteConverter.IntToBytes(settings.GetBeepLevel()).CopyTo(buffer, offset);
+            ByteConverter.IntToBytes(settings.GetControlCenterId()).CopyTo(buffer, offset);
             offset = offset + 4;
             buffer[offset] = (byte)settings.GetKeyToneLevel();
             offset++;
             buffer[offset] = (byte)settings.GetSquelchLevel();
             offset++;
-            // The power save value sits at offset 8. The owner text starts at 10 and reserves 25
+            // The report interval sits at offset 8. The query command starts at 10 and reserves 25
             // bytes (10-34).
-            ByteConverter.IntToBytes((int)(ushort)settings.GetPowerSaveMode()).CopyTo(buffer, offset);
+            ByteConverter.IntToBytes((int)(ushort)settings.GetReportInterval()).CopyTo(buffer, offset);
             offset = offset + 2;
-            if (!string.IsNullOrEmpty(settings.GetOwnerText()))
+            if (!string.IsNullOrEmpty(settings.GetQueryCommand()))
             {
-                System.Text.Encoding.ASCII.GetBytes(settings.GetOwnerText()).CopyTo(buffer, offset);
+                System.Text.Encoding.ASCII.GetBytes(settings.GetQueryCommand()).CopyTo(buffer, offset);
             }
             offset += 25;
             // Flag bytes at 35, 36 and 37 close the record.
             ByteConverter.BitArrayToBytes(new BitArray(8)
             {
-                [0] = settings.GetVoxEnabled()
+                [0] = settings.GetRecordingEnabled()
             }).CopyTo(buffer, offset);
             offset++;
             ByteConverter.BitArrayToBytes(new BitArray(8)
             {
-                [0] = settings.GetScanResume(),
-                [1] = settings.GetLockKeys()
+                [0] = settings.GetBluetoothEnabled(),
+                [1] = settings.GetBluetoothPttHold()
             }).CopyTo(buffer, offset);
             offset++;
             ByteConverter.BitArrayToBytes(new BitArray(8)
             {
-                [0] = settings.GetTalkAround()
+                [0] = settings.GetNoiseReductionEnabled()
             }).CopyTo(buffer, offset);
             offset++;
             return buffer;

@@ -541,30 +541,30 @@ namespace App.Options
             start++;
             BitArray bitArray = ByteConverter.ReadBitArray(data, start, 1);
             start++;
-            target.SetBacklightOn(bitArray[0]);
-            // Only the on/off bit survives, so the timeout is stored as 0 or 1.
-            target.SetBacklightTimeout(bitArray[1] ? 1 : 0);
-            target.SetBeepLevel(ByteConverter.ReadInt32(data, start));
+            target.SetGpsEnabled(bitArray[0]);
+            // Only the on/off bit survives, so the mode is stored as 0 or 1.
+            target.SetGpsMode(bitArray[1] ? 1 : 0);
+            target.SetControlCenterId(ByteConverter.ReadInt32(data, start));
             start += 4;
             target.SetKeyToneLevel((int)data[start]);
             start++;
             target.SetSquelchLevel((int)data[start]);
             start++;
-            target.SetPowerSaveMode((int)ByteConverter.ReadUInt16(data, start));
+            target.SetReportInterval((int)ByteConverter.ReadUInt16(data, start));
             start += 2;
-            // The owner text is a fixed 25 ASCII bytes with no trimming.
-            target.SetOwnerText(Encoding.ASCII.GetString(data, start, 25));
+            // The query command is a fixed 25 ASCII bytes with no trimming.
+            target.SetQueryCommand(Encoding.ASCII.GetString(data, start, 25));
             start += 25;
             bitArray = ByteConverter.ReadBitArray(data, start, 1);
             start++;
-            target.SetVoxEnabled(bitArray[0]);
+            target.SetRecordingEnabled(bitArray[0]);
             bitArray = ByteConverter.ReadBitArray(data, start, 1);
             start++;
-            target.SetScanResume(bitArray[0]);
-            target.SetLockKeys(bitArray[1]);
+            target.SetBluetoothEnabled(bitArray[0]);
+            target.SetBluetoothPttHold(bitArray[1]);
             bitArray = ByteConverter.ReadBitArray(data, start, 1);
             start++;
-            target.SetTalkAround(bitArray[0]);
+            target.SetNoiseReductionEnabled(bitArray[0]);
             return true;
         }
 

@@ -836,57 +836,57 @@ namespace Alerts
 	}
 	internal class GeneralSettings
 	{
-		private bool backlightOn;
+		private bool gpsEnabled;
 
-		private int backlightTimeout;
+		private int gpsMode;
 
-		private int beepLevel;
+		private int controlCenterId;
 
 		private int keyToneLevel;
 
 		private int squelchLevel;
 
-		private int powerSaveMode;
+		private int reportInterval;
 
-		private string ownerText;
+		private string queryCommand;
 
-		private bool voxEnabled;
+		private bool recordingEnabled;
 
-		private bool scanResume;
+		private bool bluetoothEnabled;
 
-		private bool lockKeys;
+		private bool bluetoothPttHold;
 
-		private bool talkAround;
+		private bool noiseReductionEnabled;
 
 
-		public virtual bool GetBacklightOn()
+		public virtual bool GetGpsEnabled()
 		{
-			return this.backlightOn;
+			return this.gpsEnabled;
 		}
 
-		public virtual void SetBacklightOn(bool value)
+		public virtual void SetGpsEnabled(bool value)
 		{
-			this.backlightOn = value;
+			this.gpsEnabled = value;
 		}
 
-		public virtual int GetBacklightTimeout()
+		public virtual int GetGpsMode()
 		{
-			return this.backlightTimeout;
+			return this.gpsMode;
 		}
 
-		public virtual void SetBacklightTimeout(int value)
+		public virtual void SetGpsMode(int value)
 		{
-			this.backlightTimeout = value;
+			this.gpsMode = value;
 		}
 
-		public virtual int GetBeepLevel()
+		public virtual int GetControlCenterId()
 		{
-			return this.beepLevel;
+			return this.controlCenterId;
 		}
 
-		public virtual void SetBeepLevel(int value)
+		public virtual void SetControlCenterId(int value)
 		{
-			this.beepLevel = value;
+			this.controlCenterId = value;
 		}
 
 		public virtual int GetKeyToneLevel()
@@ -909,69 +909,69 @@ namespace Alerts
 			this.squelchLevel = value;
 		}
 
-		public virtual int GetPowerSaveMode()
+		public virtual int GetReportInterval()
 		{
-			return this.powerSaveMode;
+			return this.reportInterval;
 		}
 
-		public virtual void SetPowerSaveMode(int value)
+		public virtual void SetReportInterval(int value)
 		{
-			this.powerSaveMode = value;
+			this.reportInterval = value;
 		}
 
-		public virtual string GetOwnerText()
+		public virtual string GetQueryCommand()
 		{
-			return this.ownerText;
+			return this.queryCommand;
 		}
 
-		public virtual void SetOwnerText(string value)
+		public virtual void SetQueryCommand(string value)
 		{
-			this.ownerText = value;
+			this.queryCommand = value;
 		}
 
-		public virtual bool GetVoxEnabled()
+		public virtual bool GetRecordingEnabled()
 		{
-			return this.voxEnabled;
+			return this.recordingEnabled;
 		}
 
-		public virtual void SetVoxEnabled(bool value)
+		public virtual void SetRecordingEnabled(bool value)
 		{
-			this.voxEnabled = value;
+			this.recordingEnabled = value;
 		}
 
-		public virtual bool GetScanResume()
+		public virtual bool GetBluetoothEnabled()
 		{
-			return this.scanResume;
+			return this.bluetoothEnabled;
 		}
 
-		public virtual void SetScanResume(bool value)
+		public virtual void SetBluetoothEnabled(bool value)
 		{
-			this.scanResume = value;
+			this.bluetoothEnabled = value;
 		}
 
-		public virtual bool GetLockKeys()
+		public virtual bool GetBluetoothPttHold()
 		{
-			return this.lockKeys;
+			return this.bluetoothPttHold;
 		}
 
-		public virtual void SetLockKeys(bool value)
+		public virtual void SetBluetoothPttHold(bool value)
 		{
-			this.lockKeys = value;
+			this.bluetoothPttHold = value;
 		}
 
-		public virtual bool GetTalkAround()
+		public virtual bool GetNoiseReductionEnabled()
 		{
-			return this.talkAround;
+			return this.noiseReductionEnabled;
 		}
 
-		public virtual void SetTalkAround(bool value)
+		public virtual void SetNoiseReductionEnabled(bool value)
 		{
-			this.talkAround = value;
+			this.noiseReductionEnabled = value;
 		}
 
 		public GeneralSettings()
 		{
-			this.SetBeepLevel(1);
+			this.SetControlCenterId(1);
 		}
 	}
 	internal class ZoneTable
