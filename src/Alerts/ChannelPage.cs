@@ -1430,9 +1430,11 @@ namespace Alerts
 			this._channel.IsEncryptEncode(this.chkEncryptEncode.Checked);
 			this._channel.IsEncryptDecode(this.chkEncryptDecode.Checked);
 			this._channel.IsEncryptSms(this.chkEncryptSMS.Checked);
-			// A direct cast: the key list must have a selected item when encryption values are
-			// saved.
-			this._channel.EncryptKeyId((int)this.cbxEncryptLst.SelectedValue);
+			// An empty or unbound key list keeps the channel's key id.
+			if (this.cbxEncryptLst.SelectedValue is int)
+			{
+				this._channel.EncryptKeyId((int)this.cbxEncryptLst.SelectedValue);
+			}
 		}
 
 		private void SaveDigitalValue()
@@ -1624,11 +1626,11 @@ namespace Alerts
 			if (this._analogProfile.AllowsLoneWorker())
 			{
 				this._channel.EncodeCode(this.cbxEncode.Text);
+				this._channel.Plosive(this.cbxPlosive.SelectedIndex);
 			}
 			if (this._analogProfile.AllowsGps())
 			{
 				this._channel.IsTailElimination(this.chkVoiceClose.Checked);
-				this._channel.Plosive(this.cbxPlosive.SelectedIndex);
 			}
 		}
 
@@ -1998,8 +2000,9 @@ namespace Alerts
 		private void chkARS_CheckedChanged(object sender, EventArgs e)
 		{
 			this.cbxGPSRevert.Enabled = this.chkARS.Checked;
-			// Turning ARS off resets GPS revert to its first entry, the none channel.
-			if (!this.cbxGPSRevert.Enabled)
+			// Turning ARS off resets GPS revert to its first entry, the none channel, when the list
+			// was filled.
+			if (!this.cbxGPSRevert.Enabled && this.cbxGPSRevert.Items.Count > 0)
 			{
 				this.cbxGPSRevert.SelectedIndex = 0;
 			}
@@ -2198,8 +2201,9 @@ namespace Alerts
 				return base.ProcessCmdKey(ref msg, keyData);
 			}
 			// Keys.End through Keys.Down cover End, Home and the four arrow keys. Together with
-			// Delete and Backspace, these editing keys are never filtered.
-			if ((keyEventArgs.KeyCode >= Keys.End && keyEventArgs.KeyCode <= Keys.Down) || keyEventArgs.KeyCode == Keys.Delete || keyEventArgs.KeyCode == Keys.Back)
+			// Delete and Backspace, these editing keys are never filtered, nor are Tab, Enter and
+			// Escape, which leave the box.
+			if ((keyEventArgs.KeyCode >= Keys.End && keyEventArgs.KeyCode <= Keys.Down) || keyEventArgs.KeyCode == Keys.Delete || keyEventArgs.KeyCode == Keys.Back || keyEventArgs.KeyCode == Keys.Tab || keyEventArgs.KeyCode == Keys.Return || keyEventArgs.KeyCode == Keys.Escape)
 			{
 				return base.ProcessCmdKey(ref msg, keyData);
 			}

@@ -83,6 +83,11 @@ namespace Alerts
 		private void ChannelPanel_Load(object sender, EventArgs e)
 		{
 			ApplyLanguage();
+			// A zone set before the handle existed is shown now.
+			if (zone != null)
+			{
+				UpdateView();
+			}
 		}
 
 		/// <summary>

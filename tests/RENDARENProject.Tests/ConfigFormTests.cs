@@ -154,6 +154,34 @@ namespace RENDARENProject.Tests
         }
 
         /// <summary>
+        /// A channel page of a document with no keys in its lists saves, and Tab leaves a
+        /// frequency box.
+        /// </summary>
+        [Fact]
+        public void ChannelPageSavesWithoutKeysAndLetsTabLeave()
+        {
+            MeasurementStep step = CodecTests.NewStep(ModelRegistry.Dm9600, true);
+            step.GetSession().GetArc4Keys().Clear();
+            step.GetSession().GetAesKeys().Clear();
+            ConfigForm form = Open(step);
+            try
+            {
+                ChannelPage page = ShowFirstChannel(form);
+                TextBox rx = Field<TextBox>(page, "txtRxFrequency");
+                rx.Focus();
+                rx.Text = "450.125";
+                object[] args = { new Message(), Keys.Tab };
+                Assert.False((bool)typeof(ChannelPage).GetMethod("ProcessCmdKey", Private).Invoke(page, args));
+                step.GetSession().RaiseUpdated();
+                Assert.Equal(450.125m, Field<ChannelConfig>(page, "_channel").RxFrequency());
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        /// <summary>
         /// A frequency out of the band is pulled to its edge, one that is no number to the band's
         /// lowest.
         /// </summary>
@@ -227,6 +255,31 @@ namespace RENDARENProject.Tests
                 Show(form, "messages");
                 step.GetSession().RaiseUpdated();
                 Assert.Equal("one", step.GetSession().GetMessageBank().GetMessage(0).Text);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        /// <summary>
+        /// A zone given to its page before the page is shown is in the grid once it shows.
+        /// </summary>
+        [Fact]
+        public void ZoneSetBeforeThePageShowsIsInTheGrid()
+        {
+            MeasurementStep step = CodecTests.NewStep(ModelRegistry.Dm9600, true);
+            Zone zone = (Zone)((System.Collections.IList)step.GetSession().GetZones())[0];
+            ChannelPanel page = new ChannelPanel(ref step);
+            page.Zone = zone;
+            Form form = new Form();
+            form.Controls.Add(page);
+            try
+            {
+                form.Show();
+                Application.DoEvents();
+                ChannelConfig channel = zone.Channels().FindByIndex(1);
+                Assert.Equal(channel.Label(), Field<DataGridView>(page, "dgvZone")[0, 0].Value);
             }
             finally
             {
